@@ -53,6 +53,8 @@ namespace ObleVel
             this.WL_SelUnit_dgv.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             this.WL_SelUnit_dgv.RowTemplate.Height = TESTMD_SET_NO;
             this.WL_SelUnit_dgv.ScrollBars = System.Windows.Forms.ScrollBars.None;
+            // Mono checks the sort modes here even inside BeginInit, so the columns are made NotSortable first.
+            foreach (System.Windows.Forms.DataGridViewColumn c in this.WL_SelUnit_dgv.Columns) c.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.WL_SelUnit_dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.ColumnHeaderSelect;
             this.WL_SelUnit_dgv.Size = new System.Drawing.Size(352, 255);
             this.WL_SelUnit_dgv.TabIndex = 2;

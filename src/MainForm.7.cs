@@ -481,7 +481,7 @@ namespace ObleVel
         private void IO_UnitSel_dgv_KeyUp(object sender, KeyEventArgs e)
         {
             // This runs on key up, so the grid has already moved the current cell.
-            if (KEY_LEFT <= e.KeyValue && e.KeyValue <= KEY_DOWN)       //37～40
+            if ((int)Keys.Left <= e.KeyValue && e.KeyValue <= (int)Keys.Down)       //37～40
             {
                 IO_Chg_UnitView();
             }

@@ -26,21 +26,21 @@ namespace ObleVel
                     return s_DorbetraDat[no].Request_Open();
                 case GO_FUNC_CLOSE:
                     return s_DorbetraDat[no].Request_Close();
-                case GO_FUNC_VOLT:
+                case GO_FUNC_SVOLT:
                     s_DorbetraDat[no].g_SetVolt = msg;
                     // The unit number is stored first; the return value reports only whether the
                     // memory number is accessible and the text is within the unit's maximum.
                     return Chk_AccMemNo(no) && Get_Jdg_MaxData(s_DorbetraDat[s_Ret_SelNo].g_MaxVolt, GO_SetVolt_txt.Text);
-                case GO_FUNC_CURR:
+                case GO_FUNC_SCURR:
                     s_DorbetraDat[no].g_SetCurr = msg;
                     return Chk_AccMemNo(no) && Get_Jdg_MaxData(s_DorbetraDat[s_Ret_SelNo].g_MaxCurr, GO_SetCurr_txt.Text);
-                case GO_FUNC_ON:
+                case GO_FUNC_OUTON:
                     return true;
-                case GO_FUNC_OFF:
+                case GO_FUNC_OUTOF:
                     return true;
-                case GO_FUNC_RESET:
+                case GO_FUNC_ACLR:
                     return true;
-                case GO_FUNC_SETLG:
+                case GO_FUNC_SMSET:
                     // Chk_AccMemNo also sets s_Ret_SelNo and s_Ret_ChOff, which the branches below
                     // use to address the physical unit and channel.
                     if (Chk_AccMemNo(no))
@@ -56,7 +56,7 @@ namespace ObleVel
                     }
                     else { s_DorbetraDat[no].g_SetSample = msg; }
                     return false;
-                case GO_FUNC_LGON:
+                case GO_FUNC_SMST:
                     if (Chk_AccMemNo(no))
                     {
                         if (!s_DorbetraDat[s_Ret_SelNo].g_LogFunc) { return false; }
@@ -71,25 +71,25 @@ namespace ObleVel
                         return s_DorbetraDat[s_Ret_SelNo].Request_LogStart(s_Ret_ChOff);
                     }
                     return false;
-                case GO_FUNC_LGOFF:
+                case GO_FUNC_SMSP:
                     if (Chk_AccMemNo(no))
                     {
                         if (!s_DorbetraDat[s_Ret_SelNo].g_LogFunc) { return false; }
                         return s_DorbetraDat[s_Ret_SelNo].Request_LogStop(s_Ret_ChOff);
                     }
                     return false;
-                case GO_FUNC_CSVUPLOAD:
-                    return Chk_AccMemNo(no) && s_DorbetraDat[s_Ret_SelNo].b_Test_ChState[s_Ret_ChOff] < TJOB_ERROR && s_DorbetraDat[s_Ret_SelNo].Send_CsvFile(s_Ret_ChOff, s_DorbetraDat[no].g_SetTesNo, GO_CsvPath_txt.Text);
-                case GO_FUNC_TSCHK:
+                case GO_FUNC_TMCSV:
+                    return Chk_AccMemNo(no) && s_DorbetraDat[s_Ret_SelNo].b_Test_ChState[s_Ret_ChOff] < TESTMD_SETUP && s_DorbetraDat[s_Ret_SelNo].Send_CsvFile(s_Ret_ChOff, s_DorbetraDat[no].g_SetTesNo, s_CsvFpath);
+                case GO_FUNC_TMCK:
                     return Chk_AccMemNo(no) && s_DorbetraDat[s_Ret_SelNo].Request_TsPgChk(s_Ret_ChOff);
                 case GO_FUNC_TMRUN:
-                    if (Chk_AccMemNo(no) && s_DorbetraDat[s_Ret_SelNo].b_Test_ChState[s_Ret_ChOff] < TJOB_ERROR)
+                    if (Chk_AccMemNo(no) && s_DorbetraDat[s_Ret_SelNo].b_Test_ChState[s_Ret_ChOff] < TESTMD_SETUP)
                     {
                         // A run starts only when the unit is outside sequence mode or its sequence
                         // is in WAIT.
                         if (!Get_SeqMode(no) || s_DorbetraDat[no].g_SeqState == "WAIT")
                         {
-                            int grp = GO_Cont_AllUnit_chk.Checked ? TREF_ALLGRP_NO : s_GO_SelGrp_no;
+                            int grp = GO_Cont_AllUnit_chk.Checked ? CONT_GRUP_MAX : s_GO_SelGrp_no;
                             // The group wait bit is set before the run request so the request
                             // carries the group ID it waits on.
                             Bk_TestGrpWait_BitSet(true, grp, no);
@@ -97,31 +97,31 @@ namespace ObleVel
                         }
                     }
                     return false;
-                case GO_FUNC_TMCONT:
+                case GO_FUNC_TMCNT:
                     if (Chk_AccMemNo(no) && s_DorbetraDat[no].g_SeqState == "PAUSE") { return s_DorbetraDat[s_Ret_SelNo].Request_TestCont(s_Ret_ChOff); }
                     return false;
-                case GO_FUNC_TMSTOP:
+                case GO_FUNC_TMSP:
                     if (Chk_AccMemNo(no)) { if (s_DorbetraDat[no].g_SeqState == "RUN" || s_DorbetraDat[no].g_SeqState == "PAUSE") { return s_DorbetraDat[s_Ret_SelNo].Request_TestStop(s_Ret_ChOff); } }
                     return false;
-                case GO_FUNC_TMCANCEL:
+                case GO_FUNC_TMEND:
                     return Chk_AccMemNo(no) && Get_SeqMode(no) && s_DorbetraDat[s_Ret_SelNo].Request_TestCancel(s_Ret_ChOff);
-                case GO_FUNC_TMET:
+                case GO_FUNC_OTMST:
                     s_DorbetraDat[no].g_SetOffH = (int)GO_ActHour_nud.Value;
                     s_DorbetraDat[no].g_SetOffM = (int)GO_ActMin_nud.Value;
                     return !Get_SeqMode(no);
-                case GO_FUNC_TMLGON:
+                case GO_FUNC_ATSET:
                     s_DorbetraDat[no].g_SetOffLog = true;
                     return true;
-                case GO_FUNC_TMLGOFF:
+                case GO_FUNC_ATCAN:
                     s_DorbetraDat[no].g_SetOffLog = false;
                     return true;
-                case GO_FUNC_SEND:
+                case GO_FUNC_TEXT:
                     ss = msg;
                     break;
                 default:
                     return true;
             }
-            // Only GO_FUNC_SEND reaches this point; an empty message or an inaccessible unit
+            // Only GO_FUNC_TEXT reaches this point; an empty message or an inaccessible unit
             // returns false.
             if (Chk_AccMemNo(no) && 0 < ss.Length)
             {
@@ -142,11 +142,11 @@ namespace ObleVel
             // 送信情報展開
             switch (func)
             {
-                case GO_FUNC_VOLT: ss = ":VOLT " + msg; break;
-                case GO_FUNC_CURR: ss = ":CURR " + msg; break;
-                case GO_FUNC_ON: ss = ":OUTP ON"; break;
-                case GO_FUNC_OFF: ss = ":OUTP OFF"; break;
-                case GO_FUNC_RESET: ss = ":OUTP:PROT:CLE"; break;
+                case GO_FUNC_SVOLT: ss = ":VOLT " + msg; break;
+                case GO_FUNC_SCURR: ss = ":CURR " + msg; break;
+                case GO_FUNC_OUTON: ss = ":OUTP ON"; break;
+                case GO_FUNC_OUTOF: ss = ":OUTP OFF"; break;
+                case GO_FUNC_ACLR: ss = ":OUTP:PROT:CLE"; break;
                 default:
                     return;
             }
@@ -217,14 +217,14 @@ namespace ObleVel
 
             switch (func)
             {
-                case GO_FUNC_VOLT: ss = ":VOLT " + msg; break;
-                case GO_FUNC_CURR: ss = ":CURR " + msg; break;
-                case GO_FUNC_ON: ss = ":OUTP ON"; break;
-                case GO_FUNC_OFF: ss = ":OUTP OFF"; break;
-                case GO_FUNC_RESET: ss = ":OUTP:PROT:CLE"; break;
-                case GO_FUNC_LGON: ss = GO_Log_gb.Text + " : START"; break;
-                case GO_FUNC_LGOFF: ss = GO_Log_gb.Text + " : STOP"; break;
-                case GO_FUNC_CSVUPLOAD: ss = GO_Tmd_gb.Text + " : csv upload"; break;
+                case GO_FUNC_SVOLT: ss = ":VOLT " + msg; break;
+                case GO_FUNC_SCURR: ss = ":CURR " + msg; break;
+                case GO_FUNC_OUTON: ss = ":OUTP ON"; break;
+                case GO_FUNC_OUTOF: ss = ":OUTP OFF"; break;
+                case GO_FUNC_ACLR: ss = ":OUTP:PROT:CLE"; break;
+                case GO_FUNC_SMST: ss = GO_Log_gb.Text + " : START"; break;
+                case GO_FUNC_SMSP: ss = GO_Log_gb.Text + " : STOP"; break;
+                case GO_FUNC_TMCSV: ss = GO_Tmd_gb.Text + " : csv upload"; break;
                 case GO_FUNC_TMRUN:
                     nos = ustr.Split(',');
                     foreach (string tno in nos)
@@ -237,10 +237,10 @@ namespace ObleVel
                     }
                     ss = GO_Tmd_gb.Text + " : RUN";
                     break;
-                case GO_FUNC_TMCONT: ss = GO_Tmd_gb.Text + " : CONTINUE"; break;
-                case GO_FUNC_TMSTOP: ss = GO_Tmd_gb.Text + " : STOP"; break;
-                case GO_FUNC_TMCANCEL: ss = GO_Tmd_gb.Text + " : " + GO_TmdOff_bt.Text; break;
-                case GO_FUNC_TMET:
+                case GO_FUNC_TMCNT: ss = GO_Tmd_gb.Text + " : CONTINUE"; break;
+                case GO_FUNC_TMSP: ss = GO_Tmd_gb.Text + " : STOP"; break;
+                case GO_FUNC_TMEND: ss = GO_Tmd_gb.Text + " : " + GO_TmdOff_bt.Text; break;
+                case GO_FUNC_OTMST:
                     // The off time is the current time plus the chosen hours and minutes, e.g. 1 h
                     // 30 min from 10:00 gives 11:30.
                     DateTime dt = DateTime.Now;
@@ -265,7 +265,7 @@ namespace ObleVel
                     }
                     ss = "Off Timer -> STOP";
                     break;
-                case GO_FUNC_SEND:
+                case GO_FUNC_TEXT:
                     ss = msg;
                     break;
                 default:
@@ -310,7 +310,7 @@ namespace ObleVel
             string nstr = GO_Scom_Str_cmb.Text;
             if (!Chk_SendCommand(ref nstr)) { return; }
 
-            GO_Func_Manage(GO_FUNC_SEND, chksq, 0, nstr);
+            GO_Func_Manage(GO_FUNC_TEXT, chksq, 0, nstr);
             // Removing before inserting moves a repeated command to the top instead of listing it
             // twice.
             GO_Scom_Str_cmb.Items.Remove(nstr);
@@ -416,9 +416,9 @@ namespace ObleVel
             {
                 d_AU_UnitSts_T_str[col, no] = msg;
                 // The "[s]" marker is removed only in the column whose index equals
-                // GO_FUNC_CSVUPLOAD.
-                if (no < 18) { AU_UnitSts_T1_dgv[col, no].Value = (col != GO_FUNC_CSVUPLOAD) ? msg : msg.Replace("[s]", ""); }
-                else { AU_UnitSts_T2_dgv[col, no - 18].Value = (col != GO_FUNC_CSVUPLOAD) ? msg : msg.Replace("[s]", ""); }
+                // GO_FUNC_TMCSV.
+                if (no < 18) { AU_UnitSts_T1_dgv[col, no].Value = (col != GO_FUNC_TMCSV) ? msg : msg.Replace("[s]", ""); }
+                else { AU_UnitSts_T2_dgv[col, no - 18].Value = (col != GO_FUNC_TMCSV) ? msg : msg.Replace("[s]", ""); }
             }
         }
 

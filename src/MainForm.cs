@@ -177,6 +177,8 @@ namespace ObleVel
 
 		// パスワード認証コマンド
 		private const string DORBETRA_SYST_PASS = ":SYST:PASS \"memory\"";
+		// ユニット通信ポート (SCPI raw socket)
+		private const int DORBETRA_TCP_PORT = 5025;
 
 		// タスク同期ステート
 		private const int ST_IDOL_ST	= 0X0000;
@@ -199,6 +201,7 @@ namespace ObleVel
 		private const int ST_CLOSE_ERR			=(0x0100+4);
 		private const int ST_CLOSE_LOG_SAVE		=(0x0100+5);
 		private const int ST_CLOSE_ED			=(0x0100+6);
+		private const int ST_CLOSE_LOG_SV		=(0x0100+7);
 
 		// ユニット接続　処理ステート
 		private const int ST_OPEN_ST	 = (0x0200+0);

@@ -23,7 +23,7 @@ namespace ObleVel
 				//-------------------------------
 				// Start Logging
 				//-------------------------------
-			case (int)TMACD.ST_LOG_ST:				//すべてのログ取得開始
+			case ST_LOG_ST:				//すべてのログ取得開始
 				int b = 1;
 				string com = "";
 				// Bit i of g_Req_LgStBit requests channel i, and b doubles on each pass. Only
@@ -45,16 +45,16 @@ namespace ObleVel
 
 				Bk_Dorbetra_SendText(com);
 				Bk_Dorbetra_SendText(":SENS:DLOG:STAT 2" + Bk_SelBit_ChStr(false, s_DorbetraDat[b_UnitNo].g_Req_LgStBit));
-				a_ste = (int)TMACD.ST_LOG_QRC;
+				a_ste = ST_LOG_QRC;
 				break;
 
-			case (int)TMACD.ST_LOG_QRC:			//ログ取得開始状態　問い合わせ
+			case ST_LOG_QRC:			//ログ取得開始状態　問い合わせ
 				Bk_Dorbetra_SendText(":SENS:DLOG:STAT?" + Bk_SelBit_ChStr(true, s_DorbetraDat[b_UnitNo].g_Req_LgStBit));
 				Bk_UnitWait_Start();    // Response Wait
-				a_ste = (int)TMACD.ST_LOG_CHK;
+				a_ste = ST_LOG_CHK;
 				break;
 
-			case (int)TMACD.ST_LOG_CHK: //ログ取得開始状態　Response状態チェック
+			case ST_LOG_CHK: //ログ取得開始状態　Response状態チェック
 				if (!Bk_Chk_QueryStr(ref a_ste, ref a_if))	return;		// 受信ＯＫ待ち
 
 				b_UnitWait[b_UnitNo].Stop();
@@ -70,75 +70,75 @@ namespace ObleVel
 						if (k < csv.Length) {
 							a_pdat.g_LogEnable[i] = (csv[k++].Trim() == "2") ? true : false;
 							if (a_pdat.g_LogEnable[i]) {
-								Bk_Set_LogMsgStr("1", b_UnitNo + i, s_Run_Msg[(int)TESTMD.ON_PROG, s_Language]);	//ログ取得
+								Bk_Set_LogMsgStr("1", b_UnitNo + i, s_Run_Msg[TESTMD_ON_PROG, s_Language]);	//ログ取得
 							} else {
-								Bk_Set_LogMsgStr("5", b_UnitNo + i, s_Run_Msg[(int)TESTMD.STANDBY, s_Language]);	//ログ停止
+								Bk_Set_LogMsgStr("5", b_UnitNo + i, s_Run_Msg[TESTMD_STANDBY, s_Language]);	//ログ停止
 							}
 						}
 					}
 				}
-				a_ste = (int)TMACD.ST_SEND_WAIT;
+				a_ste = ST_SEND_WAIT;
 				break;
 
-			case (int)TMACD.ST_LOG_SP: //ログ停止
+			case ST_LOG_SP: //ログ停止
 				// A channel that is not logging is stopped at once. A logging channel first drains
 				// its remaining data through the flash path.
 				if (!a_pdat.g_LogEnable[ch]) {
 					Bk_Dorbetra_SendText(Bk_AddCom_ChStr(ch,":SENS:DLOG:STAT 0"));		//即時停止
-					a_ste = (int)TMACD.ST_SEND_WAIT;
+					a_ste = ST_SEND_WAIT;
 				} else {
 					a_pdat.g_LogFlash = true;
 					a_if.g_LogGetCh = ch;
-					a_ste = (int)TMACD.ST_LOG_MEAS;
+					a_ste = ST_LOG_MEAS;
 				}
 				break;
-			case (int)TMACD.ST_LOG_MEAS:			//取得状態
+			case ST_LOG_MEAS:			//取得状態
 				Bk_Dorbetra_SendText(Bk_MakeQry_ChStr(lch, "FETC:DLOG?"));
 				Bk_UnitWait_Start();    // Response Wait
-				a_ste = a_pdat.g_LogFlash ? (int)TMACD.ST_LOG_FLASH : (int)TMACD.ST_LOG_REC;
+				a_ste = a_pdat.g_LogFlash ? ST_LOG_FLASH : ST_LOG_REC;
 				break;
 
-			case (int)TMACD.ST_LOG_REC: //ログ取得中
+			case ST_LOG_REC: //ログ取得中
 				if (!Bk_Chk_LogData(ref a_ste, ref a_if))	return;		// 受信ＯＫ待ち
 				
 				Bk_Log_DataManage(ref a_pdat, ref a_if);
-				a_ste = (int)TMACD.ST_SEND_WAIT;
+				a_ste = ST_SEND_WAIT;
 				break;
-			case (int)TMACD.ST_LOG_FLASH:
+			case ST_LOG_FLASH:
 				if (!Bk_Chk_LogData(ref a_ste, ref a_if))	return;		// 受信ＯＫ待ち
 				
 				// A true result means more data is pending, so the same channel lch is fetched
 				// again.
 				if (Bk_Log_DataManage(ref a_pdat, ref a_if)) {
 					//	取り込み中！ 数秒後に再度、同じチャンネルから実施する
-					a_ste = (int)TMACD.ST_LOG_MEAS;
+					a_ste = ST_LOG_MEAS;
 				} else {
 					Bk_Log_DataFlash(ref a_pdat, ref a_if);
-					Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[(int)TESTMD.START, s_Language]);	//開始
-					a_ste = (int)TMACD.ST_LOG_END;
+					Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[TESTMD_START, s_Language]);	//開始
+					a_ste = ST_LOG_END;
 				}
 				break;
 			//-------------------------------
 			// Stop Logging
 			//-------------------------------
-			case (int)TMACD.ST_LOG_END: //ログ取得終了
+			case ST_LOG_END: //ログ取得終了
 				Bk_Dorbetra_SendText(Bk_AddCom_ChStr(lch,":SENS:DLOG:STAT 0"));		//即時停止
 				a_pdat.g_LogEnable[lch] = false;
-				a_ste = (int)TMACD.ST_SEND_WAIT;
+				a_ste = ST_SEND_WAIT;
 				break;
 			//-------------------------------
 			// Close Logging
 			//-------------------------------
-			case (int)TMACD.ST_CLOSE_LOG_SCAN:	//ログファイル取得　まだログが残っていないかチェックする
+			case ST_CLOSE_LOG_SCAN:	//ログファイル取得　まだログが残っていないかチェックする
 				if (!a_pdat.g_LogEnable[lch]) {
-					a_ste = (int)TMACD.ST_CLOSE_LOG_SCAN;			//取得終了
+					a_ste = ST_CLOSE_LOG_SCAN;			//取得終了
 				} else {
 					Bk_Dorbetra_SendText(Bk_MakeQry_ChStr(lch, "FETC:DLOG?"));
 					Bk_UnitWait_Start();    // Response Wait
-					a_ste = (int)TMACD.ST_LOG_CL_FLASH;
+					a_ste = ST_LOG_CL_FLASH;
 				}
 				break;
-			case (int)TMACD.ST_LOG_CL_FLASH: //ログ取得中
+			case ST_LOG_CL_FLASH: //ログ取得中
 				// The 200 ms limit is checked before Bk_Chk_LogData, so this state never reaches
 				// that helper's 1 s timeout error. Once 200 ms have passed, whatever has arrived
 				// is flushed and the channel is stopped.
@@ -146,34 +146,34 @@ namespace ObleVel
 					if (!Bk_Chk_LogData(ref a_ste, ref a_if)) return;
 					if (Bk_Log_DataManage(ref a_pdat, ref a_if)) {
 						//	取り込み中！ 数秒後に再度、同じチャンネルから実施する
-						a_ste = (int)TMACD.ST_LOG_CL_MEAS;
+						a_ste = ST_LOG_CL_MEAS;
 					} else {
 						Bk_Log_DataFlash(ref a_pdat, ref a_if);
-						Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[(int)TESTMD.START, s_Language]);	//開始
-						a_ste = (int)TMACD.ST_LOG_CL_END;
+						Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[TESTMD_START, s_Language]);	//開始
+						a_ste = ST_LOG_CL_END;
 					}
 				} else {
 					Bk_Log_DataFlash(ref a_pdat, ref a_if);
-					Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[(int)TESTMD.START, s_Language]);	//開始
-					a_ste = (int)TMACD.ST_LOG_CL_END;
+					Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[TESTMD_START, s_Language]);	//開始
+					a_ste = ST_LOG_CL_END;
 				}
 				break;
-			case (int)TMACD.ST_LOG_CL_END: //ログ取得終了
+			case ST_LOG_CL_END: //ログ取得終了
 				Bk_Dorbetra_SendText(Bk_AddCom_ChStr(lch, ":SENS:DLOG:STAT 0"));		//即時停止
 				a_pdat.g_LogEnable[lch] = false;
 				// Going back to the scan state lets the channel be checked again for remaining log
 				// data.
-				a_ste = (int)TMACD.ST_CLOSE_LOG_SCAN;	//ログファイル取得　まだログが残っていないかチェックする
+				a_ste = ST_CLOSE_LOG_SCAN;	//ログファイル取得　まだログが残っていないかチェックする
 				break;
-			case (int)TMACD.ST_CLOSE_LOG_SV:		//ログファイル取得　int測定終了
+			case ST_CLOSE_LOG_SV:		//ログファイル取得　int測定終了
 				//一時停止
 				break;
-			case (int)TMACD.ST_CLOSE_LOG_SAVE:      //ログファイル保存
+			case ST_CLOSE_LOG_SAVE:      //ログファイル保存
 				if (a_pdat.g_LogEnable[lch]) {
 					Bk_Log_DataFlash(ref a_pdat, ref a_if);
 				}
 				a_pdat.g_LogEnable[lch] = false;
-				a_ste = (int)TMACD.ST_CLOSE_LOG_SAVE;
+				a_ste = ST_CLOSE_LOG_SAVE;
 				break;
 			}
 		}
@@ -188,144 +188,144 @@ namespace ObleVel
 				//-------------------------------
 				//　メモリチェック（No.確認用）
 				//-------------------------------
-			case (int)TMACD.ST_TS_S_MEM_CHK:
+			case ST_TS_S_MEM_CHK:
                 Bk_Dorbetra_SendText(DORBETRA_SYST_PASS);
 				Bk_Dorbetra_SendText(Bk_Qry_MemStat(s_DorbetraDat[b_UnitNo + ch].g_SetTesNo));     // Test NO!
 				Bk_UnitWait_Start();    // Response Wait
-				a_ste = (int)TMACD.ST_TS_R_MEM_CHK;
+				a_ste = ST_TS_R_MEM_CHK;
 				break;
 
-			case (int)TMACD.ST_TS_R_MEM_CHK:
+			case ST_TS_R_MEM_CHK:
 				if (!Bk_Chk_QueryStr(ref a_ste, ref a_if))	return;		// 受信ＯＫ待ち
 
 				//	メモリ有無　既にloadしていて該当するメモリがない場合はアラートにする
 				a_pdat.b_Test_Ret[ch] = Bk_Dorbetra_TestNoCheck(ch);					//メモリ有無
-				a_ste = (int)TMACD.ST_SEND_WAIT;
+				a_ste = ST_SEND_WAIT;
 				break;
 
 				//-------------------------------
 				// (A) Read Now Prog Info
 				//-------------------------------
-			case (int)TMACD.ST_TS_S_SEQ_QRY:    // Seq RUN or STOP ?
+			case ST_TS_S_SEQ_QRY:    // Seq RUN or STOP ?
 				Bk_Dorbetra_SendText(Bk_MakeQry_ChStr(ch, ":PROG:SEQ?"));
 				Bk_UnitWait_Start();    // Response Wait
-				a_ste = (int)TMACD.ST_TS_RCV_STR;
+				a_ste = ST_TS_RCV_STR;
 				break;
-			case (int)TMACD.ST_TS_S_PROG_QRY:    // PROG Write No ?　Test NO!
+			case ST_TS_S_PROG_QRY:    // PROG Write No ?　Test NO!
 				Bk_Dorbetra_SendText(Bk_MakeQry_ChStr(ch, ":PROG:STAT?"));
 				Bk_UnitWait_Start();    // Response Wait
-				a_ste = (int)TMACD.ST_TS_RCV_STR;
+				a_ste = ST_TS_RCV_STR;
 				break;
 				//-------------------------------
 				// (B) 
 				//-------------------------------
-			case (int)TMACD.ST_TS_S_STOP_COM:    // PROG Stop
+			case ST_TS_S_STOP_COM:    // PROG Stop
 				Bk_Dorbetra_SendText(Bk_AddCom_ChStr(ch, ":PROG:STAT STOP"));
-				a_ste = (int)TMACD.ST_SEND_WAIT;        // この通信中断 Return to (B)
+				a_ste = ST_SEND_WAIT;        // この通信中断 Return to (B)
 				break;
-			case (int)TMACD.ST_TS_S_PNO_COM:	// Write Test No
+			case ST_TS_S_PNO_COM:	// Write Test No
 				// The "##" format writes no leading zero, and a value of 0 gives an empty name.
 				Bk_Dorbetra_SendText(Bk_AddCom_ChStr(ch, ":PROG:NAME \"" + s_DorbetraDat[b_UnitNo + ch].g_SetTesNo.ToString("##") + "\""));
-				a_ste = (int)TMACD.ST_SEND_WAIT;        // この通信中断 Return to (B)
+				a_ste = ST_SEND_WAIT;        // この通信中断 Return to (B)
 				break;
-			case (int)TMACD.ST_TS_S_RUN_COM:    // PROG Start
+			case ST_TS_S_RUN_COM:    // PROG Start
 				Bk_Dorbetra_SendText(Bk_AddCom_ChStr(ch, ":PROG:STAT RUN"));
-				a_ste = (int)TMACD.ST_RROG_WAIT;            // Wait
+				a_ste = ST_RROG_WAIT;            // Wait
 				break;
-			case (int)TMACD.ST_TS_S_RUN_QRY:    // RUN? Check
+			case ST_TS_S_RUN_QRY:    // RUN? Check
 				Bk_Dorbetra_SendText(Bk_MakeQry_ChStr(ch, ":PROG:SEQ?"));
 				Bk_UnitWait_Start();    // Response Wait
-				// Multi-channel units wait in ST_TS_RCV2_STR. There the limit is WAIT.TIME_RCV2
+				// Multi-channel units wait in ST_TS_RCV2_STR. There the limit is WAIT_TIME_RCV2
 				// rather than 1 s, and the elapsed sequence time is shown while waiting.
 				if (1 < s_DorbetraDat[b_UnitNo].g_MaxCh) {
-					a_ste = (int)TMACD.ST_TS_RCV2_STR;      // Grpバラけ機能のため　ms有りの場合はｔｓ
+					a_ste = ST_TS_RCV2_STR;      // Grpバラけ機能のため　ms有りの場合はｔｓ
 				} else {
-					a_ste = (int)TMACD.ST_TS_RCV_STR;
+					a_ste = ST_TS_RCV_STR;
 				}
 				break;
 
 				//-------------------------------
 				// (G) Test Seq Start
 				//-------------------------------
-			case (int)TMACD.ST_TS_S_SQ_RN0_COM:	// シーケンス動作 <＞sequence only!
+			case ST_TS_S_SQ_RN0_COM:	// シーケンス動作 <＞sequence only!
 				Bk_Dorbetra_SendText(Bk_AddCom_ChStr(ch, ":PROG:SEQ RUN"));            // Test Start
-				a_ste = (int)TMACD.ST_SEND_WAIT;              // この通信中断
+				a_ste = ST_SEND_WAIT;              // この通信中断
 				break;
 			// The offset from ST_TS_S_SQ_RN0_COM is a channel mask: bit 0 is CH1, bit 1 is CH2,
 			// bit 2 is CH3. Example: CH1 and CH3 give offset 5, which sends "(@1,3)". Offset 1
 			// sends no list because CH1 alone needs none.
-			case (int)TMACD.ST_TS_S_SQ_RN0_COM + 1:
+			case ST_TS_S_SQ_RN0_COM + 1:
 				Bk_Dorbetra_SendText(":PROG:SEQ RUN");            // Test Start
-				a_ste = (int)TMACD.ST_SEND_WAIT;              // この通信中断
+				a_ste = ST_SEND_WAIT;              // この通信中断
 				break;
-			case (int)TMACD.ST_TS_S_SQ_RN0_COM + 2:
+			case ST_TS_S_SQ_RN0_COM + 2:
 				Bk_Dorbetra_SendText(":PROG:SEQ RUN,(@2)");            // Test Start
-				a_ste = (int)TMACD.ST_SEND_WAIT;              // この通信中断
+				a_ste = ST_SEND_WAIT;              // この通信中断
 				break;
-			case (int)TMACD.ST_TS_S_SQ_RN0_COM + 3:
+			case ST_TS_S_SQ_RN0_COM + 3:
 				Bk_Dorbetra_SendText(":PROG:SEQ RUN,(@1,2)");            // Test Start
-				a_ste = (int)TMACD.ST_SEND_WAIT;              // この通信中断
+				a_ste = ST_SEND_WAIT;              // この通信中断
 				break;
-			case (int)TMACD.ST_TS_S_SQ_RN0_COM + 4:
+			case ST_TS_S_SQ_RN0_COM + 4:
 				Bk_Dorbetra_SendText(":PROG:SEQ RUN,(@3)");            // Test Start
-				a_ste = (int)TMACD.ST_SEND_WAIT;              // この通信中断
+				a_ste = ST_SEND_WAIT;              // この通信中断
 				break;
-			case (int)TMACD.ST_TS_S_SQ_RN0_COM + 5:
+			case ST_TS_S_SQ_RN0_COM + 5:
 				Bk_Dorbetra_SendText(":PROG:SEQ RUN,(@1,3)");            // Test Start
-				a_ste = (int)TMACD.ST_SEND_WAIT;              // この通信中断
+				a_ste = ST_SEND_WAIT;              // この通信中断
 				break;
-			case (int)TMACD.ST_TS_S_SQ_RN0_COM + 6:
+			case ST_TS_S_SQ_RN0_COM + 6:
 				Bk_Dorbetra_SendText(":PROG:SEQ RUN,(@2,3)");            // Test Start
-				a_ste = (int)TMACD.ST_SEND_WAIT;              // この通信中断
+				a_ste = ST_SEND_WAIT;              // この通信中断
 				break;
-			case (int)TMACD.ST_TS_S_SQ_RN0_COM + 7:
+			case ST_TS_S_SQ_RN0_COM + 7:
 				Bk_Dorbetra_SendText(":PROG:SEQ RUN,(@1:3)");            // Test Start
-				a_ste = (int)TMACD.ST_SEND_WAIT;              // この通信中断
+				a_ste = ST_SEND_WAIT;              // この通信中断
 				break;
 
 				//-------------------------------
 				// (H) Test Seq Stop / Cont
 				//-------------------------------
-			case (int)TMACD.ST_TS_S_SQ_END_COM:	// <＞sequence only!
+			case ST_TS_S_SQ_END_COM:	// <＞sequence only!
 				Bk_Dorbetra_SendText(Bk_AddCom_ChStr(ch, ":PROG:SEQ STOP"));        // Stop 
-				a_ste = (int)TMACD.ST_SEND_WAIT;          // この通信中断
+				a_ste = ST_SEND_WAIT;          // この通信中断
 				break;
-			case (int)TMACD.ST_TS_S_SQ_SP_COM:   // Request Stop
+			case ST_TS_S_SQ_SP_COM:   // Request Stop
 				Bk_Dorbetra_SendText(Bk_AddCom_ChStr(ch, ":PROG:SEQ STOP"));        // Stop 
 				Bk_Dorbetra_SendText(Bk_AddCom_ChStr(ch, ":PROG:STAT STOP"));        // Stop 
-				a_ste = (int)TMACD.ST_SEND_WAIT;          // この通信中断
+				a_ste = ST_SEND_WAIT;          // この通信中断
 				break;
 
 				//-------------------------------
 				//　CSVファイル送信　メモリチェック
 				//-------------------------------
-			case (int)TMACD.ST_TS_S_CSV_CHK:// CSV MEM01 CHECK
+			case ST_TS_S_CSV_CHK:// CSV MEM01 CHECK
 				Bk_Dorbetra_SendText(DORBETRA_SYST_PASS);
 				Bk_Dorbetra_SendText(Bk_Qry_MemStat(a_pdat.g_TsCsv_Mem[ch]));
 				Bk_UnitWait_Start();    // Response Wait
-				a_ste = (int)TMACD.ST_TS_RCV_STR;
+				a_ste = ST_TS_RCV_STR;
 				break;
 
 				//-------------------------------
 				//　アドレス無しCSV転送
 				//　MEM01 CSV ADRS SEND
 				//-------------------------------
-			case (int)TMACD.ST_TS_S_SEND_TST:// MEM01 CSV ADRS SEND
+			case ST_TS_S_SEND_TST:// MEM01 CSV ADRS SEND
 				a_pdat.b_Test_RcvBuf[ch] = Bk_Dorbetra_SendCsvFile(ref a_pdat, ref a_if, 1, a_pdat.g_TsCsv_Mem[ch], ref s_TstFpath);
 				Bk_Dorbetra_SendText(Bk_Qry_MemStat(a_pdat.g_TsCsv_Mem[ch]));
 				Bk_UnitWait_Start();    // Response Wait
-				a_ste = (int)TMACD.ST_TS_R_SEND_TST;
+				a_ste = ST_TS_R_SEND_TST;
 				break;
-			case (int)TMACD.ST_TS_S_SEND_CSV:// MEM01 CSV CAHR SEND
+			case ST_TS_S_SEND_CSV:// MEM01 CSV CAHR SEND
 				a_pdat.b_Test_RcvBuf[ch] = Bk_Dorbetra_SendCsvFile(ref a_pdat, ref a_if, 0, a_pdat.g_TsCsv_Mem[ch], ref a_pdat.g_TsCsv_Fname[ch]);
 				Bk_Dorbetra_SendText(Bk_Qry_MemStat(a_pdat.g_TsCsv_Mem[ch]));
 				Bk_UnitWait_Start();    // Response Wait
 				// Load progress is first shown after 600 ms and then every 200 ms, for example at
 				// 600, 800 and 1000 ms. Bk_ChkCsv_QueryStr caps the wait at 5 s.
 				b_CsvTimer[b_UnitNo] = 600;
-				a_ste = (int)TMACD.ST_TS_R_SEND_CSV;
+				a_ste = ST_TS_R_SEND_CSV;
 				break;
-			case (int)TMACD.ST_TS_R_SEND_CSV:// CSV MEM01 CHECK
+			case ST_TS_R_SEND_CSV:// CSV MEM01 CHECK
 				long st = b_UnitWait[b_UnitNo].ElapsedMilliseconds;				//見栄え
 				if (b_CsvTimer[b_UnitNo] < st) {
 					s_DorbetraDat[b_UnitNo+ch].Set_View_LoadTimer(st);
@@ -335,30 +335,30 @@ namespace ObleVel
 
 				b_UnitWait[b_UnitNo].Stop();
 				a_if.Get_IfReceiveStr();
-				a_ste = (int)TMACD.ST_SEND_WAIT;
+				a_ste = ST_SEND_WAIT;
 				break;
 
 				//-------------------------------
 				// Pass/Fail　測定問い合わせ　AD測定チェック
 				//-------------------------------
-			case (int)TMACD.ST_TS_R_SEND_TST:
+			case ST_TS_R_SEND_TST:
 				if (!Bk_Chk_QueryStr(ref a_ste, ref a_if))	return;		// 受信ＯＫ待ち			任意の文字列が帰ってくるはず
 				a_if.Get_IfReceiveStr();
-				a_ste = (int)TMACD.ST_SEND_WAIT;
+				a_ste = ST_SEND_WAIT;
 				break;
 
 				//-------------------------------
 				// 受信状態解析＝ループ
 				//-------------------------------
-			case (int)TMACD.ST_TS_RCV_STR:       // Return Wait
+			case ST_TS_RCV_STR:       // Return Wait
 				if (!Bk_Chk_QueryStr(ref a_ste, ref a_if))	return;		// 受信ＯＫ待ち
 				a_pdat.b_Test_RcvBuf[ch] = a_if.Get_IfReceiveStr().Trim();
-				a_ste = (int)TMACD.ST_SEND_WAIT;   // 通信終了
+				a_ste = ST_SEND_WAIT;   // 通信終了
 				break;
-			case (int)TMACD.ST_TS_RCV2_STR:     // Grpバラけ機能のため
-				if ((int)WAIT.TIME_RCV2 < b_UnitWait[b_UnitNo].ElapsedMilliseconds) {		//応答が来ない エラー
+			case ST_TS_RCV2_STR:     // Grpバラけ機能のため
+				if (WAIT_TIME_RCV2 < b_UnitWait[b_UnitNo].ElapsedMilliseconds) {		//応答が来ない エラー
 					Bk_Set_TimeOutErrMsg(b_UnitNo, a_ste);
-					a_ste = (int)TMACD.ST_CLOSE_ERR;
+					a_ste = ST_CLOSE_ERR;
 					break;
 				} else if (!a_if.Chk_IfStr()) {
 					long tm = a_pdat.b_Test_LdTimer[ch].ElapsedMilliseconds;			//作業時間
@@ -373,7 +373,7 @@ namespace ObleVel
 					return;
 				}
 				a_pdat.b_Test_RcvBuf[ch] = a_if.Get_IfReceiveStr().Trim();
-				a_ste = (int)TMACD.ST_SEND_WAIT;   // 通信終了
+				a_ste = ST_SEND_WAIT;   // 通信終了
 				break;
 			}
 		}
@@ -385,13 +385,13 @@ namespace ObleVel
 			// An open reply must arrive within 300 ms. A failed read scan closes with an error.
 			if (300 < b_UnitWait[b_UnitNo].ElapsedMilliseconds) {
 				Bk_Set_TimeOutErrMsg(b_UnitNo, a_ste);
-				a_ste = (int)TMACD.ST_OPEN_FAIL;
+				a_ste = ST_OPEN_FAIL;
 				return false;
 			}
 			if (!a_if.Chk_IfStr()) {
 				if (!a_if.If_ReadScan()) {
 					Bk_Set_TimeOutErrMsg(b_UnitNo, a_ste);
-					a_ste = (int)TMACD.ST_CLOSE_ERR;
+					a_ste = ST_CLOSE_ERR;
 				}
 				return false;
 			}
@@ -410,7 +410,7 @@ namespace ObleVel
 
 			//接続終了要求
 			if (a_pdat.g_Req_Close) {
-				a_ste = (int)TMACD.ST_SEND_CLOSE;
+				a_ste = ST_SEND_CLOSE;
 				return;
 			}
 			//この先、TESTモード関数グループ外のみ処理
@@ -420,13 +420,13 @@ namespace ObleVel
 					//	Ｕｎｉｔ測定要求
 					if (a_pdat.s_Old_Sec != b_TskNow_Sec) {
 						a_pdat.s_Old_Sec = b_TskNow_Sec;
-						a_ste = (int)TMACD.ST_SEND_MEAS;
+						a_ste = ST_SEND_MEAS;
 						return;
 					}
 
 					//	Ｕｎｉｔを測定につかったキーを有効　一部は関数グループ処理で有効化済み
 					if (0 < a_pdat.g_Req_ValRd) {
-						a_ste = (int)TMACD.ST_SEND_VALR;
+						a_ste = ST_SEND_VALR;
 						return;
 					}
 					//	log start log stop
@@ -436,7 +436,7 @@ namespace ObleVel
 						a_pdat.g_Req_LgStBit = a_pdat.g_Req_LgStart;
 						a_pdat.g_Req_LgStart = 0;
 						a_pdat.g_Log_SelCh = 0;
-						a_ste = (int)TMACD.ST_LOG_ST;
+						a_ste = ST_LOG_ST;
 						return;
 					}
 					// One request is handled per call. The lowest channel wins, and its stop
@@ -445,19 +445,19 @@ namespace ObleVel
 						if (a_pdat.g_Req_LgStop[i]) {
 							a_pdat.g_Req_LgStop[i] = false;
 							a_pdat.g_Log_SelCh = i;
-							a_ste = (int)TMACD.ST_LOG_SP;
+							a_ste = ST_LOG_SP;
 							return;
 						}
 						if (a_pdat.g_Req_TsChk[i]) {
 							a_pdat.g_Req_TsChk[i] = false;
 							a_pdat.g_Tst_SelCh = i;
-							a_ste = (int)TMACD.ST_SEND_TSCK;
+							a_ste = ST_SEND_TSCK;
 							return;
 						}
 					}
 
 					if (a_pdat.Chk_ComStr()) {
-						a_ste = (int)TMACD.ST_SEND_COM;		//ファイル等取得ＩＦ＝ＴＭＡＣ以外直接送信用
+						a_ste = ST_SEND_COM;		//ファイル等取得ＩＦ＝ＴＭＡＣ以外直接送信用
 						return;
 					}
 				}
@@ -489,84 +489,84 @@ namespace ObleVel
 				// CSV. The rest wait for later passes.
 				if (a_pdat.g_Req_TsRun[ch]) {
 					a_pdat.g_Req_TsRun[ch] = false;
-					s_DorbetraDat[b_UnitNo + ch].g_StatusBit |= (int)STCODE.PR;
-					t_ste = (int)TESTMD.ON_START;		// Start Resume
+					s_DorbetraDat[b_UnitNo + ch].g_StatusBit |= STCODE_PR;
+					t_ste = TESTMD_SETUP;		// Start Resume
 				} else if (a_pdat.g_Req_TsCont[ch]) {
 					a_pdat.g_Req_TsCont[ch] = false;
-					t_ste = (int)TESTMD.ON_RCONT;		// Rerun Cont
+					t_ste = TESTMD_CONT;		// Rerun Cont
 				} else if (a_pdat.g_Req_TsStop[ch]) {
 					a_pdat.g_Req_TsStop[ch] = false;
-					t_ste = (int)TESTMD.ON_STOP;		// Request Stop
+					t_ste = TESTMD_STOP;		// Request Stop
 				} else if (a_pdat.g_Req_TsCancel[ch]) {
 					a_pdat.g_Req_TsCancel[ch] = false;
-					t_ste = (int)TESTMD.ON_STOP_END;	// Test Finish
+					t_ste = TESTMD_CANCEL;	// Test Finish
 				} else if (a_pdat.g_Req_TsCsv[ch]) {
 					a_pdat.g_Req_TsCsv[ch] = false;
-					t_ste = (int)TESTMD.SEND_MEM;		// CSV File Send
+					t_ste = TESTMD_SEND_MEM;		// CSV File Send
 				}
 				return;
 
 				//-------------------------------
 				//補正動作終了
 				//-------------------------------
-			case (int)TESTMD.ON_STOP_END:        // Test End
-				a_ste = (int)TMACD.ST_TS_S_SQ_END_COM;		//停止指示
+			case TESTMD_CANCEL:        // Test End
+				a_ste = ST_TS_S_SQ_END_COM;		//停止指示
 				break;
 				//-------------------------------
 				//補正動作中止
 				//-------------------------------
-			case (int)TESTMD.ON_STOP:            // Request Stop
-				a_ste = (int)TMACD.ST_TS_S_SQ_SP_COM;       // 停止指示
+			case TESTMD_STOP:            // Request Stop
+				a_ste = ST_TS_S_SQ_SP_COM;       // 停止指示
 				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[9, s_Language]);	//中断開始
 				break;
 				//-------------------------------
 				// Rerun Cont
 				//-------------------------------
-			case (int)TESTMD.ON_RCONT:           // Rerun Cont
-				a_ste = (int)TMACD.ST_TS_S_SQ_RN0_COM;      // すぐにチャンネル動作指示
+			case TESTMD_CONT:           // Rerun Cont
+				a_ste = ST_TS_S_SQ_RN0_COM;      // すぐにチャンネル動作指示
 				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[37, s_Language]);		//再開始
 				break;
 
 				//-------------------------------
 				// (A) Start Pass/Fail Test
 				//-------------------------------
-			case (int)TESTMD.ON_START:           // Start Resume
+			case TESTMD_SETUP:           // Start Resume
 				// When g_StatusTyp contains "PR" the start is a resume, so the memory check is
 				// skipped.
 				if (0 <= a_pdat.g_StatusTyp.IndexOf("PR")) {	// LoadしているSeq..・再開の場合
-					a_ste = (int)TMACD.ST_TS_S_SEQ_QRY;
-					t_ste = (int)TESTMD.ON_START + 2;        // Set Retry
+					a_ste = ST_TS_S_SEQ_QRY;
+					t_ste = TESTMD_SETUP + 2;        // Set Retry
 				} else {
-					a_ste = (int)TMACD.ST_TS_S_MEM_CHK;     // Check MEM Test No
-					t_ste = (int)TESTMD.ON_START + 1;        // Next
+					a_ste = ST_TS_S_MEM_CHK;     // Check MEM Test No
+					t_ste = TESTMD_SETUP + 1;        // Next
 				}
 				return;
 
-			case (int)TESTMD.ON_START + 1:       // 初回測定開始コマンドが来た場合 or test起動中
+			case TESTMD_SETUP + 1:       // 初回測定開始コマンドが来た場合 or test起動中
 				if (!a_pdat.b_Test_Ret[ch]) {                                    // parameter is not present
-					t_ste = (int)TESTMD.ERROR;                                      // 「パラメータファイルを確認」
+					t_ste = TESTMD_ERROR;                                      // 「パラメータファイルを確認」
 					Bk_Set_LogMsgStr("5", b_UnitNo + ch, s_Run_Msg[7, s_Language] + s_DorbetraDat[b_UnitNo + ch].g_SetTesNo.ToString());
 				} else {
-					a_ste = (int)TMACD.ST_TS_S_SEQ_QRY;      // SEQ? Check
-					t_ste = (int)TESTMD.ON_START + 2;
+					a_ste = ST_TS_S_SEQ_QRY;      // SEQ? Check
+					t_ste = TESTMD_SETUP + 2;
 				}
 				return;
 				//-------------------------------
 				// 初回測定 受信確認　既に起動している場合
 				//-------------------------------
-			case (int)TESTMD.ON_START + 2:       // ES-2000 Seq ? Check
+			case TESTMD_SETUP + 2:       // ES-2000 Seq ? Check
 				string[] seq2 = a_pdat.b_Test_RcvBuf[ch].Split(',');
 				// A RUN reply releases the group wait bit and ends the start sequence, because the
 				// program is already running.
 				if (seq2[0] == "RUN") {
 					Bk_TestGrpWait_BitSet(false, grp, b_UnitNo + ch);
 				}else {					
-					a_ste = (int)TMACD.ST_TS_S_PROG_QRY;        // ES-2000 Test No.確認要求。
-					t_ste = (int)TESTMD.ON_START + 3;
+					a_ste = ST_TS_S_PROG_QRY;        // ES-2000 Test No.確認要求。
+					t_ste = TESTMD_SETUP + 3;
 					return;
 				}
 				break;
-			case (int)TESTMD.ON_START + 3:      // ES-2000 ？
+			case TESTMD_SETUP + 3:      // ES-2000 ？
 				string[] prog3 = a_pdat.b_Test_RcvBuf[ch].Split(',');
 				// The reply must hold at least two comma-separated fields. The second field is the
 				// program name in quotes, compared with the set test number.
@@ -574,73 +574,73 @@ namespace ObleVel
 					//	補正プログラム　Ｎｏ違う
 					if (prog3[0] == "RUN") {
 						//	動いている場合は、ストップからやる
-						a_ste = (int)TMACD.ST_TS_S_STOP_COM;            // Stop!
-						t_ste = (int)TESTMD.ON_START + 4;
+						a_ste = ST_TS_S_STOP_COM;            // Stop!
+						t_ste = TESTMD_SETUP + 4;
 					} else {
 						//	動いてない場合は、
-						a_ste = (int)TMACD.ST_TS_S_PNO_COM;             // プログラムＮｏセット
-						t_ste = (int)TESTMD.SET_NO;
+						a_ste = ST_TS_S_PNO_COM;             // プログラムＮｏセット
+						t_ste = TESTMD_SET_NO;
 					}
 				} else {
 					//	補正プログラム　Ｎｏ一緒
 					if (prog3[0] != "RUN") {
 						//	停止している場合は
-						a_ste = (int)TMACD.ST_TS_S_RUN_COM;             // Start
-						t_ste = (int)TESTMD.LOAD_INI;
+						a_ste = ST_TS_S_RUN_COM;             // Start
+						t_ste = TESTMD_LOAD_INI;
 					} else {
-						t_ste = (int)TESTMD.LOAD_INI;
+						t_ste = TESTMD_LOAD_INI;
 					}
 				}
 				// Restarting the sleep timer here makes the 300 ms and 150 ms waits that follow
 				// measure from this point.
 				Bk_TestModeWait_Start(ref a_pdat);
 				return;
-			case (int)TESTMD.ON_START + 4:      // NO Clr.
+			case TESTMD_SETUP + 4:      // NO Clr.
 				if (a_pdat.b_Test_SleepTimer[ch].ElapsedMilliseconds < 300) {			//ここ短い300ms
 					return;
 				} else {
-					a_ste = (int)TMACD.ST_TS_S_PNO_COM;
-					t_ste = (int)TESTMD.SET_NO;
+					a_ste = ST_TS_S_PNO_COM;
+					t_ste = TESTMD_SET_NO;
 					Bk_TestModeWait_Start(ref a_pdat);
 				}
 				return;
-			case (int)TESTMD.ON_START + 5:       // PNO CLR2 WAIT
+			case TESTMD_SETUP + 5:       // PNO CLR2 WAIT
 				if (a_pdat.b_Test_SleepTimer[ch].ElapsedMilliseconds < 150) {
 					return;
 				} else {
-					a_ste = (int)TMACD.ST_TS_S_RUN_COM;             // Start
-					t_ste = (int)TESTMD.LOAD_INI;
+					a_ste = ST_TS_S_RUN_COM;             // Start
+					t_ste = TESTMD_LOAD_INI;
 					Bk_TestModeWait_Start(ref a_pdat);
 				}
 				return;
 				//-------------------------------
 				//Runプログ起動
 				//-------------------------------
-			case (int)TESTMD.ON_START + 6:
+			case TESTMD_SETUP + 6:
 				a_pdat.b_Test_LdTimer[ch].Reset();
 				a_pdat.b_Test_LdTimer[ch].Start();
-				t_ste = (int)TESTMD.LDWT_FST;
+				t_ste = TESTMD_LDWT_FST;
 				return;
-			case (int)TESTMD.ON_START + 7:       // Ready
+			case TESTMD_SETUP + 7:       // Ready
 				if (a_pdat.b_Test_SleepTimer[ch].ElapsedMilliseconds < 300) {
 					return;
 				} else {
-					a_ste = (int)TMACD.ST_TS_S_RUN_QRY;	// RUN? Check
-					t_ste = (int)TESTMD.ON_PROG;		// ＥＳ２誤動作ｃｈｅｃ後
+					a_ste = ST_TS_S_RUN_QRY;	// RUN? Check
+					t_ste = TESTMD_ON_PROG;		// ＥＳ２誤動作ｃｈｅｃ後
 				}
 				return;
 				//-------------------------------
 				// シーケンス起動
 				//-------------------------------
-			case (int)TESTMD.ON_START + 8:       // Sequence 開始
+			case TESTMD_SETUP + 8:       // Sequence 開始
 				if (a_pdat.b_Test_SleepTimer[ch].ElapsedMilliseconds < 300) {
 					return;
 				} else {
-					a_ste = (int)TMACD.ST_TS_S_SEQ_QRY;      // SEQ? Check
-					t_ste = (int)TESTMD.ON_PROG;		// ＥＳ２誤動作ｃｈｅｃ後
+					a_ste = ST_TS_S_SEQ_QRY;      // SEQ? Check
+					t_ste = TESTMD_ON_PROG;		// ＥＳ２誤動作ｃｈｅｃ後
 				}
 				return;
-			case (int)TESTMD.ON_PROG:          // TEST 受付時、ES応答実施中
+			case TESTMD_ON_PROG:          // TEST 受付時、ES応答実施中
 				long tm = a_pdat.b_Test_LdTimer[ch].ElapsedMilliseconds;
 				if (500 < tm) {		//ログ更新は500msから
 					s_DorbetraDat[b_UnitNo + ch].g_SeqStep = (tm * 0.001).ToString("F1") + "[s]";
@@ -651,34 +651,34 @@ namespace ObleVel
 				if ((880 < tm) && (seq4[0] == "STOP")) {	//プログラムロード->Runコマンド送出->RUNに切り替えるまで（FW内部処理）　STOPで暴走させるトラブル対策
 					s_DorbetraDat[b_UnitNo + ch].g_ProChk = "x";					//エラーとして認識させる
 					Bk_Set_LogMsgStr("5", b_UnitNo + ch, s_Run_Msg[8, s_Language]);	//停止 初期データ設定不良
-					t_ste = (int)TESTMD.ERROR;
+					t_ste = TESTMD_ERROR;
 				} else if (seq4[0] != "WAIT") {
-					if ((int)WAIT.TIME_RCV2 < tm) {	//タイムアウト
+					if (WAIT_TIME_RCV2 < tm) {	//タイムアウト
 						Bk_Set_LogMsgStr("5", b_UnitNo + ch, s_Run_Msg[31, s_Language]);	//通信異常
-						t_ste = (int)TESTMD.ERROR;
+						t_ste = TESTMD_ERROR;
 					} else {
 						Bk_TestModeWait_Start(ref a_pdat);
-						t_ste = (int)TESTMD.LDWT_NXT;
+						t_ste = TESTMD_LDWT_NXT;
 					}
 				} else {
 					s_DorbetraDat[b_UnitNo + ch].g_ProChk = "o";
 					Bk_TestGrpWait_BitSet(false, grp, b_UnitNo + ch);
 
-					t_ste = (int)TESTMD.STANDBY;
+					t_ste = TESTMD_STANDBY;
 				}
 				return;
 
 				//-------------------------------
 				//グループ動作可否判定
 				//-------------------------------
-			case (int)TESTMD.ON_PROG + 1:			//LWT=待ち室状態
+			case TESTMD_ON_PROG + 1:			//LWT=待ち室状態
 				// Groups 0 to 9 are synchronised, and a larger grp means the channel runs alone.
 				// The channel fails if any member has failed or the load time passed
-				// WAIT.TIME_RCV2. It then holds until every member has cleared its bit in
+				// WAIT_TIME_RCV2. It then holds until every member has cleared its bit in
 				// b_TestGrpWait, and while b_MeasEvent is set.
 				if (grp <= 9) {	//Ｇｒｐ有
-				   	if (b_TestGrpErr[grp] || ((int)WAIT.TIME_RCV2 < a_pdat.b_Test_LdTimer[ch].ElapsedMilliseconds)) {
-						t_ste = (int)TESTMD.ERROR;
+				   	if (b_TestGrpErr[grp] || (WAIT_TIME_RCV2 < a_pdat.b_Test_LdTimer[ch].ElapsedMilliseconds)) {
+						t_ste = TESTMD_ERROR;
 						return;
 					}
 					//	Wait時間テスト同期
@@ -697,20 +697,20 @@ namespace ObleVel
 					b_GrpRun_Cnt = 5;	//リモコン起動開始を拒否して、全台起動を認める
 				}
 				a_pdat.b_Test_LdTimer[ch].Stop();
-				t_ste = (int)TESTMD.START;
+				t_ste = TESTMD_START;
 				return;
 				//-------------------------------
 				//測定起動完了
 				//-------------------------------
-			case (int)TESTMD.START:              // Test 測定開始
+			case TESTMD_START:              // Test 測定開始
 				if (1 == s_DorbetraDat[b_UnitNo].g_MaxCh) {
-					Bk_Set_LogMsgStr("1", b_UnitNo, s_Run_Msg[(int)GO_FUNC.TMCSV, s_Language] + s_DorbetraDat[b_UnitNo].g_SetTesNo.ToString());                 // Test開始
+					Bk_Set_LogMsgStr("1", b_UnitNo, s_Run_Msg[GO_FUNC_TMCSV, s_Language] + s_DorbetraDat[b_UnitNo].g_SetTesNo.ToString());                 // Test開始
 					a_pdat.g_TsStop_Enb[0] = false;
-					a_ste = (int)TMACD.ST_TS_S_SQ_RN1_COM;        // すぐにチャンネル動作指示
+					a_ste = ST_TS_S_SQ_RN1_COM;        // すぐにチャンネル動作指示
 				} else if(9 < grp) {
-					Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[(int)GO_FUNC.TMCSV, s_Language] + s_DorbetraDat[b_UnitNo + ch].g_SetTesNo.ToString());
+					Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[GO_FUNC_TMCSV, s_Language] + s_DorbetraDat[b_UnitNo + ch].g_SetTesNo.ToString());
 					a_pdat.g_TsStop_Enb[ch] = false;
-					a_ste = (int)TMACD.ST_TS_S_SQ_RN0_COM + (1 << ch);
+					a_ste = ST_TS_S_SQ_RN0_COM + (1 << ch);
 				} else {
 					// Every channel whose group and id match the group's current id is started by
 					// one command. Because t_ste refers to b_Test_ChState[ch], clearing the
@@ -720,7 +720,7 @@ namespace ObleVel
 					for (int i = 0; i < s_DorbetraDat[b_UnitNo].g_MaxCh; i++, b <<= 1) {
 						if ((grp == a_pdat.g_Req_TsGrp[i]) && (b_TestGrpId[grp] == a_pdat.g_Req_TsId[i])) {
 							bit |= b;
-							Bk_Set_LogMsgStr("1", b_UnitNo + i, s_Run_Msg[(int)GO_FUNC.TMCSV, s_Language] + s_DorbetraDat[b_UnitNo + i].g_SetTesNo.ToString());                 // Test開始
+							Bk_Set_LogMsgStr("1", b_UnitNo + i, s_Run_Msg[GO_FUNC_TMCSV, s_Language] + s_DorbetraDat[b_UnitNo + i].g_SetTesNo.ToString());                 // Test開始
 							a_pdat.g_TsStop_Enb[i] = false;
 							a_pdat.b_Test_LdTimer[i].Stop();
 							a_pdat.b_Test_ChState[i] = 0;
@@ -728,11 +728,11 @@ namespace ObleVel
 					}
 					// Example: channels 1 and 2 in the same group give bit 3, which selects the
 					// ":PROG:SEQ RUN,(@1,2)" case.
-					a_ste = (int)TMACD.ST_TS_S_SQ_RN0_COM + bit;		//基板２Dual以上対策
+					a_ste = ST_TS_S_SQ_RN0_COM + bit;		//基板２Dual以上対策
 					return;
 				}
 				break;
-			case (int)TESTMD.ERROR:         // セット時にエラーの場合  (Err NG:通信異常)
+			case TESTMD_ERROR:         // セット時にエラーの場合  (Err NG:通信異常)
 				if (grp <= 9) {
 					// Marking the group failed sends the other members waiting in ON_PROG+1 to
 					// ERROR as well. Clearing this channel's wait bit keeps it from holding them.
@@ -740,58 +740,58 @@ namespace ObleVel
 				}
 				a_pdat.b_Test_LdTimer[ch].Stop();
 				Bk_TestGrpWait_BitSet(false, grp, b_UnitNo + ch);
-				t_ste = (int)TESTMD.ON_STOP_END;                // Test End
+				t_ste = TESTMD_CANCEL;                // Test End
 				return;
 			//----------------------------------
 			// (C) MEM01 メモリ確認 CSVあるか
 			//----------------------------------
-			case (int)TESTMD.SEND_MEM: // MEM01 メモリ確認
-				a_ste = (int)TMACD.ST_TS_S_CSV_CHK;
-				t_ste = (int)TESTMD.SEND_TST;
+			case TESTMD_SEND_MEM: // MEM01 メモリ確認
+				a_ste = ST_TS_S_CSV_CHK;
+				t_ste = TESTMD_SEND_TST;
 				return;
 	
 			//-------------------------------
 			//ファイル送信済みかを判断
 			//-------------------------------
-			case (int)TESTMD.SEND_TST: // 送信済みの場合
+			case TESTMD_SEND_TST: // 送信済みの場合
 				string str1 = a_pdat.b_Test_RcvBuf[ch];
 				// Replies "1" or "3" skip the address-less send and go straight to the CSV body.
 				if ((str1 == "1") || (str1 == "3")) {	//ファイル送信済み
-					a_ste = (int)TMACD.ST_TS_S_SEND_CSV;	//CSV本体送信へ
-					t_ste = (int)TESTMD.SEND_END;
+					a_ste = ST_TS_S_SEND_CSV;	//CSV本体送信へ
+					t_ste = TESTMD_SEND_END;
 				} else {
 					//	CSVアドレス無し送信
-					a_ste = (int)TMACD.ST_TS_S_SEND_TST;	//無し要求へ
-					t_ste = (int)TESTMD.SEND_CSV;
+					a_ste = ST_TS_S_SEND_TST;	//無し要求へ
+					t_ste = TESTMD_SEND_CSV;
 				}
 				return;
 
 			//-------------------------------
 			//	アドレス無しファイル送信結果
 			//-------------------------------
-			case (int)TESTMD.SEND_CSV: // アドレス無しの送信結果
+			case TESTMD_SEND_CSV: // アドレス無しの送信結果
 				// Any non-empty reply is treated as a failed transfer.
 				if (0 < a_pdat.b_Test_RcvBuf[ch].Length) {
-					Bk_Set_LogMsgStr("7", b_UnitNo + ch, s_Run_Msg[(int)GO_FUNC.TMCK, s_Language]);
-					t_ste = (int)TESTMD.SEND_END + 1;        //All End
+					Bk_Set_LogMsgStr("7", b_UnitNo + ch, s_Run_Msg[GO_FUNC_TMCK, s_Language]);
+					t_ste = TESTMD_SEND_END + 1;        //All End
 				} else {
-					a_ste = (int)TMACD.ST_TS_S_SEND_CSV;	//CSV本体送信へ
-					t_ste = (int)TESTMD.SEND_END;
+					a_ste = ST_TS_S_SEND_CSV;	//CSV本体送信へ
+					t_ste = TESTMD_SEND_END;
 				}
 				return;
 			//-------------------------------
 			//	アドレス有りCSV送信結果
 			//-------------------------------
-			case (int)TESTMD.SEND_END: // 送信結果
+			case TESTMD_SEND_END: // 送信結果
 				if (0 < a_pdat.b_Test_RcvBuf[ch].Length) {
-					t_ste = (int)TESTMD.SEND_END + 1;                   // All End
+					t_ste = TESTMD_SEND_END + 1;                   // All End
 					Bk_Set_LogMsgStr("7", b_UnitNo + ch, s_Run_Msg[12, s_Language]);				//転送失敗
 					return;
 				} else {
 					s_DorbetraDat[b_UnitNo+ ch].g_ProChk = "o";
 				}
 				break;
-			case (int)TESTMD.SEND_END + 1: // 送信結果　最後かつアドレス無し送信失敗
+			case TESTMD_SEND_END + 1: // 送信結果　最後かつアドレス無し送信失敗
 				s_DorbetraDat[b_UnitNo + ch].g_ProChk = "x";
 				break;
 			}
@@ -887,7 +887,7 @@ namespace ObleVel
 		{
 			if (1000 < b_UnitWait[b_UnitNo].ElapsedMilliseconds) {		//一秒	応答が来ない エラー
 				Bk_Set_TimeOutErrMsg(b_UnitNo, a_ste);
-				a_ste = (int)TMACD.ST_CLOSE_ERR;
+				a_ste = ST_CLOSE_ERR;
 				return false;
 			}
 			return a_if.Chk_IfStr();
@@ -898,7 +898,7 @@ namespace ObleVel
 			if (5000 < b_UnitWait[b_UnitNo].ElapsedMilliseconds) {		//五秒	応答が来ない エラー
 				b_UnitWait[b_UnitNo].Stop();
 				Bk_Set_TimeOutErrMsg(b_UnitNo, a_ste);
-				a_ste = (int)TMACD.ST_CLOSE_ERR;
+				a_ste = ST_CLOSE_ERR;
 				return false;
 			}
 			return a_if.Chk_IfStr();
@@ -908,7 +908,7 @@ namespace ObleVel
 		{
 			if (1000 < b_UnitWait[b_UnitNo].ElapsedMilliseconds) {		//一秒	応答が来ない エラー
 				Bk_Set_TimeOutErrMsg(b_UnitNo, a_ste);
-				a_ste = (int)TMACD.ST_CLOSE_ERR;
+				a_ste = ST_CLOSE_ERR;
 				return false;
 			}
 			// Log data is ready when s_LogDset is set, not when Chk_IfStr reports a string.
@@ -937,11 +937,11 @@ namespace ObleVel
 			}
 			// ON or 1 is tested before OFF or 0. A match anywhere after opos counts.
 			if (opos < msg.IndexOf(" ON") || opos < msg.IndexOf(" 1")) {
-				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[(int)GO_FUNC.TMCNT, s_Language] + "ON");	//出力制御
+				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "ON");	//出力制御
 				return;
 			} 
 			if (opos < msg.IndexOf(" OFF") || opos < msg.IndexOf(" 0")) {
-				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[(int)GO_FUNC.TMCNT, s_Language] + "OFF");	//出力制御
+				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "OFF");	//出力制御
 			}
 		}
 	}

@@ -1,0 +1,107 @@
+// Test harness: runs the real MainForm on its own UI thread, the way Program.Main does, and drives
+// it through its controls (found by name) from the test thread.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DorbetraUnitStub;
+using ObleVel;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ObleVel.Tests
+{
+	public sealed class App : IDisposable
+	{
+		// The program keeps its settings, registration and logs beside its exe.
+		public static readonly string Dir = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+		public static readonly string[] Files = { "ObleVel.stg", "DORBETRA_LanUnitReg.stg", "LogMsg.txt", "LogErr.txt", "DebManu.stg" };
+
+		public MainForm Form;
+		private readonly Thread ui;
+
+		public App(bool fresh = true)
+		{
+			if (fresh) foreach (string f in Files) File.Delete(Path.Combine(Dir, f));
+			var ready = new ManualResetEventSlim();
+			ui = new Thread(() => {
+				Form = new MainForm();
+				Form.Shown += (s, e) => ready.Set();
+				Application.Run(Form);
+			});
+			ui.SetApartmentState(ApartmentState.STA);
+			ui.IsBackground = true;
+			ui.Start();
+			Assert.True(ready.Wait(30000), "main window did not open");
+		}
+
+		public void Do(Action a) { Form.Invoke(a); }
+		public T Get<T>(Func<T> f) { return (T)Form.Invoke(f); }
+		public T C<T>(string name) where T : Control { return (T)Form.Controls.Find(name, true).Single(); }
+		public void Click(string name) { Do(() => C<Button>(name).PerformClick()); }
+		public void Set(string name, string text) { Do(() => C<Control>(name).Text = text); }
+		public void Check(string name, bool on = true) { Do(() => ((dynamic)C<Control>(name)).Checked = on); }
+		public void Tab(int no) { Do(() => C<TabControl>("tabControl1").SelectedIndex = no); }
+		public string Cell(string grid, int col, int row) { return Get(() => Convert.ToString(C<DataGridView>(grid)[col, row].Value)); }
+		public void Select(string grid, int col, int row) { Do(() => { var g = C<DataGridView>(grid); g.CurrentCell = g[col, row]; }); }
+
+		// Private state the user sees only through drawing (e.g. a unit's data object).
+		public object Field(string name) { return Get(() => typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form)); }
+		public static object Member(object o, string name) { return o.GetType().GetField(name).GetValue(o); }
+		public object Unit(int slot) { return ((Array)Field("s_DorbetraDat")).GetValue(slot); }
+
+		public bool Wait(Func<bool> cond, int ms = 15000)
+		{
+			for (int t = 0; t < ms; t += 100) {
+				if (Get(cond)) return true;
+				Thread.Sleep(100);
+			}
+			return false;
+		}
+
+		// Unit registration tab: row, address, channel count, Write.
+		public void Register(int row, string ip, int ch)
+		{
+			Tab(0);
+			Check("UR_UEdit_chk");
+			Select("UR_UnitSet_dgv", 1, row);
+			Set("UR_UEdit_IpAddr_txt", ip);
+			Check("UR_UEdit_MaxCh_" + ch + "_rb");
+			Click("UR_UEdit_Write_bt");
+		}
+
+		// Registers the units and connects all of them from the unit registration tab.
+		public void Connect(params UnitStub[] units)
+		{
+			for (int i = 0; i < units.Length; i++) Register(Slot(units, i), units[i].Address, units[i].Channels);
+			Check("UR_UEdit_chk", false);
+			Click("UR_Con_Open_bt");
+			for (int i = 0; i < units.Length; i++) {
+				int s = Slot(units, i);
+				Assert.True(Wait(() => Cell("UR_Uinfo_DF_dgv", 2, s).Contains(units[i].Serial)), "unit " + units[i].Address + " did not connect");
+			}
+		}
+		public static int Slot(UnitStub[] units, int i) { int s = 0; for (int j = 0; j < i; j++) s += units[j].Channels; return s; }
+
+		public void Close()
+		{
+			if (ui.IsAlive) {
+				Do(() => Form.Close());
+				ui.Join(10000);
+			}
+		}
+		public void Dispose() { Close(); }
+
+		// Stand-in units on loopback addresses; each test takes its own addresses.
+		private static int nextHost = 2;
+		public static UnitStub Stub(int channels)
+		{
+			var u = new UnitStub("127.0.0." + Interlocked.Increment(ref nextHost), channels);
+			u.Start();
+			return u;
+		}
+	}
+}
