@@ -18,7 +18,7 @@ namespace ObleVel
         public string g_Set_IpAddr = "";
         public string g_Set_MaxCh = "";
         public string g_SaveFd = "";
-        public string g_Set_DfNo = "";
+        public string g_Set_DfNo = "D1";       // g_DF_No 0 の表示
         public string g_DF_str = "";
         public int g_MaxCh = 1;
         public int g_UseCh = 0;

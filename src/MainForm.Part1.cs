@@ -1042,7 +1042,6 @@ namespace ObleVel {
 			this.UR_UEdit_IpAddr_txt.Name = "UR_UEdit_IpAddr_txt";
 			this.UR_UEdit_IpAddr_txt.Size = new System.Drawing.Size(124, 20);
 			this.UR_UEdit_IpAddr_txt.TabIndex = 1;
-			this.UR_UEdit_IpAddr_txt.Text = "192.168.1.1";
 			this.UR_UEdit_IpAddr_txt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.UR_UEdit_IpAddr_txt_KeyPress);
 			this.UR_UEdit_IpAddr_txt.Leave += new System.EventHandler(this.UR_UEdit_IpAddr_txt_Leave);
 			// 

@@ -264,7 +264,7 @@ namespace ObleVel {
             0,
             0});
 			this.IO_Cpnl_ActHour_nud.Name = "IO_Cpnl_ActHour_nud";
-			this.IO_Cpnl_ActHour_nud.Size = new System.Drawing.Size(44, 20);
+			this.IO_Cpnl_ActHour_nud.Size = new System.Drawing.Size(50, 20);
 			this.IO_Cpnl_ActHour_nud.TabIndex = 0;
 			this.IO_Cpnl_ActHour_nud.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.IO_Cpnl_ActHour_nud.Leave += new System.EventHandler(this.IO_Cpnl_ActHour_nud_Leave);
@@ -272,7 +272,7 @@ namespace ObleVel {
 			// label2
 			// 
 			this.label2.AutoSize = true;
-			this.label2.Location = new System.Drawing.Point(54, 24);
+			this.label2.Location = new System.Drawing.Point(60, 24);
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(13, 13);
 			this.label2.TabIndex = 1;
@@ -281,14 +281,14 @@ namespace ObleVel {
 			// IO_Cpnl_ActMin_nud
 			// 
 			this.IO_Cpnl_ActMin_nud.ImeMode = System.Windows.Forms.ImeMode.Off;
-			this.IO_Cpnl_ActMin_nud.Location = new System.Drawing.Point(74, 20);
+			this.IO_Cpnl_ActMin_nud.Location = new System.Drawing.Point(78, 20);
 			this.IO_Cpnl_ActMin_nud.Maximum = new decimal(new int[] {
             59,
             0,
             0,
             0});
 			this.IO_Cpnl_ActMin_nud.Name = "IO_Cpnl_ActMin_nud";
-			this.IO_Cpnl_ActMin_nud.Size = new System.Drawing.Size(44, 20);
+			this.IO_Cpnl_ActMin_nud.Size = new System.Drawing.Size(50, 20);
 			this.IO_Cpnl_ActMin_nud.TabIndex = 2;
 			this.IO_Cpnl_ActMin_nud.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.IO_Cpnl_ActMin_nud.Leave += new System.EventHandler(this.IO_Cpnl_ActMin_nud_Leave);
@@ -296,7 +296,7 @@ namespace ObleVel {
 			// label3
 			// 
 			this.label3.AutoSize = true;
-			this.label3.Location = new System.Drawing.Point(120, 24);
+			this.label3.Location = new System.Drawing.Point(130, 24);
 			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(26, 13);
 			this.label3.TabIndex = 3;

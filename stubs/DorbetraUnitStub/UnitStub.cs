@@ -22,6 +22,8 @@
 //   skipped.
 // - :PROG:SEQ? reports RUN,<step 1..>,<completed passes>; after the last step of the last pass the
 //   output goes off and the state returns to WAIT,0,0.
+// - :PROG:SEQ STOP stops a running or paused program (WAIT); sent in WAIT or LOAD it leaves program
+//   mode (STOP), as :PROG:STAT STOP does.
 
 using System;
 using System.Collections.Generic;
@@ -553,7 +555,7 @@ namespace DorbetraUnitStub
             case "PROG:STAT":
                 foreach (int n in chs) {
                     Channel c = s_Ch[n - 1];
-                    if (p0 == "STOP") {
+                    if (p0 == "STOP" && c.Seq != "STOP") {
                         c.Seq = "STOP";
                         c.Step = c.Cycle = 0;
                         c.Output = false;
@@ -568,7 +570,7 @@ namespace DorbetraUnitStub
                         c.Seq = "LOAD";
                         c.SeqTime = Now() + LOAD_SEC;
                         c.Output = false;
-                    } else if (p0 != "RUN") {
+                    } else if (p0 != "RUN" && p0 != "STOP") {
                         Error(q, ans, "-224,\"Illegal parameter value\"");
                     }
                 }
@@ -584,15 +586,14 @@ namespace DorbetraUnitStub
                             c.Step = c.Cycle = 0;
                         c.Seq = "RUN";
                         NextStep(c, Now());
-                    } else if (p0 == "STOP") {
-                        if (c.Seq == "RUN" || c.Seq == "PAUSE") {
-                            c.Seq = "WAIT";
-                            c.Step = c.Cycle = 0;
-                            c.Output = false;
-                        }
+                    } else if (p0 == "STOP" && c.Seq != "STOP") {
+                        // Stops a running program; in WAIT or LOAD it leaves program mode.
+                        c.Seq = (c.Seq == "RUN" || c.Seq == "PAUSE") ? "WAIT" : "STOP";
+                        c.Step = c.Cycle = 0;
+                        c.Output = false;
                     } else if (p0 == "RUN") {
                         Error(q, ans, "-221,\"Settings conflict\"");
-                    } else {
+                    } else if (p0 != "STOP") {
                         Error(q, ans, "-224,\"Illegal parameter value\"");
                     }
                 }

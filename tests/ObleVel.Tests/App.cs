@@ -68,8 +68,9 @@ namespace ObleVel.Tests
 			Tab(0);
 			Check("UR_UEdit_chk");
 			Select("UR_UnitSet_dgv", 1, row);
-			Set("UR_UEdit_IpAddr_txt", ip);
 			Check("UR_UEdit_MaxCh_" + ch + "_rb");
+			// Typing the address, then leaving the box, enables Write.
+			Do(() => { var t = C<TextBox>("UR_UEdit_IpAddr_txt"); t.Focus(); t.Text = ip; C<Control>("UR_UnitSet_dgv").Focus(); });
 			Click("UR_UEdit_Write_bt");
 		}
 
@@ -96,7 +97,7 @@ namespace ObleVel.Tests
 		public void Dispose() { Close(); }
 
 		// Stand-in units on loopback addresses; each test takes its own addresses.
-		private static int nextHost = 2;
+		private static int nextHost = 100;
 		public static UnitStub Stub(int channels)
 		{
 			var u = new UnitStub("127.0.0." + Interlocked.Increment(ref nextHost), channels);
