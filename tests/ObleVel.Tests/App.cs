@@ -96,11 +96,42 @@ namespace ObleVel.Tests
 		}
 		public void Dispose() { Close(); }
 
-		// Stand-in units on loopback addresses; each test takes its own addresses.
-		private static int nextHost = 100;
+		// Answers the next modal dialog: types the file name into a file dialog, then clicks the
+		// button with this text. Dialog holds the caption of the dialog answered.
+		public string Dialog;
+		public void Answer(string button, string file = null)
+		{
+			Dialog = null;
+			Do(() => {
+				var t = new System.Windows.Forms.Timer { Interval = 100 };
+				t.Tick += (s, e) => {
+					foreach (Form o in Application.OpenForms.Cast<Form>().ToArray()) {
+						if (o == Form) continue;
+						var all = All(o).ToList();
+						if (file != null) all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+						Dialog = o.Text;
+						t.Stop();
+						all.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+					}
+				};
+				t.Start();
+			});
+		}
+		public static System.Collections.Generic.IEnumerable<Control> All(Control c)
+		{
+			foreach (Control x in c.Controls) {
+				yield return x;
+				foreach (Control y in All(x)) yield return y;
+			}
+		}
+
+		// Stand-in units on loopback addresses; each test takes its own address, in a /24 of this
+		// process so that runs side by side do not meet.
+		private static readonly string net = "127.0." + (System.Diagnostics.Process.GetCurrentProcess().Id % 250 + 1) + ".";
+		private static int nextHost = 10;
 		public static UnitStub Stub(int channels)
 		{
-			var u = new UnitStub("127.0.0." + Interlocked.Increment(ref nextHost), channels);
+			var u = new UnitStub(net + Interlocked.Increment(ref nextHost), channels);
 			u.Start();
 			return u;
 		}
