@@ -1,7 +1,7 @@
 // Stand-in for the networked DC power-supply units (DORBETRA units), for running and testing the
 // program without devices. One UnitStub plays one unit with 1-3 channels on one address: it answers
-// the SCPI text the program sends over TCP, in the formats the program parses (see
-// /work/shared/notes/protocol.md). It is not a rebuild of the device.
+// the SCPI text the program sends over TCP, in the formats the program parses (src/DorbetraTcp_cls.cs,
+// src/MainForm.Cmn.cs, src/MainForm_State.cs). It is not a rebuild of the device.
 //
 // Plain device model:
 // - Each channel drives a fixed resistive load (CH1 10 ohm, CH2 20 ohm, CH3 30 ohm): with the output
@@ -13,6 +13,9 @@
 //   samples not yet fetched, at most 200 per block, in mV/mA.
 // - Program memories belong to the unit, named by the text in quotes ("1", "2", ...). Bits of
 //   :MEM:STAT?: 1 = TST part, 2 = CSV part; only "3" can be loaded by :PROG:STAT RUN.
+//   :SYST:PASS "memory" allows the next :MEM:DATA write.
+// - A message holding a query gets one reply line (answers joined by ';'). Errors go to the queue
+//   that :SYST:ERR? reads; a query that fails still answers "0" so replies stay in step.
 //
 // Reading of the uploaded CSV program (the TST part is only stored):
 // - Every line whose first three fields are numbers is one step: voltage (V), current (A), time (s).
