@@ -188,7 +188,7 @@ namespace ObleVel
                 // A binary block left unfinished by the previous read carries on here, so its
                 // payload bytes are never scanned for '#' or line feeds.
                 if (0 < s_LogState) {
-                    while (msp < cnt) {
+                    while (msp < cnt && s_LogState != LOG_STS_NOME) {
                         msp = LogDataManage(msp, cnt, ref vBuffer);
                     }
                 } else {
@@ -212,7 +212,7 @@ namespace ObleVel
                         }
                     }
                 }
-                // Bytes left over after a block that ended in this same read are treated as text
+                // Bytes left over after a block that ended in this read are treated as text
                 // again.
                 if (s_LogState == LOG_STS_NOME && msp < cnt) {
                     string work = Encoding.ASCII.GetString(vBuffer, msp, cnt - msp);
