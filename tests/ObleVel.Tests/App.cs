@@ -87,12 +87,13 @@ namespace ObleVel.Tests
 		}
 		public static int Slot(UnitStub[] units, int i) { int s = 0; for (int j = 0; j < i; j++) s += units[j].Channels; return s; }
 
+		// The program's UI thread has run to its end (the window closed itself).
+		public bool Ended() { return ui.Join(10000); }
+
 		public void Close()
 		{
-			if (ui.IsAlive) {
-				Do(() => Form.Close());
-				ui.Join(10000);
-			}
+			if (ui.IsAlive && !Form.IsDisposed) Do(() => Form.Close());
+			ui.Join(10000);
 		}
 		public void Dispose() { Close(); }
 
