@@ -92,7 +92,10 @@ namespace ObleVel.Tests
 
 		public void Close()
 		{
-			if (ui.IsAlive && !Form.IsDisposed) Do(() => Form.Close());
+			if (ui.IsAlive && !Form.IsDisposed) {
+				Answer("Yes");		// closing asks first while a unit is logging
+				Do(() => Form.Close());
+			}
 			ui.Join(10000);
 		}
 		public void Dispose() { Close(); }
