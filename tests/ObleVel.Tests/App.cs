@@ -44,6 +44,12 @@ namespace ObleVel.Tests
 		public void Click(string name) { Do(() => C<Button>(name).PerformClick()); }
 		public void Set(string name, string text) { Do(() => C<Control>(name).Text = text); }
 		public void Check(string name, bool on = true) { Do(() => ((dynamic)C<Control>(name)).Checked = on); }
+		// Types into a box and leaves it, which is when the form takes the value.
+		public void Type(string name, string text) { Do(() => { var t = C<Control>(name); t.Focus(); t.Text = text; Form.SelectNextControl(t, true, true, true, true); }); }
+		// A click as the mouse gives it (the grids select on Click).
+		public void MouseClick(string name) { Do(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(C<Control>(name), new object[] { EventArgs.Empty })); }
+		// Lines of a list box that hold the text.
+		public int Lines(string list, string text) { return Get(() => C<ListBox>(list).Items.Cast<string>().Count(s => s.Contains(text))); }
 		public void Tab(int no) { Do(() => C<TabControl>("tabControl1").SelectedIndex = no); }
 		public string Cell(string grid, int col, int row) { return Get(() => Convert.ToString(C<DataGridView>(grid)[col, row].Value)); }
 		public void Select(string grid, int col, int row) { Do(() => { var g = C<DataGridView>(grid); g.CurrentCell = g[col, row]; }); }

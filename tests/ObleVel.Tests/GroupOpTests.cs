@@ -33,15 +33,10 @@ namespace ObleVel.Tests
 		}
 
 		// Typing into a box, then leaving it with Tab.
-		private static void Type(App app, string box, string text)
-		{
-			app.Do(() => { var t = app.C<Control>(box); t.Focus(); t.Text = text; app.Form.SelectNextControl(t, true, true, true, true); });
-		}
-
 		private static void ClickGrid(App app, string grid, int col, int row)
 		{
 			app.Select(grid, col, row);
-			app.Do(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.C<Control>(grid), new object[] { EventArgs.Empty }));
+			app.MouseClick(grid);
 		}
 
 		// Selects cells of the screening grid (column 0 = A).
@@ -85,11 +80,6 @@ namespace ObleVel.Tests
 				for (int i = 0; i < 7; i++) r += string.Join("|", Enumerable.Range(0, g.ColumnCount).Select(c => Convert.ToString(g[c, i].Value))) + "\n";
 				return r + string.Join("\n", app.C<ListBox>("CL_MassLog_lst").Items.Cast<string>()) + "\n" + string.Join("\n", app.C<ListBox>("GO_Scom_History_lst").Items.Cast<string>());
 			});
-		}
-
-		private static int Lines(App app, string list, string text)
-		{
-			return app.Get(() => app.C<ListBox>(list).Items.Cast<string>().Count(s => s.Contains(text)));
 		}
 
 		// J15: choosing a group and its units, connect and disconnect.
@@ -137,18 +127,18 @@ namespace ObleVel.Tests
 			UnitStub a = App.Stub(1), b = App.Stub(2);
 			using (var app = new App()) {
 				Start(app, a, b);
-				Type(app, "GO_SetVolt_txt", "5");
+				app.Type("GO_SetVolt_txt", "5");
 				app.Click("GO_SetVolt_bt");
-				Type(app, "GO_SetCurr_txt", "1");
+				app.Type("GO_SetCurr_txt", "1");
 				app.Click("GO_SetCurr_bt");
 				app.Click("GO_SetOn_bt");
 				// Loads 10, 10 and 20 ohm; the two-channel unit gets both channels.
 				Assert.True(app.Wait(() => Col(app, 2, "CV", "CV", "CV") && Col(app, 3, "5.000", "5.000", "5.000") && Col(app, 4, "0.500", "0.500", "0.250")), Dump(app));
 				// An alarm on CH2 of unit 2 (slot 3) is logged when raised and again when cleared.
 				b.RaiseAlarm(2, 1);
-				Assert.True(app.Wait(() => Lines(app, "CL_MassLog_lst", "No 3  : ### Alart ### OVP") == 1 && app.Cell(G, 2, 2) == "OFF"));
+				Assert.True(app.Wait(() => app.Lines("CL_MassLog_lst", "No 3  : ### Alart ### OVP") == 1 && app.Cell(G, 2, 2) == "OFF"));
 				app.Click("GO_Set_AlmClr_bt");
-				Assert.True(app.Wait(() => Lines(app, "CL_MassLog_lst", "No 3  : ### Alart ### OVP") == 2));
+				Assert.True(app.Wait(() => app.Lines("CL_MassLog_lst", "No 3  : ### Alart ### OVP") == 2));
 				app.Click("GO_SetOff_bt");
 				Assert.True(app.Wait(() => Col(app, 2, "OFF", "OFF", "OFF") && Col(app, 3, "0.000", "0.000", "0.000")));
 			}
@@ -162,7 +152,7 @@ namespace ObleVel.Tests
 			UnitStub a = App.Stub(1), b = App.Stub(2);
 			using (var app = new App()) {
 				Start(app, a, b);
-				Type(app, "GO_LogSamp_txt", "0.5");
+				app.Type("GO_LogSamp_txt", "0.5");
 				app.Click("GO_LogSamp_bt");
 				Assert.True(app.Wait(() => Col(app, 7, "0.5", "0.5", "0.5"), 3000));
 				app.Click("GO_LogStart_bt");
@@ -260,13 +250,13 @@ namespace ObleVel.Tests
 				app.Set("GO_Scom_Str_cmb", ":BAD");
 				app.Click("GO_Scom_Send_bt");
 				app.Click("GO_Scom_Send_bt");
-				Assert.True(Lines(app, "GO_Scom_History_lst", "| No 1, 2") == 2 && Lines(app, "GO_Scom_History_lst", "| >> :BAD") == 2);
+				Assert.True(app.Lines("GO_Scom_History_lst", "| No 1, 2") == 2 && app.Lines("GO_Scom_History_lst", "| >> :BAD") == 2);
 				// The replies show in the unit history; *CLS clears the rest of the queue.
 				app.Click("GO_Err_Send_bt");
-				Assert.True(app.Wait(() => Lines(app, "IO_Scom_History_lst", "01 <- -113,") == 2, 5000));
+				Assert.True(app.Wait(() => app.Lines("IO_Scom_History_lst", "01 <- -113,") == 2, 5000));
 				app.Click("GO_Cls_Send_bt");
 				app.Click("GO_Err_Send_bt");
-				Assert.True(app.Wait(() => Lines(app, "IO_Scom_History_lst", "01 <- 0,\"No error\"") == 2, 5000));
+				Assert.True(app.Wait(() => app.Lines("IO_Scom_History_lst", "01 <- 0,\"No error\"") == 2, 5000));
 				Assert.Equal(new[] { ":SYST:ERR?", "*CLS", ":BAD" }, app.Get(() => app.C<ComboBox>("GO_Scom_Str_cmb").Items.Cast<string>().ToArray()));
 			}
 			b.Stop();
@@ -313,7 +303,7 @@ namespace ObleVel.Tests
 			UnitStub a = App.Stub(1), c = App.Stub(3), d = App.Stub(3);
 			using (var app = new App()) {
 				Start(app, a, c, d);
-				Type(app, "GO_SetCurr_txt", "10");
+				app.Type("GO_SetCurr_txt", "10");
 				app.Click("GO_SetCurr_bt");
 				app.Click("GO_SetOn_bt");
 				var v = new[] { "0.000", "0.000", "0.000", "0.000", "0.000", "0.000", "0.000" };
@@ -329,7 +319,7 @@ namespace ObleVel.Tests
 					Pick(app, 0, steps[i]);
 					app.Click("GO_SelChk_bt");
 					app.Click("GO_SelCol_A_bt");
-					Type(app, "GO_SetVolt_txt", (i + 1).ToString());
+					app.Type("GO_SetVolt_txt", (i + 1).ToString());
 					app.Click("GO_SetVolt_bt");
 					foreach (int r in steps[i]) v[r] = (i + 1).ToString("F3");
 					Assert.True(app.Wait(() => Col(app, 3, v), 5000), "step " + i + "\n" + Dump(app));

@@ -25,15 +25,6 @@ namespace ObleVel.Tests
 		{
 			return app.Get(() => app.C<DataGridView>(grid).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[col].Value)).ToArray());
 		}
-		private static bool Logged(App app, string list, string text)
-		{
-			return app.C<ListBox>(list).Items.Cast<string>().Any(s => s.Contains(text));
-		}
-		// A click on a control, as the mouse gives it (the grid selects units on Click).
-		private static void MouseClick(App app, string name)
-		{
-			app.Do(() => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.C<Control>(name), new object[] { EventArgs.Empty }));
-		}
 		// Keys typed into a box, as the window system delivers them (WM_CHAR).
 		private static void Keys(App app, string name, string keys)
 		{
@@ -49,11 +40,6 @@ namespace ObleVel.Tests
 			return app.Get(() => app.C<ListBox>("IO_Scom_History_lst").Items.Cast<string>().Select(s => s.Substring(s.IndexOf("| ") + 2)).ToArray());
 		}
 		private static void TestNo(App app, int no) { app.Do(() => app.C<NumericUpDown>("IO_Cpnl_TmdNo_nud").Value = no); }
-		// Types into a text box and leaves it, which is when the form takes the value.
-		private static void Type(App app, string name, string text)
-		{
-			app.Do(() => { var t = app.C<Control>(name); t.Focus(); t.Text = text; app.C<Control>("IO_UnitSel_dgv").Focus(); });
-		}
 
 		[Fact]
 		public void J8_Select_a_unit_connect_it_see_its_live_values_and_disconnect()
@@ -65,7 +51,7 @@ namespace ObleVel.Tests
 					app.Tab(1);
 					// Unit 14 is cell (1, 1) of the 12-column selector.
 					app.Select("IO_UnitSel_dgv", 1, 1);
-					MouseClick(app, "IO_UnitSel_dgv");
+					app.MouseClick("IO_UnitSel_dgv");
 					app.Click("IO_Con_Open_bt");
 					Assert.True(app.Wait(() => Text(app, "IO_Cpnl_IdnV_lbl") == u.Model + ", " + u.Serial + ", " + u.Version));
 					Assert.Equal("D1", Text(app, "IO_Cpnl_DFV_lbl"));
@@ -93,10 +79,10 @@ namespace ObleVel.Tests
 			try {
 				using (var app = Open(u)) {
 					// 100 V is over the unit's 80 V rating: Set stays disabled.
-					Type(app, "IO_Cpnl_SetVolt_txt", "100");
+					app.Type("IO_Cpnl_SetVolt_txt", "100");
 					Assert.False(app.Wait(() => app.C<Button>("IO_Cpnl_SetVolt_bt").Enabled, 500));
-					Type(app, "IO_Cpnl_SetVolt_txt", "5");
-					Type(app, "IO_Cpnl_SetCurr_txt", "1");
+					app.Type("IO_Cpnl_SetVolt_txt", "5");
+					app.Type("IO_Cpnl_SetCurr_txt", "1");
 					Assert.True(app.Wait(() => app.C<Button>("IO_Cpnl_SetVolt_bt").Enabled && app.C<Button>("IO_Cpnl_SetCurr_bt").Enabled, 2000));
 					app.Click("IO_Cpnl_SetVolt_bt");
 					app.Click("IO_Cpnl_SetCurr_bt");
@@ -106,8 +92,8 @@ namespace ObleVel.Tests
 					Assert.True(app.Wait(() => new[] { "3", "8" }.All(Rows(app, "IO_StsList_dgv", 0).Contains), 2000));
 
 					// Value Readout replaces what was typed with what the unit holds.
-					Type(app, "IO_Cpnl_SetVolt_txt", "7");
-					Type(app, "IO_Cpnl_SetCurr_txt", "2");
+					app.Type("IO_Cpnl_SetVolt_txt", "7");
+					app.Type("IO_Cpnl_SetCurr_txt", "2");
 					app.Click("IO_Cpnl_ValRead_bt");
 					Assert.Equal("5.000", Text(app, "IO_Cpnl_SetVolt_txt"));
 					Assert.Equal("1.000", Text(app, "IO_Cpnl_SetCurr_txt"));
@@ -135,7 +121,7 @@ namespace ObleVel.Tests
 			try {
 				using (var app = Open(u)) {
 					app.Check("IO_Log_LastData_chk");
-					Type(app, "IO_Cpnl_LogSamp_txt", "0.1");
+					app.Type("IO_Cpnl_LogSamp_txt", "0.1");
 					app.Click("IO_Cpnl_LogStart_bt");
 					// Ten samples a second, fetched once a second; "last data" follows the newest row.
 					Assert.True(app.Wait(() => app.C<DataGridView>("IO_Log_Data_dgv").RowCount > 20, 6000));
@@ -145,7 +131,7 @@ namespace ObleVel.Tests
 
 					app.Answer("Yes");
 					app.Click("IO_Cpnl_LogStop_bt");
-					Assert.True(app.Wait(() => app.C<Button>("IO_Cpnl_LogStart_bt").Enabled && Logged(app, "CL_MassLog_lst", "Logging  Stop."), 3000));
+					Assert.True(app.Wait(() => app.C<Button>("IO_Cpnl_LogStart_bt").Enabled && (0 < app.Lines("CL_MassLog_lst", "Logging  Stop.")), 3000));
 					string total = Text(app, "IO_Log_TotalV_lbl");
 					Assert.Equal(total, app.Get(() => app.C<DataGridView>("IO_Log_Data_dgv").RowCount.ToString()));
 
@@ -193,7 +179,7 @@ namespace ObleVel.Tests
 					// Stop ends the program and leaves test mode.
 					app.Click("IO_Cpnl_TmdStop_bt");
 					Assert.True(app.Wait(() => Text(app, "IO_Cpnl_Tmd_Mode_lbl") == "STOP" && !Rows(app, "IO_StsList_dgv", 0).Contains("14"), 3000));
-					Assert.True(app.Get(() => Logged(app, "CL_MassLog_lst", "Test mode : Run finished")));
+					Assert.True(app.Get(() => (0 < app.Lines("CL_MassLog_lst", "Test mode : Run finished"))));
 				}
 			} finally {
 				u.Stop();
@@ -222,9 +208,9 @@ namespace ObleVel.Tests
 					// A minute is too long to wait: the timer just set is moved to fall due now.
 					app.Do(() => ((DorbetraData_cls)app.Unit(0)).Set_OffTimer(DateTime.Now));
 
-					Assert.True(app.Wait(() => Logged(app, "CL_MassLog_lst", "It is an operation by off timer."), 2000));
+					Assert.True(app.Wait(() => (0 < app.Lines("CL_MassLog_lst", "It is an operation by off timer.")), 2000));
 					Assert.True(app.Wait(() => Rows(app, "IO_StsList_dgv", 1).Any(s => s.Contains("Output OFF")) && app.C<Button>("IO_Cpnl_LogStart_bt").Enabled, 3000));
-					Assert.True(app.Get(() => Logged(app, "CL_MassLog_lst", "Logging  Stop.")));
+					Assert.True(app.Get(() => (0 < app.Lines("CL_MassLog_lst", "Logging  Stop."))));
 					Assert.Equal("", Text(app, "IO_Cpnl_OdeV_lbl"));
 				}
 			} finally {
@@ -280,11 +266,11 @@ namespace ObleVel.Tests
 					app.Register(1, silent, 1);
 					app.Tab(1);
 					app.Select("IO_UnitSel_dgv", 1, 0);
-					MouseClick(app, "IO_UnitSel_dgv");
+					app.MouseClick("IO_UnitSel_dgv");
 					Assert.True(app.Wait(() => app.C<Button>("IO_Cpnl_Browser_bt").Enabled, 2000));
 					app.Click("IO_Cpnl_Browser_bt");
 					app.Select("IO_UnitSel_dgv", 0, 0);
-					MouseClick(app, "IO_UnitSel_dgv");
+					app.MouseClick("IO_UnitSel_dgv");
 					app.Click("IO_Cpnl_Browser_bt");
 					Assert.True(app.Wait(() => File.Exists(seen), 3000));
 					System.Threading.Thread.Sleep(300);

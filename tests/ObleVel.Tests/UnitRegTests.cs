@@ -29,12 +29,6 @@ namespace ObleVel.Tests
 			});
 		}
 
-		// Types a text into a box and leaves it.
-		private static void Enter(App app, string name, string text)
-		{
-			app.Do(() => { var t = app.C<TextBox>(name); t.Focus(); t.Text = text; app.C<Control>(Reg).Focus(); });
-		}
-
 		// Edits a cell of the group grid as the user does.
 		private static void Edit(App app, int col, int row, string text)
 		{
@@ -122,9 +116,9 @@ namespace ObleVel.Tests
 				app.Tab(0);
 				app.Check("UR_UEdit_chk");
 				var t3 = app.C<TextBox>("UR_DtFolder_3_txt");
-				Enter(app, "UR_DtFolder_2_txt", d2);
+				app.Type("UR_DtFolder_2_txt", d2);
 				// A folder that does not exist is marked.
-				Enter(app, "UR_DtFolder_3_txt", none);
+				app.Type("UR_DtFolder_3_txt", none);
 				Assert.True(app.Wait(() => t3.BackColor.ToArgb() != System.Drawing.Color.White.ToArgb(), 3000));
 				// Dropping a folder on the box takes it.
 				app.Do(() => {
@@ -204,7 +198,7 @@ namespace ObleVel.Tests
 				app.Check("UR_UEdit_chk");
 				for (int i = 0; i < cases.Length; i++) {
 					app.Select(Reg, 1, i);
-					Enter(app, "UR_UEdit_IpAddr_txt", cases[i][0]);
+					app.Type("UR_UEdit_IpAddr_txt", cases[i][0]);
 					app.Click("UR_UEdit_Write_bt");
 					Assert.Equal(cases[i][1], app.Cell(Reg, 1, i));
 					if (cases[i][1] != "") Assert.Equal(cases[i][1], app.Get(() => app.C<TextBox>("UR_UEdit_IpAddr_txt").Text));
@@ -223,7 +217,7 @@ namespace ObleVel.Tests
 			using (var app = new App()) {
 				app.Register(0, "10.9.8.1", 2);
 				app.Register(2, "10.9.8.3", 1);
-				Enter(app, "UR_DtFolder_2_txt", d2);
+				app.Type("UR_DtFolder_2_txt", d2);
 				Edit(app, 0, 0, "1");
 				Edit(app, 0, 1, "3");
 				Edit(app, 8, 11, "36");

@@ -115,20 +115,14 @@ namespace ObleVel.Tests
 			}
 		}
 
-		// Types into a box and leaves it, as a user does.
-		static void Type(App app, string box, string text, string next)
-		{
-			app.Do(() => { var t = app.C<TextBox>(box); t.Focus(); t.Text = text; app.C<Control>(next).Focus(); });
-		}
-
 		[Fact]
 		public void J25_Initial_settings_reset_single_group_and_waveform()
 		{
 			using (var app = new App()) {
 				app.Tab(1);
-				Type(app, "IO_Cpnl_SetVolt_txt", "12.5", "IO_Cpnl_SetCurr_txt");
+				app.Type("IO_Cpnl_SetVolt_txt", "12.5");
 				app.Tab(2);
-				Type(app, "GO_SetVolt_txt", "7.5", "GO_SetCurr_txt");
+				app.Type("GO_SetVolt_txt", "7.5");
 				app.Tab(4);
 				app.Do(() => app.C<RadioButton>("WL_DispItem_2_rb").PerformClick());
 				app.Tab(1);
@@ -172,12 +166,14 @@ namespace ObleVel.Tests
 				app.Connect(u);
 				app.Tab(5);
 				Assert.True(app.Get(() => trace.Visible));
-				Assert.True(app.Wait(() => has(": *IDN?") && has(": <- MAKER,"), 8000));
+				Assert.True(app.Wait(() => has(": *IDN?") && has(": <- MAKER,"), 8000), "idn trace");
 				Assert.False(app.Get(() => has(":MEAS")));
 				app.Check("CL_Deb_TraceMeas_chk");
-				Assert.True(app.Wait(() => has(":MEAS"), 5000));
-				// The timing box shows the longest worker cycle in ms.
-				Assert.True(app.Wait(() => long.Parse(app.C<Control>("Dbug_Msec_txt").Text) > 0, 3000));
+				Assert.True(app.Wait(() => has(":MEAS"), 5000), "meas trace");
+				// The timing box shows the longest worker cycle in ms (a pass here often takes under 1 ms,
+				// so a long one is put in its place).
+				app.Do(() => typeof(MainForm).GetField("d_Deb_MaxMsec", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(app.Form, 1234L));
+				Assert.True(app.Wait(() => app.C<Control>("Dbug_Msec_txt").Text == "1234", 3000), "timing box");
 
 				foreach (string f in Directory.GetFiles(App.Dir, "DebTrace_*.txt")) File.Delete(f);
 				app.Click("CL_Deb_LogSave_bt");
@@ -193,7 +189,7 @@ namespace ObleVel.Tests
 			// Next start: the program's own manual data, no units, no worker.
 			using (var app = new App(false)) {
 				Assert.True(app.Get(() => app.C<CheckBox>("CL_DebManu_chk").Checked));
-				Assert.True(app.Wait(() => app.Cell("UR_Uinfo_DF_dgv", 2, 0).Contains("GJW150181"), 3000));
+				Assert.True(app.Wait(() => app.Cell("UR_Uinfo_DF_dgv", 2, 0).Contains("GJW150181"), 3000), "manual data");
 				Assert.Contains(app.Get(() => app.C<ListBox>("CL_MassLog_lst").Items.Cast<string>().ToArray()), l => l.StartsWith("25/01/20  13:23:50 | ********* APP START"));
 				OpenDebug(app);
 				app.Check("CL_DebManu_chk", false);
