@@ -284,15 +284,7 @@ namespace ObleVel
 
         public void Set_QryStr(string msg)
         {
-            int vwp = s_Qry_Wp;
-            if (RING_MSG_NUM <= ++vwp) {
-                vwp = 0;
-            }
-            if (vwp == s_Qry_Rp) {
-                return;
-            }
-            s_Qry_Buf[s_Qry_Wp] = (s_UnitNo + 1).ToString("D02") + " <- " + msg;
-            s_Qry_Wp = vwp;
+            MainForm.Ring_Set(s_Qry_Buf, ref s_Qry_Wp, s_Qry_Rp, (s_UnitNo + 1).ToString("D02") + " <- " + msg);
         }
 
         public bool Chk_QryStr()
@@ -302,14 +294,7 @@ namespace ObleVel
 
         public string Get_QryStr()
         {
-            if (s_Qry_Rp == s_Qry_Wp) {
-                return "";
-            }
-            int vrp = s_Qry_Rp;
-            if (RING_MSG_NUM <= ++s_Qry_Rp) {
-                s_Qry_Rp = 0;
-            }
-            return s_Qry_Buf[vrp];
+            return MainForm.Ring_Get(s_Qry_Buf, ref s_Qry_Rp, s_Qry_Wp);
         }
 
         //-----------------------------------------------------------
@@ -317,15 +302,7 @@ namespace ObleVel
 
         public void Set_ComStr(string cmd)
         {
-            int vwp = s_Com_Wp;
-            if (RING_MSG_NUM <= ++vwp) {
-                vwp = 0;
-            }
-            if (vwp == s_Com_Rp) {
-                return;
-            }
-            s_Com_Buf[s_Com_Wp] = cmd;
-            s_Com_Wp = vwp;
+            MainForm.Ring_Set(s_Com_Buf, ref s_Com_Wp, s_Com_Rp, cmd);
         }
 
         public bool Chk_ComStr()
@@ -335,14 +312,7 @@ namespace ObleVel
 
         public string Get_ComStr()
         {
-            if (s_Com_Rp == s_Com_Wp) {
-                return "";
-            }
-            int vrp = s_Com_Rp;
-            if (RING_MSG_NUM <= ++s_Com_Rp) {
-                s_Com_Rp = 0;
-            }
-            return s_Com_Buf[vrp];
+            return MainForm.Ring_Get(s_Com_Buf, ref s_Com_Rp, s_Com_Wp);
         }
 
         //-----------------------------------------------------------

@@ -41,12 +41,7 @@ namespace ObleVel
         // tag : Set_LogMessageのcode(1文字), uno : ユニットCH番号(0～)
         private void Bk_Set_LogMsgStr(string tag, int uno, string msg)
         {
-            int wp = (b_LogMsg_Wp + 1) % RING_MSG_NUM;
-            if (wp == s_LogMsg_Rp) return;          // 満杯は破棄
-            // The text is stored before the write position moves, so the reader never sees an
-            // unfilled slot.
-            b_LogMsg_Buf[b_LogMsg_Wp] = tag + "No " + ((uno + 1).ToString() + " ").Substring(0, 2) + " : " + msg;
-            b_LogMsg_Wp = wp;
+            Ring_Set(b_LogMsg_Buf, ref b_LogMsg_Wp, s_LogMsg_Rp, tag + "No " + ((uno + 1).ToString() + " ").Substring(0, 2) + " : " + msg);
         }
         private bool Chk_LogMsgStr()
         {
@@ -54,10 +49,7 @@ namespace ObleVel
         }
         private string Get_LogMsgStr()
         {
-            if (b_LogMsg_Wp == s_LogMsg_Rp) return "";
-            string str = b_LogMsg_Buf[s_LogMsg_Rp];
-            s_LogMsg_Rp = (s_LogMsg_Rp + 1) % RING_MSG_NUM;
-            return str;
+            return Ring_Get(b_LogMsg_Buf, ref s_LogMsg_Rp, b_LogMsg_Wp);
         }
 
         // ********************************************
@@ -65,11 +57,8 @@ namespace ObleVel
         // ********************************************
         private void Bk_Set_TrcMsgStr(int uno, string msg)
         {
-            int wp = (b_TrcMsg_Wp + 1) % RING_TRC_NUM;
-            if (wp == s_TrcMsg_Rp) return;          // 満杯は破棄
             // The time is taken here, in the worker, so it is the time of the exchange itself.
-            b_TrcMsg_Buf[b_TrcMsg_Wp] = DateTime.Now.ToString("HH:mm:ss.fff | No ") + ((uno + 1).ToString() + " ").Substring(0, 2) + " : " + msg;
-            b_TrcMsg_Wp = wp;
+            Ring_Set(b_TrcMsg_Buf, ref b_TrcMsg_Wp, s_TrcMsg_Rp, DateTime.Now.ToString("HH:mm:ss.fff | No ") + ((uno + 1).ToString() + " ").Substring(0, 2) + " : " + msg);
         }
         private bool Chk_TrcMsgStr()
         {
@@ -77,9 +66,27 @@ namespace ObleVel
         }
         private string Get_TrcMsgStr()
         {
-            if (b_TrcMsg_Wp == s_TrcMsg_Rp) return "";
-            string str = b_TrcMsg_Buf[s_TrcMsg_Rp];
-            s_TrcMsg_Rp = (s_TrcMsg_Rp + 1) % RING_TRC_NUM;
+            return Ring_Get(b_TrcMsg_Buf, ref s_TrcMsg_Rp, b_TrcMsg_Wp);
+        }
+
+        // ********************************************
+        //   文字列リングバッファ (1スロット空き, 書込1・読出1スレッド)
+        // ********************************************
+        // 満杯は破棄。The text is stored before the write position moves, so the reader never
+        // sees an unfilled slot.
+        internal static void Ring_Set(string[] buf, ref int wp, int rp, string msg)
+        {
+            int vwp = (wp + 1) % buf.Length;
+            if (vwp == rp) return;
+            buf[wp] = msg;
+            wp = vwp;
+        }
+        // 空なら ""
+        internal static string Ring_Get(string[] buf, ref int rp, int wp)
+        {
+            if (rp == wp) return "";
+            string str = buf[rp];
+            rp = (rp + 1) % buf.Length;
             return str;
         }
         private void Set_TrcMessage(string msg)

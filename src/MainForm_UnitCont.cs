@@ -442,7 +442,7 @@ namespace ObleVel
 				// start sequence fails the group, and every wait bit is released.
 				for (int i = 0; i < a_pdat.g_MaxCh; i++) {
 					int grp = a_pdat.g_Req_TsGrp[i];
-					if ((grp <= 9) && (TESTMD_SETUP <= a_pdat.b_Test_ChState[i]) && (a_pdat.b_Test_ChState[i] <= TESTMD_ERROR)) {
+					if ((grp <= CONT_GRUP_MAX) && (TESTMD_SETUP <= a_pdat.b_Test_ChState[i]) && (a_pdat.b_Test_ChState[i] <= TESTMD_ERROR)) {
 						b_TestGrpErr[grp] = true;
 					}
 					Bk_TestGrpWait_BitSet(false, grp, b_UnitNo + i);

@@ -76,7 +76,7 @@ namespace ObleVel.Tests
 			Select("UR_UnitSet_dgv", 1, row);
 			Check("UR_UEdit_MaxCh_" + ch + "_rb");
 			// Typing the address, then leaving the box, enables Write.
-			Do(() => { var t = C<TextBox>("UR_UEdit_IpAddr_txt"); t.Focus(); t.Text = ip; C<Control>("UR_UnitSet_dgv").Focus(); });
+			Type("UR_UEdit_IpAddr_txt", ip);
 			Click("UR_UEdit_Write_bt");
 		}
 

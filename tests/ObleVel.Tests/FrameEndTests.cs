@@ -27,7 +27,7 @@ namespace ObleVel.Tests
 
 		private static bool MsgLog(App app, string text)
 		{
-			return app.Wait(() => app.C<ListBox>("CL_MassLog_lst").Items.Cast<string>().Any(s => s.Contains(text)), 5000);
+			return app.Wait(() => 0 < app.Lines("CL_MassLog_lst", text), 5000);
 		}
 
 		[Fact]
