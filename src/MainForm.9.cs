@@ -513,7 +513,7 @@ namespace ObleVel
             for (int i = 0; i < 6; i++) 
             { WL_Default_Memory(i); }
             for (int i = 0; i < 36; i++)
-            { WL_Set_UnitColor(i, Color.FromArgb(WL_Get_DefColor(true, i % 12))); }
+            { WL_Set_UnitColor(i, Color.FromArgb(255, Color.FromArgb(WL_Get_DefColor(true, i % 12)))); }
             s_WL_Select_Mem = 0;
             WL_Sel_Single_chk.Checked = false;
             WL_Setup_Display();
@@ -583,7 +583,7 @@ namespace ObleVel
                 code = Get_UnitNoBk_Code(i);
                 // +10 marks active logging; every code of 10 or more takes the log background
                 // color in WL_Set_UnitBkColor.
-                if (s_DorbetraDat[i].g_LogEnable[ch]) { code = code + 10; }
+                if (s_DorbetraDat[i - ch].g_LogEnable[ch]) { code = code + 10; }
                 if (d_WL_UnitSel_Code[i] != code) { WL_Set_UnitBkColor(i, code); }
             }
 

@@ -287,6 +287,9 @@ namespace ObleVel.Tests
 				int was = n(t2, 1);
 				Assert.True(app.Wait(() => was < n(t2, 1), 3000));
 				Assert.Equal(Color.FromArgb(255, 235, 255), app.Get(() => app.C<DataGridView>(t2)[7, 1].Style.BackColor));
+				// The waveform tab's unit grid marks the second channel (unit 20) as logging too.
+				app.Tab(4);
+				Assert.True(app.Wait(() => app.C<DataGridView>("WL_SelUnit_dgv")[6, 7].Style.BackColor == Color.FromArgb(255, 235, 255), 3000));
 				// Test-mode view: state, step, cycle instead of logging and off timer.
 				app.Check("AU_TestMode_chk");
 				Assert.True(app.Get(() => { var c = app.C<DataGridView>(t2).Columns; return c[9].Visible && c[11].Visible && !c[7].Visible && !c[8].Visible; }));
