@@ -64,7 +64,14 @@ namespace ObleVel
             // 画面更新 (他スレッドからの取り出し)
             Set_StateMsg2MsgLog();
 
-            while (Chk_TrcMsgStr()) Set_TrcMessage(Get_TrcMsgStr());
+            // Under Mono each change to a list lays out all its lines again, so new trace lines
+            // are added under one layout per tick.
+            if (Chk_TrcMsgStr())
+            {
+                CL_DebTrace_lst.BeginUpdate();
+                while (Chk_TrcMsgStr()) Set_TrcMessage(Get_TrcMsgStr());
+                CL_DebTrace_lst.EndUpdate();
+            }
 
         }
         private void OffTimer_Control()

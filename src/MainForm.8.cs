@@ -103,8 +103,7 @@ namespace ObleVel
         {
             for (int i = 0; i < 9; i++)
             {
-                // Only the currently selected group's flag is cleared here, not index i.
-                s_GO_TestMode_bol[s_GO_SelGrp_no] = false;
+                s_GO_TestMode_bol[i] = false;
 
                 s_GO_SelColNo_int[i] = 0;
 

@@ -317,7 +317,9 @@ namespace ObleVel
         // ch = 1始まりのチャネル番号
         private bool Bk_Dorbetra_ValSetCheck(int ch)
         {
-            string[] v = s_Dorbetra_If[b_UnitNo].Get_IfReceiveStr().Split(';');
+            string rstr = s_Dorbetra_If[b_UnitNo].Get_IfReceiveStr();
+            Bk_Trc_RcvStr(false, rstr);
+            string[] v = rstr.Split(';');
             if ((2 != v.Length) || (ch == 0))
                 return false;
             double vol = 0, cur = 0;

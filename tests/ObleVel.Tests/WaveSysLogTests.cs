@@ -122,6 +122,12 @@ namespace ObleVel.Tests
 				app.Tab(1);
 				app.Type("IO_Cpnl_SetVolt_txt", "12.5");
 				app.Tab(2);
+				// Test mode display ticked in group G2, then G1 chosen again.
+				app.Select("GO_GrpSel_dgv", 1, 0);
+				app.MouseClick("GO_GrpSel_dgv");
+				app.Check("GO_TestMode_chk");
+				app.Select("GO_GrpSel_dgv", 0, 0);
+				app.MouseClick("GO_GrpSel_dgv");
 				app.Type("GO_SetVolt_txt", "7.5");
 				app.Tab(4);
 				app.Do(() => app.C<RadioButton>("WL_DispItem_2_rb").PerformClick());
@@ -138,6 +144,9 @@ namespace ObleVel.Tests
 				Assert.Equal("0.0", app.Get(() => app.C<TextBox>("IO_Cpnl_SetVolt_txt").Text));
 				app.Tab(2);
 				Assert.Equal("0.0", app.Get(() => app.C<TextBox>("GO_SetVolt_txt").Text));
+				app.Select("GO_GrpSel_dgv", 1, 0);
+				app.MouseClick("GO_GrpSel_dgv");
+				Assert.False(app.Get(() => app.C<CheckBox>("GO_TestMode_chk").Checked));
 				app.Tab(4);
 				Assert.True(app.Get(() => app.C<RadioButton>("WL_DispItem_0_rb").Checked));
 			}
@@ -167,6 +176,12 @@ namespace ObleVel.Tests
 				app.Tab(5);
 				Assert.True(app.Get(() => trace.Visible));
 				Assert.True(app.Wait(() => has(": *IDN?") && has(": <- MAKER,"), 8000), "idn trace");
+				// Value Readout's reply is traced like the others.
+				app.Tab(1);
+				Assert.True(app.Wait(() => app.C<Button>("IO_Cpnl_ValRead_bt").Enabled));
+				app.Click("IO_Cpnl_ValRead_bt");
+				Assert.True(app.Wait(() => has(":VOLT?;:CURR?") && has(": <- 0.000;0.000"), 3000), "value readout trace");
+				app.Tab(5);
 				Assert.False(app.Get(() => has(":MEAS")));
 				app.Check("CL_Deb_TraceMeas_chk");
 				Assert.True(app.Wait(() => has(":MEAS"), 5000), "meas trace");
