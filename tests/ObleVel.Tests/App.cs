@@ -53,6 +53,8 @@ namespace ObleVel.Tests
 		public void Tab(int no) { Do(() => C<TabControl>("tabControl1").SelectedIndex = no); }
 		public string Cell(string grid, int col, int row) { return Get(() => Convert.ToString(C<DataGridView>(grid)[col, row].Value)); }
 		public void Select(string grid, int col, int row) { Do(() => { var g = C<DataGridView>(grid); g.CurrentCell = g[col, row]; }); }
+		// A mouse click on a grid cell: the cell is selected, then the grid's Click runs.
+		public void ClickGrid(string grid, int col, int row) { Select(grid, col, row); MouseClick(grid); }
 
 		// Private state the user sees only through drawing (e.g. a unit's data object).
 		public object Field(string name) { return Get(() => typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form)); }

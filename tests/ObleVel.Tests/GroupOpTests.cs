@@ -32,13 +32,6 @@ namespace ObleVel.Tests
 			app.Tab(2);
 		}
 
-		// Typing into a box, then leaving it with Tab.
-		private static void ClickGrid(App app, string grid, int col, int row)
-		{
-			app.Select(grid, col, row);
-			app.MouseClick(grid);
-		}
-
 		// Selects cells of the screening grid (column 0 = A).
 		private static void Pick(App app, int col, params int[] rows)
 		{
@@ -95,7 +88,7 @@ namespace ObleVel.Tests
 				app.Tab(2);
 				Assert.True(Col(app, 0, "", "", ""));
 				// G2 chosen: its units fill the grid; Connect opens them.
-				ClickGrid(app, "GO_GrpSel_dgv", 1, 0);
+				app.ClickGrid("GO_GrpSel_dgv", 1, 0);
 				Assert.True(Col(app, 0, "1", "2", "3"));
 				app.Click("GO_Con_Open_bt");
 				Assert.True(app.Wait(() => Col(app, 1, "DORBETRA-360L80", "DORBETRA-M720L44", "DORBETRA-M720L44") && Col(app, 2, "OFF", "OFF", "OFF")));

@@ -123,11 +123,9 @@ namespace ObleVel.Tests
 				app.Type("IO_Cpnl_SetVolt_txt", "12.5");
 				app.Tab(2);
 				// Test mode display ticked in group G2, then G1 chosen again.
-				app.Select("GO_GrpSel_dgv", 1, 0);
-				app.MouseClick("GO_GrpSel_dgv");
+				app.ClickGrid("GO_GrpSel_dgv", 1, 0);
 				app.Check("GO_TestMode_chk");
-				app.Select("GO_GrpSel_dgv", 0, 0);
-				app.MouseClick("GO_GrpSel_dgv");
+				app.ClickGrid("GO_GrpSel_dgv", 0, 0);
 				app.Type("GO_SetVolt_txt", "7.5");
 				app.Tab(4);
 				app.Do(() => app.C<RadioButton>("WL_DispItem_2_rb").PerformClick());
@@ -144,8 +142,7 @@ namespace ObleVel.Tests
 				Assert.Equal("0.0", app.Get(() => app.C<TextBox>("IO_Cpnl_SetVolt_txt").Text));
 				app.Tab(2);
 				Assert.Equal("0.0", app.Get(() => app.C<TextBox>("GO_SetVolt_txt").Text));
-				app.Select("GO_GrpSel_dgv", 1, 0);
-				app.MouseClick("GO_GrpSel_dgv");
+				app.ClickGrid("GO_GrpSel_dgv", 1, 0);
 				Assert.False(app.Get(() => app.C<CheckBox>("GO_TestMode_chk").Checked));
 				app.Tab(4);
 				Assert.True(app.Get(() => app.C<RadioButton>("WL_DispItem_0_rb").Checked));
