@@ -71,6 +71,7 @@ namespace ObleVel
                 m_TcpClient.ReceiveTimeout = 3000;  //ms
                 m_NetworkStream = m_TcpClient.GetStream();
             }catch{
+                if (m_TcpClient != null) m_TcpClient.Close();
                 m_NetworkStream = null;
                 m_TcpClient = null;
                 s_TcpState = false;
@@ -107,12 +108,12 @@ namespace ObleVel
         public void If_Close()
         {
             if (m_TcpClient != null) {
-                // The stream is closed only while the client is still connected; in every case the
-                // fields are cleared and parsing is reset.
+                // The stream is closed only while the client is still connected; the client (and its
+                // socket) in every case, then the fields are cleared and parsing is reset.
                 if (m_TcpClient.Connected == true) {
                     m_NetworkStream.Close();
-                    m_TcpClient.Close();
                 }
+                m_TcpClient.Close();
             }
             m_NetworkStream = null;
             m_TcpClient = null;
@@ -231,11 +232,12 @@ namespace ObleVel
         {
             //　Data reception(串生成)
             while (msp < cnt) {
-                int lfn = work.IndexOf('\n', msp);
+                // Only up to cnt: what follows (a block's header and payload) is not text.
+                int lfn = work.IndexOf('\n', msp, cnt - msp);
                 if (lfn < 0) {
                     // A line with no line feed yet is held in s_Rcv_Work and joined to the next
                     // read.
-                    s_Rcv_Work += work.Substring(msp);
+                    s_Rcv_Work += work.Substring(msp, cnt - msp);
                     msp = cnt;
                 } else {
                     int wps = lfn - msp;

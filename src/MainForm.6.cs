@@ -658,11 +658,11 @@ namespace ObleVel
                 // Language
                 sw.WriteLine("CLL\t0\t" + CL_Language_cmb.SelectedIndex.ToString());
 
-                // Any exception closes the writer and is swallowed, so a failed save can leave a
-                // partial file and the user is not told.
+                // Any exception closes the writer and goes into the logs (saved after this), since
+                // a failed save can leave a partial file.
                 sw.Close();
             }
-            catch (Exception) { if (sw != null) sw.Close(); }
+            catch (Exception ex) { if (sw != null) sw.Close(); Set_LogMessage(7, fpath + " : " + ex.Message); }
         }
         // ********------
         //  Load処理

@@ -823,10 +823,12 @@ namespace ObleVel
         {
             try
             {
-                System.Net.NetworkInformation.Ping p = new System.Net.NetworkInformation.Ping();
-                System.Net.NetworkInformation.PingReply pr;
-                pr = p.Send(addr, 300);
-                return (pr.Status == System.Net.NetworkInformation.IPStatus.Success) ? true : false;
+                using (System.Net.NetworkInformation.Ping p = new System.Net.NetworkInformation.Ping())
+                {
+                    System.Net.NetworkInformation.PingReply pr;
+                    pr = p.Send(addr, 300);
+                    return (pr.Status == System.Net.NetworkInformation.IPStatus.Success) ? true : false;
+                }
             }
             catch{
 

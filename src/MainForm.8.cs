@@ -616,10 +616,9 @@ namespace ObleVel
 
 			// An out-of-range or unparsable entry falls back to the previous cell text, and to 1
 			// if that too fails to parse.
-			if (n < 0 || GO_FUNC_TMCSV < n)
+			if (n < 1 || GO_FUNC_TMCSV < n)
 			{
-				n = 1;
-				int.TryParse(d_GO_Tmode_str[scol, srow], out n);
+				if (!int.TryParse(d_GO_Tmode_str[scol, srow], out n)) n = 1;
 			}
 
 			GO_Tmode_dgv[scol, srow].Value = d_GO_Tmode_str[scol, srow] = n.ToString();

@@ -488,8 +488,10 @@ namespace ObleVel
                 }
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                // A short or broken block: the rows before the fault are kept, the rest is lost.
+                Bk_Set_LogMsgStr("7", cno, "FETC:DLOG? : " + ex.Message);
                 return false;
             }
         }

@@ -133,11 +133,11 @@ namespace ObleVel {
 						}
 					}
 				}
-				// Any exception is swallowed, so a failed save leaves a partial or missing file
-				// with no message.
+				// A failed save can leave a partial or missing file; it is reported in the logs.
 				wp.Close();
-			} catch {
+			} catch (Exception ex) {
 				if (wp != null) wp.Close();
+				Set_LogMessage(7, fkey + " : " + ex.Message);
 			}
 		}
 

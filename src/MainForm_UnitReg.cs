@@ -280,7 +280,7 @@ namespace ObleVel {
 		private void UR_DtFolder_txt_KeyDown(object sender, KeyEventArgs e)
 		{
 			// キー入力禁止
-			e.Handled = s_UR_Edit_DForder;
+			e.SuppressKeyPress = s_UR_Edit_DForder;
 		}
 		private void UR_DtFolder_txt_Enter(object sender, EventArgs e)
 		{
@@ -355,8 +355,9 @@ namespace ObleVel {
 		private void UR_Chk_AutoRead()
 		{
 			if (UR_UEdit_Aread_chk.Checked) {
-				// A return value of -1 for no selection is not guarded here.
+				// With no row selected, row 0 is used, as in UR_EnableBt.
 				int no = SelectDataGridViewRow(UR_UnitSet_dgv);
+				if (no < 0) no = 0;
 				string buf = s_DorbetraDat[no].g_Set_IpAddr;
 				if (0 < buf.Length) UR_UEdit_IpAddr_txt.Text = buf;
 				if (s_DorbetraDat[no].g_UseCh == 1) {
@@ -449,6 +450,7 @@ namespace ObleVel {
 
 			// ユニット設定
 			int gid = SelectDataGridViewRow(UR_UnitSet_dgv);
+			if (gid < 0) gid = 0;	// no row selected: row 0, as in UR_EnableBt
 			// A reserved row is always written as a single channel.
 			int mxc = (s_DorbetraDat[gid].g_Set_MaxCh == "^") ?
 				1 : UR_Get_MaxCh();
@@ -466,6 +468,7 @@ namespace ObleVel {
 		{
 			// ユニット削除
 			int gid = SelectDataGridViewRow(UR_UnitSet_dgv);
+			if (gid < 0) gid = 0;	// no row selected: row 0, as in UR_EnableBt
 			UR_Delete_Unit(gid);
 			// [登録リスト]の文字列更新
 			UR_Update_UnitSet();

@@ -82,6 +82,8 @@ namespace ObleVel
         //============================================================
         private void WL_EmphasisColor_bt_Click(object sender, EventArgs e)
         {
+			// 0 is no emphasis (WL_Enable_Button disables the button): no unit to colour.
+			if (WL_EmphasisNo_nud.Value == 0) return;
 			ColorDialog cd = new ColorDialog();
 			// The spinner counts units from 1 and the colour table from 0.
 			int uno = (int)(WL_EmphasisNo_nud.Value - 1);
@@ -98,6 +100,7 @@ namespace ObleVel
                 WL_Set_UnitColor(uno, cd.Color);
 				s_Gr_Update = true;
 			}
+			cd.Dispose();
         }
         //============================================================
         // [Log Graph]:Radioボタン(Display Item)イベント処理

@@ -78,6 +78,17 @@ namespace ObleVel.Tests
 				app.Click("UR_UEdit_Delete_bt");
 				Assert.Equal(new[] { "", "", "", "10.1.2.35" }, Column(app, Reg, 1, 4));
 				Assert.Equal(new[] { "", "", "", "1" }, Column(app, Reg, 2, 4));
+
+				// No row selected: Write, auto read and Delete take row 0, as the buttons' state does.
+				app.Do(() => app.C<DataGridView>(Reg).CurrentCell = null);
+				app.Click("UR_UEdit_Write_bt");
+				Assert.Equal(new[] { "10.1.2.34", "^", "^" }, new[] { app.Cell(Reg, 1, 0), app.Cell(Reg, 2, 1), app.Cell(Reg, 2, 2) });
+				app.Set("UR_UEdit_IpAddr_txt", "");
+				app.Check("UR_UEdit_Aread_chk", false);
+				app.Check("UR_UEdit_Aread_chk");
+				Assert.Equal("10.1.2.34", app.Get(() => app.C<TextBox>("UR_UEdit_IpAddr_txt").Text));
+				app.Click("UR_UEdit_Delete_bt");
+				Assert.Equal(new[] { "", "", "" }, Column(app, Reg, 2, 3));
 			}
 		}
 
@@ -142,6 +153,23 @@ namespace ObleVel.Tests
 				Assert.Contains("PDF\t0\t2", reg);
 				Assert.Contains("PDF\t1\t2", reg);
 				Assert.DoesNotContain("PDF\t2\t2", reg);
+
+				// Row 0's unit connected uses folder 3: its box takes no keys.
+				var u = App.Stub(1);
+				try {
+					app.Connect(u);
+					app.Check("UR_UEdit_chk");
+					app.Do(() => {
+						t3.Focus();
+						MethodInfo wp = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+						wp.Invoke(t3, new object[] { Message.Create(t3.Handle, 0x100, (System.IntPtr)Keys.X, System.IntPtr.Zero) });	// WM_KEYDOWN
+						wp.Invoke(t3, new object[] { Message.Create(t3.Handle, 0x102, (System.IntPtr)'x', System.IntPtr.Zero) });		// WM_CHAR
+						app.C<Control>(Reg).Focus();
+					});
+					Assert.Equal(d3, app.Get(() => t3.Text));
+				} finally {
+					u.Stop();
+				}
 			}
 		}
 

@@ -50,6 +50,11 @@ namespace ObleVel.Tests
 				// Display item "Current": the current graph takes the whole area.
 				app.Do(() => app.C<RadioButton>("WL_DispItem_2_rb").PerformClick());
 				Assert.True(app.Wait(() => !Trace(app, Color.Brown, true) && Trace(app, Color.Brown, false), 3000));
+				// Emphasis 0 is none: the colour button does nothing, also before the tick disables it.
+				var no = app.C<NumericUpDown>("WL_EmphasisNo_nud");
+				app.Do(() => no.Value = 1);
+				Assert.True(app.Wait(() => app.C<Button>("WL_EmphasisColor_bt").Enabled, 3000));
+				app.Do(() => { no.Value = 0; app.C<Button>("WL_EmphasisColor_bt").PerformClick(); });
 			} finally {
 				// Closing while logging asks first.
 				app.Answer("Yes");
@@ -249,6 +254,10 @@ namespace ObleVel.Tests
 				Assert.Equal(new[] { "1", "OK" }, feed(a("1\n#13abc\nOK\n")));
 				Assert.True(tcp.s_LogDset);
 				Assert.Equal(a("abc"), tcp.g_LogBdat.ToArray());
+				// Text with no LF yet before a block stays pending; an LF in the payload is data.
+				Assert.Empty(feed(a("AB#13a\nc\n")));
+				Assert.Equal(a("a\nc"), tcp.g_LogBdat.ToArray());
+				Assert.Equal(new[] { "ABC" }, feed(a("C\n")));
 			}
 			tcp.If_Close();
 			peer.Stop();
