@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace ObleVel {
 	public partial class MainForm : System.Windows.Forms.Form {
-		void InitializeComponentPart7() {
+		void InitializeComponentFrame() {
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
 			this.CL_MassLog_bt.UseVisualStyleBackColor = true;
 			this.CL_MassLog_bt.Click += new System.EventHandler(this.CL_MassLog_bt_Click);

@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace ObleVel {
 	public partial class MainForm : System.Windows.Forms.Form {
 		/// <summary>
-		/// Creates every control and component, suspends the containers and grids that Part7
-		/// resumes, then runs the designer parts in order.
+		/// Creates every control and component, suspends the containers and grids that
+		/// InitializeComponentFrame resumes, then runs the designer parts in order.
 		/// </summary>
 		private void InitializeComponent() {
 			this.components = new System.ComponentModel.Container();
@@ -472,19 +472,19 @@ namespace ObleVel {
 			this.Dbug_View_gb.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
 			this.SuspendLayout();
-			InitializeComponentPart1();
-			InitializeComponentPart2();
-			InitializeComponentPart3();
-			InitializeComponentPart4();
-			InitializeComponentPart5();
-			InitializeComponentPart6();
-			InitializeComponentPart7();
+			InitializeComponentUnitReg();
+			InitializeComponentSingleOpePanel();
+			InitializeComponentSingleOpeView();
+			InitializeComponentGroupOpe();
+			InitializeComponentAllUnit();
+			InitializeComponentWaveform();
+			InitializeComponentFrame();
 		}
 
 		/// <summary>
 		/// Tab control, the unit registration tab (tabPage1) and timer1.
 		/// </summary>
-		private void InitializeComponentPart1() {
+		private void InitializeComponentUnitReg() {
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -2,9 +2,9 @@ namespace ObleVel
 {
     partial class MainForm {
         //--------------------------------------------------------------
-        // ＩＮＩＴＩＡＬＩＺＥ４ＣＯＭＰＯＮＥＮＴ  (Group Operations)
+        // ＩＮＩＴＩＡＬＩＺＥＣＯＭＰＯＮＥＮＴ  (Group Operations)
         //--------------------------------------------------------------
-        void InitializeComponentPart4() {
+        void InitializeComponentGroupOpe() {
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();

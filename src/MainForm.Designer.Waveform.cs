@@ -9,7 +9,7 @@ namespace ObleVel
         /// <summary>
         /// Initialize component
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeComponentWaveform()
         {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();

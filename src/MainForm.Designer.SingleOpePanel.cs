@@ -1,9 +1,9 @@
 namespace ObleVel {
 	partial class MainForm {
 		//--------------------------------------------------------------
-		// ＩＮＩＴＩＡＬＩＺＥ２ＣＯＭＰＯＮＥＮＴ  (単体操作 tabPage2)
+		// ＩＮＩＴＩＡＬＩＺＥＣＯＭＰＯＮＥＮＴ  (単体操作 tabPage2)
 		//--------------------------------------------------------------
-		void InitializeComponentPart2() {
+		void InitializeComponentSingleOpePanel() {
 			// 
 			// tabPage2
 			// 

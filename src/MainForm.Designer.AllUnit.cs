@@ -15,7 +15,7 @@ namespace ObleVel
         /// Layout reuses TESTMD_ and GO_FUNC_ constants, so changing them also resizes these
         /// controls.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeComponentAllUnit()
         {
 
             GO_GrpData_Col_03.DefaultCellStyle = new DataGridViewCellStyle

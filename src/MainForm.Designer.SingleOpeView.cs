@@ -2,9 +2,9 @@ namespace ObleVel
 {
     partial class MainForm {
         //--------------------------------------------------------------
-        // ＩＮＩＴＩＡＬＩＺＥ３ＣＯＭＰＯＮＥＮＴ
+        // ＩＮＩＴＩＡＬＩＺＥＣＯＭＰＯＮＥＮＴ
         //--------------------------------------------------------------
-        void InitializeComponentPart3() {
+        void InitializeComponentSingleOpeView() {
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
