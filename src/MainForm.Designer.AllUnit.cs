@@ -12,8 +12,8 @@ namespace ObleVel
         #region Methods to support the Windows Forms Designer
 
         /// <summary>
-        /// Layout reuses TESTMD_ and GO_FUNC_ constants, so changing them also resizes these
-        /// controls.
+        /// Group data grid columns 3 to 12, the all-unit tab (tabPage4) and the start of the
+        /// waveform tab (tabPage5).
         /// </summary>
         private void InitializeComponentAllUnit()
         {
@@ -61,7 +61,7 @@ namespace ObleVel
             GO_GrpData_Col_05.Name = "GO_GrpData_Col_05";
             GO_GrpData_Col_05.ReadOnly = true;
             GO_GrpData_Col_05.SortMode = DataGridViewColumnSortMode.NotSortable;
-            GO_GrpData_Col_05.Width = TESTMD_SEND_END;
+            GO_GrpData_Col_05.Width = 35;
 
             GO_GrpData_Col_06.DefaultCellStyle = new DataGridViewCellStyle
             {
@@ -161,7 +161,7 @@ namespace ObleVel
             tabPage4.Controls.Add(AU_UnitSts_T1_lbl);
             tabPage4.Controls.Add(AU_UnitSts_T1_dgv);
             tabPage4.Controls.Add(AU_UnitSts_T2_dgv);
-            tabPage4.Location = new Point(4, TESTMD_STANDBY);
+            tabPage4.Location = new Point(4, 26);
             tabPage4.Name = "tabPage4";
             tabPage4.Padding = new Padding(3);
             tabPage4.Size = new Size(1112, 578);
@@ -183,7 +183,7 @@ namespace ObleVel
             AU_UnitSts_DF2_lbl.ForeColor = Color.DarkGreen;
             AU_UnitSts_DF2_lbl.Location = new Point(919, 40);
             AU_UnitSts_DF2_lbl.Name = "AU_UnitSts_DF2_lbl";
-            AU_UnitSts_DF2_lbl.Size = new Size(115, GO_FUNC_TMCNT);
+            AU_UnitSts_DF2_lbl.Size = new Size(115, 13);
             AU_UnitSts_DF2_lbl.TabIndex = 6;
             AU_UnitSts_DF2_lbl.Text = "(D.F. = Data Folder)";
 
@@ -201,7 +201,7 @@ namespace ObleVel
             AU_UnitSts_DF1_lbl.ForeColor = Color.DarkGreen;
             AU_UnitSts_DF1_lbl.Location = new Point(369, 40);
             AU_UnitSts_DF1_lbl.Name = "AU_UnitSts_DF1_lbl";
-            AU_UnitSts_DF1_lbl.Size = new Size(115, GO_FUNC_TMCNT);
+            AU_UnitSts_DF1_lbl.Size = new Size(115, 13);
             AU_UnitSts_DF1_lbl.TabIndex = 3;
             AU_UnitSts_DF1_lbl.Text = "(D.F. = Data Folder)";
 
@@ -265,7 +265,7 @@ namespace ObleVel
             AU_UnitSts_T1_dgv.ReadOnly = true;
             AU_UnitSts_T1_dgv.RowHeadersVisible = false;
             AU_UnitSts_T1_dgv.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            AU_UnitSts_T1_dgv.RowTemplate.Height = TESTMD_SET_NO;
+            AU_UnitSts_T1_dgv.RowTemplate.Height = 21;
             AU_UnitSts_T1_dgv.ScrollBars = ScrollBars.None;
             AU_UnitSts_T1_dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
             AU_UnitSts_T1_dgv.Size = new Size(547, 431);
@@ -354,7 +354,7 @@ namespace ObleVel
             AU_UnitSts_T1_Col_05.Name = "AU_UnitSts_T1_Col_05";
             AU_UnitSts_T1_Col_05.ReadOnly = true;
             AU_UnitSts_T1_Col_05.SortMode = DataGridViewColumnSortMode.NotSortable;
-            AU_UnitSts_T1_Col_05.Width = TESTMD_SEND_END;
+            AU_UnitSts_T1_Col_05.Width = 35;
 
             AU_UnitSts_T1_Col_06.DefaultCellStyle = new DataGridViewCellStyle
             {
@@ -484,7 +484,7 @@ namespace ObleVel
             AU_UnitSts_T2_dgv.ReadOnly = true;
             AU_UnitSts_T2_dgv.RowHeadersVisible = false;
             AU_UnitSts_T2_dgv.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            AU_UnitSts_T2_dgv.RowTemplate.Height = TESTMD_SET_NO;
+            AU_UnitSts_T2_dgv.RowTemplate.Height = 21;
             AU_UnitSts_T2_dgv.ScrollBars = ScrollBars.None;
             AU_UnitSts_T2_dgv.SelectionMode = DataGridViewSelectionMode.CellSelect;
             AU_UnitSts_T2_dgv.Size = new Size(547, 431);
@@ -573,7 +573,7 @@ namespace ObleVel
             AU_UnitSts_T2_Col_05.Name = "AU_UnitSts_T2_Col_05";
             AU_UnitSts_T2_Col_05.ReadOnly = true;
             AU_UnitSts_T2_Col_05.SortMode = DataGridViewColumnSortMode.NotSortable;
-            AU_UnitSts_T2_Col_05.Width = TESTMD_SEND_END;
+            AU_UnitSts_T2_Col_05.Width = 35;
 
             AU_UnitSts_T2_Col_06.DefaultCellStyle = new DataGridViewCellStyle
             {
@@ -668,7 +668,7 @@ namespace ObleVel
             tabPage5.Controls.Add(WL_Vrng_gb);
             tabPage5.Controls.Add(WL_DispItem_gb);
             tabPage5.Controls.Add(WL_Graph_pbx);
-            tabPage5.Location = new Point(4, TESTMD_STANDBY);
+            tabPage5.Location = new Point(4, 26);
             tabPage5.Name = "tabPage5";
             tabPage5.Padding = new Padding(3);
             tabPage5.Size = new Size(1112, 578);
@@ -678,7 +678,7 @@ namespace ObleVel
             WL_NumData_lbl.ForeColor = Color.MediumBlue;
             WL_NumData_lbl.Location = new Point(183, 301);
             WL_NumData_lbl.Name = "WL_NumData_lbl";
-            WL_NumData_lbl.Size = new Size(80, TESTMD_STANDBY);
+            WL_NumData_lbl.Size = new Size(80, 26);
             WL_NumData_lbl.TabIndex = 4;
             WL_NumData_lbl.Text = "Number of data displays";
             WL_NumData_lbl.TextAlign = ContentAlignment.BottomLeft;
@@ -705,9 +705,9 @@ namespace ObleVel
             WL_NumData_lst.TabIndex = 5;
             WL_NumData_lst.SelectedIndexChanged += new EventHandler(WL_NumData_lst_SelectedIndexChanged);
             WL_Sel_Mem_lbl.ForeColor = Color.MediumBlue;
-            WL_Sel_Mem_lbl.Location = new Point(TESTMD_LOAD_INI, GO_FUNC_TMCK);
+            WL_Sel_Mem_lbl.Location = new Point(22, 11);
             WL_Sel_Mem_lbl.Name = "WL_Sel_Mem_lbl";
-            WL_Sel_Mem_lbl.Size = new Size(64, TESTMD_STANDBY);
+            WL_Sel_Mem_lbl.Size = new Size(64, 26);
             WL_Sel_Mem_lbl.TabIndex = 0;
             WL_Sel_Mem_lbl.Text = "Selection\r\nMemory";
             WL_Sel_Mem_lbl.TextAlign = ContentAlignment.BottomLeft;
@@ -722,7 +722,7 @@ namespace ObleVel
             WL_Sel_Mem_gb.Controls.Add(WL_Sel_Mem_4_rb);
             WL_Sel_Mem_gb.Controls.Add(WL_Sel_Mem_1_rb);
             WL_Sel_Mem_gb.ForeColor = Color.MediumBlue;
-            WL_Sel_Mem_gb.Location = new Point(12, TESTMD_STANDBY);
+            WL_Sel_Mem_gb.Location = new Point(12, 26);
             WL_Sel_Mem_gb.Name = "WL_Sel_Mem_gb";
             WL_Sel_Mem_gb.Size = new Size(78, 269);
             WL_Sel_Mem_gb.TabIndex = 0;
@@ -730,7 +730,7 @@ namespace ObleVel
             WL_AllClr_bt.ForeColor = Color.MediumBlue;
             WL_AllClr_bt.Location = new Point(5, 233);
             WL_AllClr_bt.Name = "WL_AllClr_bt";
-            WL_AllClr_bt.Size = new Size(66, TESTMD_STANDBY);
+            WL_AllClr_bt.Size = new Size(66, 26);
             WL_AllClr_bt.TabIndex = 9;
             WL_AllClr_bt.Text = "All Clear";
             WL_AllClr_bt.UseVisualStyleBackColor = true;
@@ -738,9 +738,9 @@ namespace ObleVel
 
             WL_Sel_Mem_0_rb.AutoSize = true;
             WL_Sel_Mem_0_rb.Checked = true;
-            WL_Sel_Mem_0_rb.Location = new Point(TESTMD_SET_NO, 19);
+            WL_Sel_Mem_0_rb.Location = new Point(21, 19);
             WL_Sel_Mem_0_rb.Name = "WL_Sel_Mem_0_rb";
-            WL_Sel_Mem_0_rb.Size = new Size(TESTMD_SEND_TST, 17);
+            WL_Sel_Mem_0_rb.Size = new Size(33, 17);
             WL_Sel_Mem_0_rb.TabIndex = 1;
             WL_Sel_Mem_0_rb.TabStop = true;
             WL_Sel_Mem_0_rb.Text = "A";
@@ -750,34 +750,34 @@ namespace ObleVel
             WL_SelUnchk_bt.ForeColor = Color.MediumBlue;
             WL_SelUnchk_bt.Location = new Point(5, 193);
             WL_SelUnchk_bt.Name = "WL_SelUnchk_bt";
-            WL_SelUnchk_bt.Size = new Size(66, TESTMD_STANDBY);
+            WL_SelUnchk_bt.Size = new Size(66, 26);
             WL_SelUnchk_bt.TabIndex = 8;
             WL_SelUnchk_bt.Text = "Uncheck";
             WL_SelUnchk_bt.UseVisualStyleBackColor = true;
             WL_SelUnchk_bt.Click += new EventHandler(WL_SelUnchk_bt_Click);
 
             WL_Sel_Mem_3_rb.AutoSize = true;
-            WL_Sel_Mem_3_rb.Location = new Point(TESTMD_SET_NO, 85);
+            WL_Sel_Mem_3_rb.Location = new Point(21, 85);
             WL_Sel_Mem_3_rb.Name = "WL_Sel_Mem_3_rb";
-            WL_Sel_Mem_3_rb.Size = new Size(TESTMD_SEND_TST, 17);
+            WL_Sel_Mem_3_rb.Size = new Size(33, 17);
             WL_Sel_Mem_3_rb.TabIndex = 4;
             WL_Sel_Mem_3_rb.Text = "D";
             WL_Sel_Mem_3_rb.UseVisualStyleBackColor = true;
             WL_Sel_Mem_3_rb.Click += new EventHandler(WL_Sel_Mem_rb_Click);
 
             WL_Sel_Mem_5_rb.AutoSize = true;
-            WL_Sel_Mem_5_rb.Location = new Point(TESTMD_LOAD_INI, 129);
+            WL_Sel_Mem_5_rb.Location = new Point(22, 129);
             WL_Sel_Mem_5_rb.Name = "WL_Sel_Mem_5_rb";
-            WL_Sel_Mem_5_rb.Size = new Size(TESTMD_SEND_MEM, 17);
+            WL_Sel_Mem_5_rb.Size = new Size(32, 17);
             WL_Sel_Mem_5_rb.TabIndex = 6;
             WL_Sel_Mem_5_rb.Text = "F";
             WL_Sel_Mem_5_rb.UseVisualStyleBackColor = true;
             WL_Sel_Mem_5_rb.Click += new EventHandler(WL_Sel_Mem_rb_Click);
 
             WL_Sel_Mem_2_rb.AutoSize = true;
-            WL_Sel_Mem_2_rb.Location = new Point(TESTMD_SET_NO, 63);
+            WL_Sel_Mem_2_rb.Location = new Point(21, 63);
             WL_Sel_Mem_2_rb.Name = "WL_Sel_Mem_2_rb";
-            WL_Sel_Mem_2_rb.Size = new Size(TESTMD_SEND_CSV, 17);
+            WL_Sel_Mem_2_rb.Size = new Size(34, 17);
             WL_Sel_Mem_2_rb.TabIndex = 3;
             WL_Sel_Mem_2_rb.Text = "C";
             WL_Sel_Mem_2_rb.UseVisualStyleBackColor = true;
@@ -786,25 +786,25 @@ namespace ObleVel
             WL_SelChk_bt.ForeColor = Color.MediumBlue;
             WL_SelChk_bt.Location = new Point(5, 159);
             WL_SelChk_bt.Name = "WL_SelChk_bt";
-            WL_SelChk_bt.Size = new Size(66, TESTMD_STANDBY);
+            WL_SelChk_bt.Size = new Size(66, 26);
             WL_SelChk_bt.TabIndex = 7;
             WL_SelChk_bt.Text = "Check";
             WL_SelChk_bt.UseVisualStyleBackColor = true;
             WL_SelChk_bt.Click += new EventHandler(WL_SelChk_bt_Click);
 
             WL_Sel_Mem_4_rb.AutoSize = true;
-            WL_Sel_Mem_4_rb.Location = new Point(TESTMD_SET_NO, 107);
+            WL_Sel_Mem_4_rb.Location = new Point(21, 107);
             WL_Sel_Mem_4_rb.Name = "WL_Sel_Mem_4_rb";
-            WL_Sel_Mem_4_rb.Size = new Size(TESTMD_SEND_MEM, 17);
+            WL_Sel_Mem_4_rb.Size = new Size(32, 17);
             WL_Sel_Mem_4_rb.TabIndex = 5;
             WL_Sel_Mem_4_rb.Text = "E";
             WL_Sel_Mem_4_rb.UseVisualStyleBackColor = true;
             WL_Sel_Mem_4_rb.Click += new EventHandler(WL_Sel_Mem_rb_Click);
 
             WL_Sel_Mem_1_rb.AutoSize = true;
-            WL_Sel_Mem_1_rb.Location = new Point(TESTMD_SET_NO, 41);
+            WL_Sel_Mem_1_rb.Location = new Point(21, 41);
             WL_Sel_Mem_1_rb.Name = "WL_Sel_Mem_1_rb";
-            WL_Sel_Mem_1_rb.Size = new Size(TESTMD_SEND_TST, 17);
+            WL_Sel_Mem_1_rb.Size = new Size(33, 17);
             WL_Sel_Mem_1_rb.TabIndex = 2;
             WL_Sel_Mem_1_rb.Text = "B";
             WL_Sel_Mem_1_rb.UseVisualStyleBackColor = true;
@@ -812,9 +812,9 @@ namespace ObleVel
 
             WL_SelUnit_lbl.AutoSize = true;
             WL_SelUnit_lbl.ForeColor = Color.MediumBlue;
-            WL_SelUnit_lbl.Location = new Point(98, TESTMD_LDWT_NXT);
+            WL_SelUnit_lbl.Location = new Point(98, 24);
             WL_SelUnit_lbl.Name = "WL_SelUnit_lbl";
-            WL_SelUnit_lbl.Size = new Size(86, GO_FUNC_TMCNT);
+            WL_SelUnit_lbl.Size = new Size(86, 13);
             WL_SelUnit_lbl.TabIndex = 1;
             WL_SelUnit_lbl.Text = "Unit selection";
 
@@ -840,10 +840,10 @@ namespace ObleVel
             label6.ForeColor = Color.MediumBlue;
             label6.Location = new Point(12, 30);
             label6.Name = "label6";
-            label6.Size = new Size(TESTMD_LOAD_INI, GO_FUNC_TMCNT);
+            label6.Size = new Size(22, 13);
             label6.TabIndex = 0;
             label6.Text = "No";
-            WL_EmphasisNo_nud.Location = new Point(39, TESTMD_STANDBY);
+            WL_EmphasisNo_nud.Location = new Point(39, 26);
             WL_EmphasisNo_nud.Maximum = new decimal(new int[] {
             9,
             0,
@@ -865,9 +865,9 @@ namespace ObleVel
             WL_OutRange_gb.TabStop = false;
             WL_OutRange_gb.Text = "Out of range start position";
             label7.AutoSize = true;
-            label7.Location = new Point(97, TESTMD_LDWT_NXT);
+            label7.Location = new Point(97, 24);
             label7.Name = "label7";
-            label7.Size = new Size(54, GO_FUNC_TMCNT);
+            label7.Size = new Size(54, 13);
             label7.TabIndex = 1;
             label7.Text = "* (-100)";
             label7.TextAlign = ContentAlignment.MiddleLeft;

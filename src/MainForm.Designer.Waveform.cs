@@ -51,7 +51,7 @@ namespace ObleVel
             this.WL_SelUnit_dgv.Name = "WL_SelUnit_dgv";
             this.WL_SelUnit_dgv.RowHeadersVisible = false;
             this.WL_SelUnit_dgv.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.WL_SelUnit_dgv.RowTemplate.Height = TESTMD_SET_NO;
+            this.WL_SelUnit_dgv.RowTemplate.Height = 21;
             this.WL_SelUnit_dgv.ScrollBars = System.Windows.Forms.ScrollBars.None;
             // Mono checks the sort modes here even inside BeginInit, so the columns are made NotSortable first.
             foreach (System.Windows.Forms.DataGridViewColumn c in this.WL_SelUnit_dgv.Columns) c.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -74,13 +74,13 @@ namespace ObleVel
             this.WL_SelUnit_Col_00.Name = "WL_SelUnit_Col_00";
             this.WL_SelUnit_Col_00.ReadOnly = true;
             this.WL_SelUnit_Col_00.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.WL_SelUnit_Col_00.Width = TESTMD_ERROR;
+            this.WL_SelUnit_Col_00.Width = 28;
             // 
             // WL_SelUnit_Col_01
             // 
             this.WL_SelUnit_Col_01.HeaderText = "";
             this.WL_SelUnit_Col_01.Name = "WL_SelUnit_Col_01";
-            this.WL_SelUnit_Col_01.Width = TESTMD_ERROR;
+            this.WL_SelUnit_Col_01.Width = 28;
             // 
             // WL_SelUnit_Col_02
             // 
@@ -120,13 +120,13 @@ namespace ObleVel
             this.WL_SelUnit_Col_04.Name = "WL_SelUnit_Col_04";
             this.WL_SelUnit_Col_04.ReadOnly = true;
             this.WL_SelUnit_Col_04.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.WL_SelUnit_Col_04.Width = TESTMD_ERROR;
+            this.WL_SelUnit_Col_04.Width = 28;
             // 
             // WL_SelUnit_Col_05
             // 
             this.WL_SelUnit_Col_05.HeaderText = "";
             this.WL_SelUnit_Col_05.Name = "WL_SelUnit_Col_05";
-            this.WL_SelUnit_Col_05.Width = TESTMD_ERROR;
+            this.WL_SelUnit_Col_05.Width = 28;
             // 
             // WL_SelUnit_Col_06
             // 
@@ -167,13 +167,13 @@ namespace ObleVel
             this.WL_SelUnit_Col_08.Name = "WL_SelUnit_Col_08";
             this.WL_SelUnit_Col_08.ReadOnly = true;
             this.WL_SelUnit_Col_08.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.WL_SelUnit_Col_08.Width = TESTMD_ERROR;
+            this.WL_SelUnit_Col_08.Width = 28;
             // 
             // WL_SelUnit_Col_09
             // 
             this.WL_SelUnit_Col_09.HeaderText = "";
             this.WL_SelUnit_Col_09.Name = "WL_SelUnit_Col_09";
-            this.WL_SelUnit_Col_09.Width = TESTMD_ERROR;
+            this.WL_SelUnit_Col_09.Width = 28;
             // 
             // WL_SelUnit_Col_10
             // 
@@ -194,7 +194,7 @@ namespace ObleVel
             // 
             this.WL_Sel_Single_chk.AutoSize = true;
             this.WL_Sel_Single_chk.ForeColor = System.Drawing.Color.MediumBlue;
-            this.WL_Sel_Single_chk.Location = new System.Drawing.Point(217, TESTMD_SET_NO);
+            this.WL_Sel_Single_chk.Location = new System.Drawing.Point(217, 21);
             this.WL_Sel_Single_chk.Name = "WL_Sel_Single_chk";
             this.WL_Sel_Single_chk.Size = new System.Drawing.Size(116, 17);
             this.WL_Sel_Single_chk.TabIndex = 3;
@@ -232,7 +232,7 @@ namespace ObleVel
             this.label11.ForeColor = System.Drawing.Color.MediumBlue;
             this.label11.Location = new System.Drawing.Point(118, 100);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(GO_FUNC_TMCNT, 15);
+            this.label11.Size = new System.Drawing.Size(13, 15);
             this.label11.TabIndex = 11;
             this.label11.Text = "~";
             // 
@@ -243,7 +243,7 @@ namespace ObleVel
             this.label12.ForeColor = System.Drawing.Color.MediumBlue;
             this.label12.Location = new System.Drawing.Point(118, 75);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(GO_FUNC_TMCNT, 15);
+            this.label12.Size = new System.Drawing.Size(13, 15);
             this.label12.TabIndex = 7;
             this.label12.Text = "~";
             // 
@@ -254,7 +254,7 @@ namespace ObleVel
             this.label13.ForeColor = System.Drawing.Color.MediumBlue;
             this.label13.Location = new System.Drawing.Point(118, 50);
             this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(GO_FUNC_TMCNT, 15);
+            this.label13.Size = new System.Drawing.Size(13, 15);
             this.label13.TabIndex = 3;
             this.label13.Text = "~";
             // 
@@ -262,7 +262,7 @@ namespace ObleVel
             // 
             this.WL_Crng_0_rb.AutoSize = true;
             this.WL_Crng_0_rb.Checked = true;
-            this.WL_Crng_0_rb.Location = new System.Drawing.Point(GO_FUNC_TMSP, TESTMD_LOAD_INI);
+            this.WL_Crng_0_rb.Location = new System.Drawing.Point(14, 22);
             this.WL_Crng_0_rb.Name = "WL_Crng_0_rb";
             this.WL_Crng_0_rb.Size = new System.Drawing.Size(90, 17);
             this.WL_Crng_0_rb.TabIndex = 0;
@@ -358,7 +358,7 @@ namespace ObleVel
             // WL_Crng_3_rb
             // 
             this.WL_Crng_3_rb.AutoSize = true;
-            this.WL_Crng_3_rb.Location = new System.Drawing.Point(GO_FUNC_TMSP, 97);
+            this.WL_Crng_3_rb.Location = new System.Drawing.Point(14, 97);
             this.WL_Crng_3_rb.Name = "WL_Crng_3_rb";
             this.WL_Crng_3_rb.Size = new System.Drawing.Size(29, 17);
             this.WL_Crng_3_rb.TabIndex = 9;
@@ -369,7 +369,7 @@ namespace ObleVel
             // WL_Crng_2_rb
             // 
             this.WL_Crng_2_rb.AutoSize = true;
-            this.WL_Crng_2_rb.Location = new System.Drawing.Point(GO_FUNC_TMSP, 72);
+            this.WL_Crng_2_rb.Location = new System.Drawing.Point(14, 72);
             this.WL_Crng_2_rb.Name = "WL_Crng_2_rb";
             this.WL_Crng_2_rb.Size = new System.Drawing.Size(29, 17);
             this.WL_Crng_2_rb.TabIndex = 5;
@@ -380,7 +380,7 @@ namespace ObleVel
             // WL_Crng_1_rb
             // 
             this.WL_Crng_1_rb.AutoSize = true;
-            this.WL_Crng_1_rb.Location = new System.Drawing.Point(GO_FUNC_TMSP, 47);
+            this.WL_Crng_1_rb.Location = new System.Drawing.Point(14, 47);
             this.WL_Crng_1_rb.Name = "WL_Crng_1_rb";
             this.WL_Crng_1_rb.Size = new System.Drawing.Size(29, 17);
             this.WL_Crng_1_rb.TabIndex = 1;
@@ -418,7 +418,7 @@ namespace ObleVel
             this.label10.ForeColor = System.Drawing.Color.MediumBlue;
             this.label10.Location = new System.Drawing.Point(118, 100);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(GO_FUNC_TMCNT, 15);
+            this.label10.Size = new System.Drawing.Size(13, 15);
             this.label10.TabIndex = 11;
             this.label10.Text = "~";
             // 
@@ -429,7 +429,7 @@ namespace ObleVel
             this.label9.ForeColor = System.Drawing.Color.MediumBlue;
             this.label9.Location = new System.Drawing.Point(118, 75);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(GO_FUNC_TMCNT, 15);
+            this.label9.Size = new System.Drawing.Size(13, 15);
             this.label9.TabIndex = 7;
             this.label9.Text = "~";
             // 
@@ -440,7 +440,7 @@ namespace ObleVel
             this.label8.ForeColor = System.Drawing.Color.MediumBlue;
             this.label8.Location = new System.Drawing.Point(118, 50);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(GO_FUNC_TMCNT, 15);
+            this.label8.Size = new System.Drawing.Size(13, 15);
             this.label8.TabIndex = 3;
             this.label8.Text = "~";
             // 
@@ -448,7 +448,7 @@ namespace ObleVel
             // 
             this.WL_Vrng_0_rb.AutoSize = true;
             this.WL_Vrng_0_rb.Checked = true;
-            this.WL_Vrng_0_rb.Location = new System.Drawing.Point(17, TESTMD_LOAD_INI);
+            this.WL_Vrng_0_rb.Location = new System.Drawing.Point(17, 22);
             this.WL_Vrng_0_rb.Name = "WL_Vrng_0_rb";
             this.WL_Vrng_0_rb.Size = new System.Drawing.Size(90, 17);
             this.WL_Vrng_0_rb.TabIndex = 0;
@@ -613,7 +613,7 @@ namespace ObleVel
             // 
             this.WL_DispItem_0_rb.AutoSize = true;
             this.WL_DispItem_0_rb.Checked = true;
-            this.WL_DispItem_0_rb.Location = new System.Drawing.Point(17, TESTMD_LDWT_NXT);
+            this.WL_DispItem_0_rb.Location = new System.Drawing.Point(17, 24);
             this.WL_DispItem_0_rb.Name = "WL_DispItem_0_rb";
             this.WL_DispItem_0_rb.Size = new System.Drawing.Size(127, 17);
             this.WL_DispItem_0_rb.TabIndex = 0;
@@ -625,7 +625,7 @@ namespace ObleVel
             // WL_Graph_pbx
             // 
             this.WL_Graph_pbx.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.WL_Graph_pbx.Location = new System.Drawing.Point(477, TESTMD_STANDBY);
+            this.WL_Graph_pbx.Location = new System.Drawing.Point(477, 26);
             this.WL_Graph_pbx.Name = "WL_Graph_pbx";
             this.WL_Graph_pbx.Size = new System.Drawing.Size(625, 538);
             this.WL_Graph_pbx.TabIndex = 0;
@@ -652,7 +652,7 @@ namespace ObleVel
             this.tabPage6.Controls.Add(this.CL_MessLog_lbl);
             this.tabPage6.Controls.Add(CL_ErrLog_lst);
             this.tabPage6.Controls.Add(CL_MassLog_lst);
-            this.tabPage6.Location = new System.Drawing.Point(4, TESTMD_STANDBY);
+            this.tabPage6.Location = new System.Drawing.Point(4, 26);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
             this.tabPage6.Size = new System.Drawing.Size(1112, 578);
@@ -672,7 +672,7 @@ namespace ObleVel
             this.Dbug_View_gb.ForeColor = System.Drawing.Color.Maroon;
             this.Dbug_View_gb.Location = new System.Drawing.Point(322, 6);
             this.Dbug_View_gb.Name = "Dbug_View_gb";
-            this.Dbug_View_gb.Size = new System.Drawing.Size(LOG_ERR_MAX, 60);
+            this.Dbug_View_gb.Size = new System.Drawing.Size(500, 60);
             this.Dbug_View_gb.TabIndex = 15;
             this.Dbug_View_gb.TabStop = false;
             this.Dbug_View_gb.Text = "Debug Panel";
@@ -728,7 +728,7 @@ namespace ObleVel
             // 
             this.CL_Deb_TraceMeas_chk.AutoSize = true;
             this.CL_Deb_TraceMeas_chk.ForeColor = System.Drawing.Color.Teal;
-            this.CL_Deb_TraceMeas_chk.Location = new System.Drawing.Point(TESTMD_LOAD_INI, 37);
+            this.CL_Deb_TraceMeas_chk.Location = new System.Drawing.Point(22, 37);
             this.CL_Deb_TraceMeas_chk.Name = "CL_Deb_TraceMeas_chk";
             this.CL_Deb_TraceMeas_chk.Size = new System.Drawing.Size(68, 17);
             this.CL_Deb_TraceMeas_chk.TabIndex = 2;
@@ -754,7 +754,7 @@ namespace ObleVel
             // 
             this.CL_Deb_TraceView_chk.AutoSize = true;
             this.CL_Deb_TraceView_chk.ForeColor = System.Drawing.Color.Teal;
-            this.CL_Deb_TraceView_chk.Location = new System.Drawing.Point(TESTMD_LOAD_INI, 16);
+            this.CL_Deb_TraceView_chk.Location = new System.Drawing.Point(22, 16);
             this.CL_Deb_TraceView_chk.Name = "CL_Deb_TraceView_chk";
             this.CL_Deb_TraceView_chk.Size = new System.Drawing.Size(65, 17);
             this.CL_Deb_TraceView_chk.TabIndex = 0;
@@ -777,9 +777,9 @@ namespace ObleVel
             // CL_Init_Waveform_bt
             // 
             this.CL_Init_Waveform_bt.ForeColor = System.Drawing.Color.MediumBlue;
-            this.CL_Init_Waveform_bt.Location = new System.Drawing.Point(307, TESTMD_SEND_CSV);
+            this.CL_Init_Waveform_bt.Location = new System.Drawing.Point(307, 34);
             this.CL_Init_Waveform_bt.Name = "CL_Init_Waveform_bt";
-            this.CL_Init_Waveform_bt.Size = new System.Drawing.Size(84, TESTMD_ON_PROG);
+            this.CL_Init_Waveform_bt.Size = new System.Drawing.Size(84, 25);
             this.CL_Init_Waveform_bt.TabIndex = 17;
             this.CL_Init_Waveform_bt.Text = "Waveform";
             this.CL_Init_Waveform_bt.UseVisualStyleBackColor = true;
@@ -803,16 +803,16 @@ namespace ObleVel
             this.CL_Init_Set_lbl.ForeColor = System.Drawing.Color.MediumBlue;
             this.CL_Init_Set_lbl.Location = new System.Drawing.Point(17, 40);
             this.CL_Init_Set_lbl.Name = "CL_Init_Set_lbl";
-            this.CL_Init_Set_lbl.Size = new System.Drawing.Size(88, GO_FUNC_TMCNT);
+            this.CL_Init_Set_lbl.Size = new System.Drawing.Size(88, 13);
             this.CL_Init_Set_lbl.TabIndex = 2;
             this.CL_Init_Set_lbl.Text = "Initial Settings";
             // 
             // CL_Init_Group_bt
             // 
             this.CL_Init_Group_bt.ForeColor = System.Drawing.Color.MediumBlue;
-            this.CL_Init_Group_bt.Location = new System.Drawing.Point(215, TESTMD_SEND_CSV);
+            this.CL_Init_Group_bt.Location = new System.Drawing.Point(215, 34);
             this.CL_Init_Group_bt.Name = "CL_Init_Group_bt";
-            this.CL_Init_Group_bt.Size = new System.Drawing.Size(84, TESTMD_ON_PROG);
+            this.CL_Init_Group_bt.Size = new System.Drawing.Size(84, 25);
             this.CL_Init_Group_bt.TabIndex = 4;
             this.CL_Init_Group_bt.Text = "Group";
             this.CL_Init_Group_bt.UseVisualStyleBackColor = true;
@@ -821,9 +821,9 @@ namespace ObleVel
             // CL_Init_Single_bt
             // 
             this.CL_Init_Single_bt.ForeColor = System.Drawing.Color.MediumBlue;
-            this.CL_Init_Single_bt.Location = new System.Drawing.Point(123, TESTMD_SEND_CSV);
+            this.CL_Init_Single_bt.Location = new System.Drawing.Point(123, 34);
             this.CL_Init_Single_bt.Name = "CL_Init_Single_bt";
-            this.CL_Init_Single_bt.Size = new System.Drawing.Size(84, TESTMD_ON_PROG);
+            this.CL_Init_Single_bt.Size = new System.Drawing.Size(84, 25);
             this.CL_Init_Single_bt.TabIndex = 3;
             this.CL_Init_Single_bt.Text = "Single";
             this.CL_Init_Single_bt.UseVisualStyleBackColor = true;
@@ -836,7 +836,7 @@ namespace ObleVel
             this.CL_SysFldL_lbl.ForeColor = System.Drawing.Color.MediumBlue;
             this.CL_SysFldL_lbl.Location = new System.Drawing.Point(17, 12);
             this.CL_SysFldL_lbl.Name = "CL_SysFldL_lbl";
-            this.CL_SysFldL_lbl.Size = new System.Drawing.Size(94, GO_FUNC_TMCNT);
+            this.CL_SysFldL_lbl.Size = new System.Drawing.Size(94, 13);
             this.CL_SysFldL_lbl.TabIndex = 0;
             this.CL_SysFldL_lbl.Text = "Sysytem Folder";
             // 
@@ -847,7 +847,7 @@ namespace ObleVel
             this.CL_SysFldV_lbl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.CL_SysFldV_lbl.Location = new System.Drawing.Point(120, 12);
             this.CL_SysFldV_lbl.Name = "CL_SysFldV_lbl";
-            this.CL_SysFldV_lbl.Size = new System.Drawing.Size(160, GO_FUNC_TMCNT);
+            this.CL_SysFldV_lbl.Size = new System.Drawing.Size(160, 13);
             this.CL_SysFldV_lbl.TabIndex = 1;
             this.CL_SysFldV_lbl.Text = "C:\\NORRIRIX\\ObleVel";
             // 
@@ -860,7 +860,7 @@ namespace ObleVel
             "日本語"});
             this.CL_Language_cmb.Location = new System.Drawing.Point(890, 8);
             this.CL_Language_cmb.Name = "CL_Language_cmb";
-            this.CL_Language_cmb.Size = new System.Drawing.Size(82, TESTMD_SET_NO);
+            this.CL_Language_cmb.Size = new System.Drawing.Size(82, 21);
             this.CL_Language_cmb.TabIndex = 12;
             this.CL_Language_cmb.SelectedIndexChanged += new System.EventHandler(this.CL_Language_cmb_SelectedIndexChanged);
             // 
@@ -868,10 +868,10 @@ namespace ObleVel
             // 
             this.CL_Ver_lbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             this.CL_Ver_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-            this.CL_Ver_lbl.Location = new System.Drawing.Point(ST_LOG_END, 9);
+            this.CL_Ver_lbl.Location = new System.Drawing.Point(1031, 9);
             this.CL_Ver_lbl.Name = "CL_Ver_lbl";
             this.CL_Ver_lbl.Size = new System.Drawing.Size(48, 19);
-            this.CL_Ver_lbl.TabIndex = GO_FUNC_TMSP;
+            this.CL_Ver_lbl.TabIndex = 14;
             this.CL_Ver_lbl.Text = "1.01";
             this.CL_Ver_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.CL_Ver_lbl.DoubleClick += new System.EventHandler(this.CL_Ver_lbl_DoubleClick);
@@ -882,7 +882,7 @@ namespace ObleVel
             this.CL_Language_lbl.ForeColor = System.Drawing.Color.MediumBlue;
             this.CL_Language_lbl.Location = new System.Drawing.Point(829, 12);
             this.CL_Language_lbl.Name = "CL_Language_lbl";
-            this.CL_Language_lbl.Size = new System.Drawing.Size(59, GO_FUNC_TMCNT);
+            this.CL_Language_lbl.Size = new System.Drawing.Size(59, 13);
             this.CL_Language_lbl.TabIndex = 11;
             this.CL_Language_lbl.Text = "Language";
             // 
@@ -892,8 +892,8 @@ namespace ObleVel
             label47.ForeColor = System.Drawing.Color.MediumBlue;
             label47.Location = new System.Drawing.Point(978, 12);
             label47.Name = "label47";
-            label47.Size = new System.Drawing.Size(50, GO_FUNC_TMCNT);
-            label47.TabIndex = GO_FUNC_TMCNT;
+            label47.Size = new System.Drawing.Size(50, 13);
+            label47.TabIndex = 13;
             label47.Text = "Version";
             // 
             // CL_ErrLog_bt
@@ -901,7 +901,7 @@ namespace ObleVel
             this.CL_ErrLog_bt.ForeColor = System.Drawing.Color.MediumBlue;
             this.CL_ErrLog_bt.Location = new System.Drawing.Point(1019, 57);
             this.CL_ErrLog_bt.Name = "CL_ErrLog_bt";
-            this.CL_ErrLog_bt.Size = new System.Drawing.Size(60, TESTMD_STANDBY);
+            this.CL_ErrLog_bt.Size = new System.Drawing.Size(60, 26);
             this.CL_ErrLog_bt.TabIndex = 10;
             this.CL_ErrLog_bt.Text = "Clear";
             this.CL_ErrLog_bt.UseVisualStyleBackColor = true;
@@ -912,7 +912,7 @@ namespace ObleVel
             this.CL_MassLog_bt.ForeColor = System.Drawing.Color.MediumBlue;
             this.CL_MassLog_bt.Location = new System.Drawing.Point(470, 57);
             this.CL_MassLog_bt.Name = "CL_MassLog_bt";
-            this.CL_MassLog_bt.Size = new System.Drawing.Size(60, TESTMD_STANDBY);
+            this.CL_MassLog_bt.Size = new System.Drawing.Size(60, 26);
             this.CL_MassLog_bt.TabIndex = 7;
             this.CL_MassLog_bt.Text = "Clear";
         }

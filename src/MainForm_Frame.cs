@@ -27,10 +27,8 @@ namespace ObleVel
                 s_SecOld = sec_new;
 
                 // 表示更新カウントは 99→90→...10→01(10s周期)とする
-                s_WL_DspUpdt_Cnt = 9 - sec_new % GO_FUNC_TMCSV;
-                // With a modulus above 10, 9 - remainder goes negative; adding the modulus back
-                // keeps the count at 0 or above.
-                if (s_WL_DspUpdt_Cnt < 0) s_WL_DspUpdt_Cnt += GO_FUNC_TMCSV;
+                s_WL_DspUpdt_Cnt = 9 - sec_new % 10;
+                if (s_WL_DspUpdt_Cnt < 0) s_WL_DspUpdt_Cnt += 10;
                 if (s_WL_DspUpdt_Cnt == 0) s_Gr_Update = true;
                 // オフタイマー監視
                 OffTimer_Control();
@@ -86,7 +84,7 @@ namespace ObleVel
                     int mem = s_DorbetraDat[ch].g_MemCh;
                     // The number is padded with a space and cut to two characters, so "5 " and
                     // "12" line up in the log; ch stays below 36, so no digit is lost.
-                    Set_LogMessage(5, "No " + ((ch - mem + 1).ToString() + " ").Substring(0, 2) + " : " + s_Run_Msg[TESTMD_ERROR, s_Language]);
+                    Set_LogMessage(5, "No " + ((ch - mem + 1).ToString() + " ").Substring(0, 2) + " : " + s_Run_Msg[28, s_Language]);
                     Set_SendCommStr(ch - mem, mem, ":OUTP OFF");
                     // The log stop is requested only when the channel was set to end logging
                     // together with the off timer.
@@ -165,7 +163,7 @@ namespace ObleVel
                         // Only the first logging channel found raises the prompt, and its answer
                         // decides for all channels. Which message is shown depends on whether a
                         // page or the whole application is ending.
-                        return YesNo_ChkMessageBox(s_Run_Msg[end ? TESTMD_LDWT_NXT : 29, s_Language]);
+                        return YesNo_ChkMessageBox(s_Run_Msg[end ? 24 : 29, s_Language]);
                     }
                 }
             }
@@ -335,7 +333,7 @@ namespace ObleVel
             int sno = 0;
             s_GO_SelColNo_int[sno] = 1;
             GO_SelRowNo_dgv.CurrentCell = GO_SelRowNo_dgv[2, 4];
-            s_GO_SelRowNo_int[sno, 0] = TESTMD_START;
+            s_GO_SelRowNo_int[sno, 0] = 27;
             s_GO_SelRowNo_int[sno, 1] = 4;
             s_GO_SelRowNo_int[sno, 2] = 19;
             s_GO_SelRowNo_int[sno, 3] = 36;
@@ -346,7 +344,7 @@ namespace ObleVel
 
             sno = 6;
             s_GO_SelColNo_int[sno] = 4;
-            s_GO_SelRowNo_int[sno, 0] = TESTMD_START;
+            s_GO_SelRowNo_int[sno, 0] = 27;
             s_GO_SelRowNo_int[sno, 1] = 2;
             s_GO_SelRowNo_int[sno, 2] = 4;
             s_GO_SelRowNo_int[sno, 3] = 8;
@@ -411,10 +409,10 @@ namespace ObleVel
             // Appstart (stgはねる)
             Deb_SetLog_Message(1, yy2, "13:23:50 | " + Get_AppStart_Msg());
             // logging
-            Deb_SetLog_Message(1, yy2, "13:24:24 | No 1  : " + s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "ON");
-            Deb_SetLog_Message(1, yy2, "13:34:26 | No 1  : " + s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "OFF");
+            Deb_SetLog_Message(1, yy2, "13:24:24 | No 1  : " + s_Run_Msg[13, s_Language] + "ON");
+            Deb_SetLog_Message(1, yy2, "13:34:26 | No 1  : " + s_Run_Msg[13, s_Language] + "OFF");
             // CSV保存
-            Deb_SetLog_Message(1, yy2, "13:40:29 | No 1  : " + s_Run_Msg[GO_FUNC_TMCSV, s_Language] + "1");
+            Deb_SetLog_Message(1, yy2, "13:40:29 | No 1  : " + s_Run_Msg[10, s_Language] + "1");
             Deb_SetLog_Message(1, yy2, "13:52:44 | No 1  : " + s_Run_Msg[16, s_Language]);
             Deb_SetLog_Message(1, yy2, "14:01:53 | No 1  : " + s_Run_Msg[17, s_Language]);
             // Append (stg上書き)
@@ -427,12 +425,12 @@ namespace ObleVel
             Deb_SetLog_Message(7, yy2, "14:54:47 | No 1  : " + s_Run_Msg[30, s_Language] + s_DorbetraSts_Question[3, s_Language]);
             Deb_SetLog_Message(7, yy2, "14:54:52 | No 1  : " + s_Run_Msg[3, s_Language] + " [x305]"); // Err
             // logging
-            Deb_SetLog_Message(1, yy2, "15:23:08 | No 1  : " + s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "ON");
-            Deb_SetLog_Message(1, yy2, "15:36:14 | No 1  : " + s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "OFF");
-            Deb_SetLog_Message(1, yy2, "15:40:01 | No 1  : " + s_Run_Msg[TESTMD_ON_PROG ,s_Language]);
+            Deb_SetLog_Message(1, yy2, "15:23:08 | No 1  : " + s_Run_Msg[13, s_Language] + "ON");
+            Deb_SetLog_Message(1, yy2, "15:36:14 | No 1  : " + s_Run_Msg[13, s_Language] + "OFF");
+            Deb_SetLog_Message(1, yy2, "15:40:01 | No 1  : " + s_Run_Msg[25 ,s_Language]);
             // Code 5 is bits 1 and 4: message log plus warning list, not the error log.
             Deb_SetLog_Message(5, yy2, "15:40:19 | No 1  : " + s_Run_Msg[7, s_Language] + "2"); // Err
-            Deb_SetLog_Message(1, yy2, "15:40:29 | No 1  : " + s_Run_Msg[TESTMD_START, s_Language]);
+            Deb_SetLog_Message(1, yy2, "15:40:29 | No 1  : " + s_Run_Msg[27, s_Language]);
 
         }
         private void Deb_Reg_ManualUnit(int sno, int adr, int max, string model, string ser, bool pswm, int meas)

@@ -282,9 +282,9 @@ namespace ObleVel
         {
             int lk = (int)e.KeyChar;
 
-            // A key code equal to GO_FUNC_TMCNT sends the combo box text; lowercase a-z (97-122)
-            // is turned into uppercase by subtracting 32.
-            if (lk == GO_FUNC_TMCNT) { GO_Send_ComboBoxText(false); }
+            // Enter (13) sends the combo box text; lowercase a-z (97-122) is turned into uppercase
+            // by subtracting 32.
+            if (lk == 13) { GO_Send_ComboBoxText(false); }
             if (lk >= 97 && lk <= 122) { e.KeyChar = (char)(lk - 32); }
         }
 
@@ -315,8 +315,8 @@ namespace ObleVel
             // twice.
             GO_Scom_Str_cmb.Items.Remove(nstr);
             GO_Scom_Str_cmb.Items.Insert(0, nstr);
-            // The history is capped at TESTMD_ON_PROG entries by dropping the oldest at the end.
-            if (TESTMD_ON_PROG < GO_Scom_Str_cmb.Items.Count) { GO_Scom_Str_cmb.Items.RemoveAt(TESTMD_ON_PROG); }
+            // The history is capped at 25 entries by dropping the oldest at the end.
+            if (25 < GO_Scom_Str_cmb.Items.Count) { GO_Scom_Str_cmb.Items.RemoveAt(25); }
             GO_Scom_Str_cmb.SelectedIndex = 0;
         }
 
@@ -347,8 +347,8 @@ namespace ObleVel
         // 表示用テーブル作成
         private void AU_Init_Table()
         {
-            Create_DefDgv(TESTMD_LOAD_INI, 18, 18, false, AU_UnitSts_T1_dgv);
-            Create_DefDgv(TESTMD_LOAD_INI, 18, 18, false, AU_UnitSts_T2_dgv);
+            Create_DefDgv(22, 18, 18, false, AU_UnitSts_T1_dgv);
+            Create_DefDgv(22, 18, 18, false, AU_UnitSts_T2_dgv);
             // A string cache, one per cell across 36 units, lets AU_SetCell_Data write to the grid
             // only when a value changes.
             d_AU_UnitSts_T_str = new string[AU_UnitSts_T1_dgv.ColumnCount, 36];
@@ -415,10 +415,9 @@ namespace ObleVel
             if (d_AU_UnitSts_T_str[col, no] != msg)
             {
                 d_AU_UnitSts_T_str[col, no] = msg;
-                // The "[s]" marker is removed only in the column whose index equals
-                // GO_FUNC_TMCSV.
-                if (no < 18) { AU_UnitSts_T1_dgv[col, no].Value = (col != GO_FUNC_TMCSV) ? msg : msg.Replace("[s]", ""); }
-                else { AU_UnitSts_T2_dgv[col, no - 18].Value = (col != GO_FUNC_TMCSV) ? msg : msg.Replace("[s]", ""); }
+                // The "[s]" marker is removed only in the sequence step column (10).
+                if (no < 18) { AU_UnitSts_T1_dgv[col, no].Value = (col != 10) ? msg : msg.Replace("[s]", ""); }
+                else { AU_UnitSts_T2_dgv[col, no - 18].Value = (col != 10) ? msg : msg.Replace("[s]", ""); }
             }
         }
 

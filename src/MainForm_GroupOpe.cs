@@ -40,7 +40,7 @@ namespace ObleVel
             }
 			
 			// Background Color-----------------------------
-			Create_DefDgv(TESTMD_LDWT_NXT, 1, 1, false, GO_GrpSel_dgv);
+			Create_DefDgv(24, 1, 1, false, GO_GrpSel_dgv);
 
             // Table Configuration [ Row Header ]----------------
             for (int i = 0; i < GO_GrpSel_dgv.ColumnCount; i++)
@@ -49,7 +49,7 @@ namespace ObleVel
             }
 			
 			// Background Color ---------------------------
-			Create_DefDgv(TESTMD_LOAD_INI, 12, 12, false, GO_GrpData_dgv);
+			Create_DefDgv(22, 12, 12, false, GO_GrpData_dgv);
 
             d_GO_GrpData_str = new string[GO_GrpData_dgv.ColumnCount, GO_GrpData_dgv.RowCount];
             Create_StrArray2(ref d_GO_GrpData_str);
@@ -62,7 +62,7 @@ namespace ObleVel
             }
 			
 			// Background Color----------------------------
-			Create_DefDgv(TESTMD_LOAD_INI, 12, 12, false, GO_SelRowNo_dgv);
+			Create_DefDgv(22, 12, 12, false, GO_SelRowNo_dgv);
 
             //Disable resizing of test number columns----------------
             for (int i = 0; i < GO_Tmode_dgv.ColumnCount; i++)
@@ -71,7 +71,7 @@ namespace ObleVel
             }
 
 			// Background Color-----------------------------------
-			Create_DefDgv(TESTMD_LOAD_INI, 12, 12, false, GO_Tmode_dgv);
+			Create_DefDgv(22, 12, 12, false, GO_Tmode_dgv);
 
             d_GO_Tmode_str = new string[GO_Tmode_dgv.ColumnCount, GO_Tmode_dgv.RowCount];
             Create_StrArray2(ref d_GO_Tmode_str);
@@ -296,8 +296,8 @@ namespace ObleVel
                         GO_SetCell_GrpDat(7, i, ((s_DorbetraDat[un].g_DF_str.Length == 2) ? s_DorbetraDat[un].g_SetSample : ""));
                         GO_SetCell_GrpDat(8, i, s_DorbetraDat[un].g_LogNo_Str);
                         GO_SetCell_GrpDat(9, i, s_DorbetraDat[un].g_OffTm_Str);
-                        GO_SetCell_GrpDat(GO_FUNC_TMCSV, i, s_DorbetraDat[un].g_SeqState);
-                        GO_SetCell_GrpDat(GO_FUNC_TMCK, i, s_DorbetraDat[un].g_SeqStep);
+                        GO_SetCell_GrpDat(10, i, s_DorbetraDat[un].g_SeqState);
+                        GO_SetCell_GrpDat(11, i, s_DorbetraDat[un].g_SeqStep);
                         GO_SetCell_GrpDat(12, i, s_DorbetraDat[un].g_SeqCycle);
 
                         GO_SetNumLog_BackColor(true, un, i);
@@ -616,7 +616,7 @@ namespace ObleVel
 
 			// An out-of-range or unparsable entry falls back to the previous cell text, and to 1
 			// if that too fails to parse.
-			if (n < 1 || GO_FUNC_TMCSV < n)
+			if (n < 1 || 10 < n)
 			{
 				if (!int.TryParse(d_GO_Tmode_str[scol, srow], out n)) n = 1;
 			}
@@ -915,7 +915,7 @@ namespace ObleVel
             }
 
             // Ask for confirmation while logging is running
-            if (!flg || YesNo_ChkMessageBox(s_Run_Msg[TESTMD_SEND_END, s_Language]))
+            if (!flg || YesNo_ChkMessageBox(s_Run_Msg[35, s_Language]))
             {
                 GO_Func_Manage(9, true, 0, "");
             }

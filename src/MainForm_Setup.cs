@@ -76,11 +76,10 @@ namespace ObleVel {
 			b_CsvTimer = new long[36];
 			b_TestLoadTimer = new long[36];
 
-			// The group test arrays are sized by the constant GO_FUNC_TMCSV, not by the unit
-			// count, so changing that constant resizes them too.
-			b_TestGrpId = new int[GO_FUNC_TMCSV];
-			b_TestGrpWait = new long[GO_FUNC_TMCSV];
-			b_TestGrpErr = new bool[GO_FUNC_TMCSV];
+			// One slot per group and one more for all units (CONT_GRUP_MAX).
+			b_TestGrpId = new int[CONT_GRUP_MAX + 1];
+			b_TestGrpWait = new long[CONT_GRUP_MAX + 1];
+			b_TestGrpErr = new bool[CONT_GRUP_MAX + 1];
 
 			b_LogMsg_Buf = new string[256];
 			d_Deb_Timer = new Stopwatch();
@@ -315,7 +314,7 @@ namespace ObleVel {
 			s_GrpOpe_tab = s_GrpOpe_tab1;
 
 			// 全ユニット状態
-			string[,] s_AllUnit_tab1 = new string[GO_FUNC_TMSP, 2] { // 新命令
+			string[,] s_AllUnit_tab1 = new string[14, 2] { // 新命令
 				{ "Units Monitoring" , "ユニット 監視" } , 
 				{ "Unit status" , "ユニット ステータス" } , 
 				{ "Model" , "型 名" } , 
@@ -336,7 +335,7 @@ namespace ObleVel {
 			s_AllUnit_tab = s_AllUnit_tab1;
 
 			// ログ 波形
-			string[,] s_LogWave_tab1 = new string[TESTMD_SET_NO, 2] { // 新命令
+			string[,] s_LogWave_tab1 = new string[21, 2] { // 新命令
 				{ "Log Waveform" , "ログ 波形" } , 
 				{ "Single selection"  , "単一 選択" } ,
 
@@ -368,7 +367,7 @@ namespace ObleVel {
 			s_LogWave_tab = s_LogWave_tab1;
 
 			// 制御ログ
-			string[,] s_ContLog_tab1 = new string[GO_FUNC_TMCK, 2] { // 新命令
+			string[,] s_ContLog_tab1 = new string[11, 2] { // 新命令
 				{ "Control log" , "制御 ログ" } ,
 				{ "Sysytem Folder" , "システムフォルダ" } ,
 

@@ -90,7 +90,7 @@ namespace ObleVel
         {
             IO_UnitSel_dgv.ColumnHeadersVisible = false;
 
-            Create_DefDgv(TESTMD_LOAD_INI, 3, 3, false, IO_UnitSel_dgv);
+            Create_DefDgv(22, 3, 3, false, IO_UnitSel_dgv);
             for (int r = 0; r < 3; r++)
             {
                 for (int k = IO_UnitSel_dgv.ColumnCount, c = 0; c < k; c++)
@@ -101,10 +101,10 @@ namespace ObleVel
                 }
             }
             Create_DefDgv(20, 0, 5, true, IO_StsList_dgv);
-            Create_DefDgv(20, 0, TESTMD_LDWT_NXT, true, IO_Log_Data_dgv);
+            Create_DefDgv(20, 0, 24, true, IO_Log_Data_dgv);
             Create_DefDgv(18, 16, 16, false, IO_StsBitCode_dgv);
-            IO_StsBirCode_gb.Width = IO_StsBitCode_dgv.Width + TESTMD_ERROR;
-            IO_StsBirCode_gb.Height = IO_StsBitCode_dgv.Height + TESTMD_SEND_END;
+            IO_StsBirCode_gb.Width = IO_StsBitCode_dgv.Width + 28;
+            IO_StsBirCode_gb.Height = IO_StsBitCode_dgv.Height + 35;
 
             // The status bit panel sits over the top-right of the control panel. The check box
             // shows one or the other.
@@ -671,7 +671,7 @@ namespace ObleVel
             // Confirmation is asked only while logging is active on that channel.
             if (s_DorbetraDat[s_Ret_SelNo].g_LogEnable[s_Ret_ChOff])
             {
-                if (!YesNo_ChkMessageBox(s_Run_Msg[TESTMD_SEND_END, s_Language])) return;
+                if (!YesNo_ChkMessageBox(s_Run_Msg[35, s_Language])) return;
             }
             s_DorbetraDat[s_Ret_SelNo].Request_LogStop(s_Ret_ChOff);
         }
@@ -711,7 +711,7 @@ namespace ObleVel
         private void IO_Cpnl_TmdRun_bt_Click(object sender, EventArgs e)
         {
             if (!Chk_AccMemNo(s_IO_SelUnit_no)) return;
-            s_DorbetraDat[s_Ret_SelNo].Request_TestRun(s_Ret_ChOff, GO_FUNC_TMCSV, 0);
+            s_DorbetraDat[s_Ret_SelNo].Request_TestRun(s_Ret_ChOff, CONT_GRUP_MAX + 1, 0);
             // The off timer of the selected unit is cleared whenever a test run is requested.
             s_DorbetraDat[s_IO_SelUnit_no].Clr_OffTimer();
         }
@@ -841,13 +841,13 @@ namespace ObleVel
         {
             int kcd = e.KeyChar;
             // Sends only while the send button is enabled. The key is still passed on to the box.
-            if (GO_FUNC_TMCNT == kcd && IO_Scom_Send_bt.Enabled)
+            if (13 == kcd && IO_Scom_Send_bt.Enabled)
             {
                 IO_Send_ComboBoxText();
             }
             if ('a' <= kcd && kcd <= 'z')
             {
-                e.KeyChar = (char)(kcd - TESTMD_SEND_MEM);         //アルファベット大文字
+                e.KeyChar = (char)(kcd - 32);         //アルファベット大文字
             }
         }
 
@@ -881,12 +881,12 @@ namespace ObleVel
             IO_SendMassage(rstr);
 
             // Removing before inserting keeps each command once, newest at the top. The list is
-            // capped at TESTMD_ON_PROG entries.
+            // capped at 25 entries.
             IO_Scom_Str_cmb.Items.Remove(rstr);         //削除→追加
             IO_Scom_Str_cmb.Items.Insert(0, rstr);
-            if (TESTMD_ON_PROG < IO_Scom_Str_cmb.Items.Count)
+            if (25 < IO_Scom_Str_cmb.Items.Count)
             {
-                IO_Scom_Str_cmb.Items.RemoveAt(TESTMD_ON_PROG);
+                IO_Scom_Str_cmb.Items.RemoveAt(25);
             }
             IO_Scom_Str_cmb.SelectedIndex = 0;
         }

@@ -70,9 +70,9 @@ namespace ObleVel
 						if (k < csv.Length) {
 							a_pdat.g_LogEnable[i] = (csv[k++].Trim() == "2") ? true : false;
 							if (a_pdat.g_LogEnable[i]) {
-								Bk_Set_LogMsgStr("1", b_UnitNo + i, s_Run_Msg[TESTMD_ON_PROG, s_Language]);	//ログ取得
+								Bk_Set_LogMsgStr("1", b_UnitNo + i, s_Run_Msg[25, s_Language]);	//ログ取得
 							} else {
-								Bk_Set_LogMsgStr("5", b_UnitNo + i, s_Run_Msg[TESTMD_STANDBY, s_Language]);	//ログ停止
+								Bk_Set_LogMsgStr("5", b_UnitNo + i, s_Run_Msg[26, s_Language]);	//ログ起動失敗
 							}
 						}
 					}
@@ -114,7 +114,7 @@ namespace ObleVel
 					a_ste = ST_LOG_MEAS;
 				} else {
 					Bk_Log_DataFlash(ref a_pdat, ref a_if);
-					Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[TESTMD_START, s_Language]);	//開始
+					Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[27, s_Language]);	//停止
 					a_ste = ST_LOG_END;
 				}
 				break;
@@ -149,12 +149,12 @@ namespace ObleVel
 						a_ste = ST_LOG_CL_MEAS;
 					} else {
 						Bk_Log_DataFlash(ref a_pdat, ref a_if);
-						Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[TESTMD_START, s_Language]);	//開始
+						Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[27, s_Language]);	//停止
 						a_ste = ST_LOG_CL_END;
 					}
 				} else {
 					Bk_Log_DataFlash(ref a_pdat, ref a_if);
-					Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[TESTMD_START, s_Language]);	//開始
+					Bk_Set_LogMsgStr("1", b_UnitNo + lch, s_Run_Msg[27, s_Language]);	//停止
 					a_ste = ST_LOG_CL_END;
 				}
 				break;
@@ -704,11 +704,11 @@ namespace ObleVel
 				//-------------------------------
 			case TESTMD_START:              // Test 測定開始
 				if (1 == s_DorbetraDat[b_UnitNo].g_MaxCh) {
-					Bk_Set_LogMsgStr("1", b_UnitNo, s_Run_Msg[GO_FUNC_TMCSV, s_Language] + s_DorbetraDat[b_UnitNo].g_SetTesNo.ToString());                 // Test開始
+					Bk_Set_LogMsgStr("1", b_UnitNo, s_Run_Msg[10, s_Language] + s_DorbetraDat[b_UnitNo].g_SetTesNo.ToString());                 // Test開始
 					a_pdat.g_TsStop_Enb[0] = false;
 					a_ste = ST_TS_S_SQ_RN1_COM;        // すぐにチャンネル動作指示
 				} else if(9 < grp) {
-					Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[GO_FUNC_TMCSV, s_Language] + s_DorbetraDat[b_UnitNo + ch].g_SetTesNo.ToString());
+					Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[10, s_Language] + s_DorbetraDat[b_UnitNo + ch].g_SetTesNo.ToString());
 					a_pdat.g_TsStop_Enb[ch] = false;
 					a_ste = ST_TS_S_SQ_RN0_COM + (1 << ch);
 				} else {
@@ -720,7 +720,7 @@ namespace ObleVel
 					for (int i = 0; i < s_DorbetraDat[b_UnitNo].g_MaxCh; i++, b <<= 1) {
 						if ((grp == a_pdat.g_Req_TsGrp[i]) && (b_TestGrpId[grp] == a_pdat.g_Req_TsId[i])) {
 							bit |= b;
-							Bk_Set_LogMsgStr("1", b_UnitNo + i, s_Run_Msg[GO_FUNC_TMCSV, s_Language] + s_DorbetraDat[b_UnitNo + i].g_SetTesNo.ToString());                 // Test開始
+							Bk_Set_LogMsgStr("1", b_UnitNo + i, s_Run_Msg[10, s_Language] + s_DorbetraDat[b_UnitNo + i].g_SetTesNo.ToString());                 // Test開始
 							a_pdat.g_TsStop_Enb[i] = false;
 							a_pdat.b_Test_LdTimer[i].Stop();
 							a_pdat.b_Test_ChState[i] = 0;
@@ -772,7 +772,7 @@ namespace ObleVel
 			case TESTMD_SEND_CSV: // アドレス無しの送信結果
 				// Any non-empty reply is treated as a failed transfer.
 				if (0 < a_pdat.b_Test_RcvBuf[ch].Length) {
-					Bk_Set_LogMsgStr("7", b_UnitNo + ch, s_Run_Msg[GO_FUNC_TMCK, s_Language]);
+					Bk_Set_LogMsgStr("7", b_UnitNo + ch, s_Run_Msg[11, s_Language]);
 					t_ste = TESTMD_SEND_END + 1;        //All End
 				} else {
 					a_ste = ST_TS_S_SEND_CSV;	//CSV本体送信へ
@@ -937,11 +937,11 @@ namespace ObleVel
 			}
 			// ON or 1 is tested before OFF or 0. A match anywhere after opos counts.
 			if (opos < msg.IndexOf(" ON") || opos < msg.IndexOf(" 1")) {
-				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "ON");	//出力制御
+				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[13, s_Language] + "ON");	//出力制御
 				return;
 			} 
 			if (opos < msg.IndexOf(" OFF") || opos < msg.IndexOf(" 0")) {
-				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[GO_FUNC_TMCNT, s_Language] + "OFF");	//出力制御
+				Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[13, s_Language] + "OFF");	//出力制御
 			}
 		}
 	}

@@ -16,10 +16,10 @@ namespace ObleVel {
 		private void UR_Init_Table()
 		{
 			// データグリッドビュー
-			Create_DefDgv(TESTMD_LOAD_INI, 36, 18, true, UR_UnitSet_dgv);
+			Create_DefDgv(22, 36, 18, true, UR_UnitSet_dgv);
 			// 36 rows match the fixed unit count of 36 used by the loops below.
-			Create_DefDgv(TESTMD_LOAD_INI, 36, 18, true, UR_Uinfo_DF_dgv);
-			Create_DefDgv(TESTMD_LOAD_INI, 12, 12, false, UR_GReg_dgv);
+			Create_DefDgv(22, 36, 18, true, UR_Uinfo_DF_dgv);
+			Create_DefDgv(22, 12, 12, false, UR_GReg_dgv);
 			// 値保持配列
 			d_UR_UnitSet_str = new string[UR_UnitSet_dgv.ColumnCount, UR_UnitSet_dgv.RowCount];
 			d_UR_Uinfo_DF_str = new string[UR_Uinfo_DF_dgv.ColumnCount, UR_Uinfo_DF_dgv.RowCount];
@@ -380,8 +380,8 @@ namespace ObleVel {
 			int key = e.KeyChar;
 			if ((48 <= key) && (key <= 57)) return;		//'0' ~ '9'
 			if (8 == key) return;						//BackSpace
-			// The timer-control key redraws the buttons instead of typing.
-			if (GO_FUNC_TMCNT == key) {					//Ctrl+T
+			// Enter re-evaluates the buttons instead of typing.
+			if (13 == key) {					//Enter
 				UR_EnableBt();
 				return;
 			}

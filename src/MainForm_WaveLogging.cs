@@ -315,7 +315,7 @@ namespace ObleVel
 			int y_off = 20;
 			// Each graph is 220 px high with a 30 px gap: voltage runs from 20 to 240 and current
 			// from 270 to 490. A single graph takes 220*2+30 = 470 px.
-			int h_wid = LOG_ERR_MAX;
+			int h_wid = 500;
 			int w_hig = 220;
 			int w_gap = 30;
 			switch (s_Gr_ItemRd)	// ["両方","上側","下側"]の選択番号(0-2)
@@ -757,11 +757,11 @@ namespace ObleVel
 			string msg = (max - min).ToString("E2");		// 少数第二で指数算出
 			int wk_dv = int.Parse(msg.Substring(0,1))*10 + int.Parse(msg.Substring(2,1));
 			int wk_hine = 10;
-			if (TESTMD_ON_PROG == wk_dv){ return false; }
+			if (25 == wk_dv){ return false; }
 			if (11 < wk_dv)
 			{
 				int dlvl = 
-				(TESTMD_LOAD_INI < wk_dv) ?
+				(22 < wk_dv) ?
 				((55 < wk_dv) ? 10: 5):
 				2;
 				if (wk_dv%dlvl == 0){ wk_hine = wk_dv / dlvl; }
