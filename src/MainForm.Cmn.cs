@@ -999,10 +999,10 @@ namespace ObleVel
         {
             switch (mode)
             {
-                case 0:
+                case MSG_BOX_ERROR:
                     MessageBox.Show(msg, Text, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     break;
-                case 1:
+                case MSG_BOX_EXCLA:
                     MessageBox.Show(msg, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     break;
             }

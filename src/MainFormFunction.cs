@@ -105,8 +105,8 @@ namespace ObleVel {
 			try {
 				wp = new StreamWriter(fkey, false, System.Text.Encoding.UTF8);
 				// ヘッダ
-				wp.WriteLine("ObleVel\t" + CL_Ver_lbl.Text + "\t101");
-				for (int i = 0; i < 3; i++) {
+				wp.WriteLine(SOFTWARE_NAME + "\t" + CL_Ver_lbl.Text + "\t" + DATA_FORM_VER);
+				for (int i = 0; i < UR_DAT_FD_MAX; i++) {
 					// Empty strings and values not above the given minimum are not written, so on
 					// load those entries keep their current values.
 					FileWrite_ChkStr("DFS", i, s_UR_DatForder[i], wp);
@@ -293,7 +293,7 @@ namespace ObleVel {
 				StreamWriter wp = null;
 				try {
 					wp = new StreamWriter(fkey, false, System.Text.Encoding.UTF8);
-					wp.WriteLine("ObleVel\t" + CL_Ver_lbl.Text + "\t101");
+					wp.WriteLine(SOFTWARE_NAME + "\t" + CL_Ver_lbl.Text + "\t" + DATA_FORM_VER);
 					wp.WriteLine("CLL" + "\t0\t" + CL_Language_cmb.SelectedIndex);
 					wp.Close();
 				} catch {

@@ -40,16 +40,16 @@ namespace ObleVel
             // 画面更新
             switch (tabControl1.SelectedIndex)
             {
-                case 0: UR_Update_Display(); break;
-                case 1: IO_Update_Display(s_IO_SelUnit_no); break;
-                case 2: GO_Update_Display(); break;
-                case 3: AU_Update_Display(); break;
-                case 4: WL_Update_Display(); break;
-                case 5: CL_Update_Display(); break;
+                case TAB_CONT_UR: UR_Update_Display(); break;
+                case TAB_CONT_IO: IO_Update_Display(s_IO_SelUnit_no); break;
+                case TAB_CONT_GO: GO_Update_Display(); break;
+                case TAB_CONT_AU: AU_Update_Display(); break;
+                case TAB_CONT_WL: WL_Update_Display(); break;
+                case TAB_CONT_CL: CL_Update_Display(); break;
 	        }
 
             // PSWからの受信処理
-            for (int ch = 0; ch < 36; ch++)
+            for (int ch = 0; ch < CONT_UNIT_MAX; ch++)
             {
                 // Drain each channel's queue completely before going on; one reply per tick would
                 // fall behind when many units answer.
@@ -74,7 +74,7 @@ namespace ObleVel
         }
         private void OffTimer_Control()
         {
-            for (int ch = 0; ch < 36; ch++)
+            for (int ch = 0; ch < CONT_UNIT_MAX; ch++)
             {
                 // g_MemCh is the channel's position inside a multi-channel unit, so ch - mem is
                 // the slot of that unit's first channel. The OFF command and the log stop both go
@@ -110,12 +110,12 @@ namespace ObleVel
         {
             switch (tabControl1.SelectedIndex)
             {
-                case 1: IO_Setup_Display(s_IO_SelUnit_no); break;
-                case 2: GO_Setup_Display(s_GO_SelGrp_no); break;
-                case 3: AU_Update_Display(); break;
+                case TAB_CONT_IO: IO_Setup_Display(s_IO_SelUnit_no); break;
+                case TAB_CONT_GO: GO_Setup_Display(s_GO_SelGrp_no); break;
+                case TAB_CONT_AU: AU_Update_Display(); break;
                 // Setting s_Gr_Update before the redraw makes the graph draw at once on entering
                 // the tab, instead of waiting for the next cycle in timer1_Tick.
-                case 4: s_Gr_Update = true; WL_Update_Display(); break;     // 更新チェックを飛ばす
+                case TAB_CONT_WL: s_Gr_Update = true; WL_Update_Display(); break;     // 更新チェックを飛ばす
                 default: break;
             }
         }
@@ -149,7 +149,7 @@ namespace ObleVel
         {
             // In the manual debug mode the check is skipped and the caller always proceeds.
             if (s_DebManual) return true;
-            for (int ch = 0; ch < 36; ch++)
+            for (int ch = 0; ch < CONT_UNIT_MAX; ch++)
             {
                 // A non-empty g_MdlSerVer marks a registered unit; empty slots are never asked
                 // about.
@@ -588,7 +588,7 @@ namespace ObleVel
                 sw = new StreamWriter(fpath, false, Encoding.UTF8);
 
                 // 共通
-                sw.WriteLine(SOFTWARE_NAME + "\t" + CL_Ver_lbl.Text + "\t101");
+                sw.WriteLine(SOFTWARE_NAME + "\t" + CL_Ver_lbl.Text + "\t" + DATA_FORM_VER);
                 // CsvFolder初期値
                 sw.WriteLine("CSV\t0\t" + s_CsvFpath);
                 // UnitReg
@@ -613,7 +613,7 @@ namespace ObleVel
                 // Operation
                 FileWrite_ChkInt("GSN", 0, s_GO_SelGrp_no, 0, sw);                   // GO_Select_GroupNo
                 FileWrite_ChkBol("GCA", 0, GO_Cont_AllUnit_chk.Checked, sw);                    // Cont_AllUnit
-                for (int i = 0; i < 9; i++)
+                for (int i = 0; i < CONT_GRUP_MAX; i++)
                 {
                     FileWrite_ChkBol("GTM", i, s_GO_TestMode_bol[i], sw);   // GroupNo,IntegChk
                     FileWrite_ChkInt("GCN", i, s_GO_SelColNo_int[i], 0, sw);       // group, GO_SelColNo
@@ -627,7 +627,7 @@ namespace ObleVel
                 }
                 // LogWatch
                 FileWrite_ChkInt("WSM", 0, s_WL_Select_Mem, 0, sw);
-                for (int mem = 0; mem < 6; mem++)
+                for (int mem = 0; mem < WLOG_SEL_MEMORY; mem++)
                 {
                     sw.WriteLine("WUS\t" + mem + "\t" + s_WL_Mem_UnitBit[mem]);
                     // This stores the value from s_WL_Coff_Xplot, not the index held in
@@ -638,7 +638,7 @@ namespace ObleVel
                     FileWrite_ChkInt("WEN", mem, s_WL_Mem_Emphasis[mem], 0, sw);
                     FileWrite_ChkInt("WVR", mem, s_WL_Mem_VrngRd[mem], 0, sw);
                     FileWrite_ChkInt("WCR", mem, s_WL_Mem_CrngRd[mem], 0, sw);
-                    for (int dl = 0; dl < 3; dl++)
+                    for (int dl = 0; dl < WLOG_RANGE_TEXT; dl++)
                     {
                         sw.WriteLine("WVL\t" + mem + "\t" + dl + "\t" + s_WL_Mem_VrngLtxt[mem, dl]);
                         sw.WriteLine("WVH\t" + mem + "\t" + dl + "\t" + s_WL_Mem_VrngHtxt[mem, dl]);
@@ -646,7 +646,7 @@ namespace ObleVel
                         sw.WriteLine("WCH\t" + mem + "\t" + dl + "\t" + s_WL_Mem_CrngHtxt[mem, dl]);
                     }
                 }
-                for (int ch = 0; ch < 36; ch++)
+                for (int ch = 0; ch < CONT_UNIT_MAX; ch++)
                 {
                     // Colors are saved as signed ARGB integers.
                     sw.WriteLine("WUC\t" + ch + "\t" + s_Log_UnitColor[ch].ToArgb());

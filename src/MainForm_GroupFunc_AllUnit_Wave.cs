@@ -255,7 +255,7 @@ namespace ObleVel
                     }
                     ss = "Off Timer -> START";
                     break;
-                case 17:
+                case GO_FUNC_OTMSP:
                     nos = ustr.Split(',');
                     foreach (string tno in nos)
                     {
@@ -347,19 +347,19 @@ namespace ObleVel
         // 表示用テーブル作成
         private void AU_Init_Table()
         {
-            Create_DefDgv(22, 18, 18, false, AU_UnitSts_T1_dgv);
-            Create_DefDgv(22, 18, 18, false, AU_UnitSts_T2_dgv);
+            Create_DefDgv(22, AU_DGV_MAXROW, AU_DGV_MAXROW, false, AU_UnitSts_T1_dgv);
+            Create_DefDgv(22, AU_DGV_MAXROW, AU_DGV_MAXROW, false, AU_UnitSts_T2_dgv);
             // A string cache, one per cell across 36 units, lets AU_SetCell_Data write to the grid
             // only when a value changes.
-            d_AU_UnitSts_T_str = new string[AU_UnitSts_T1_dgv.ColumnCount, 36];
+            d_AU_UnitSts_T_str = new string[AU_UnitSts_T1_dgv.ColumnCount, CONT_UNIT_MAX];
             Create_StrArray2(ref d_AU_UnitSts_T_str);
-            for (int i = 0; i < 36; i++) 
+            for (int i = 0; i < CONT_UNIT_MAX; i++) 
             { AU_SetCell_Data(0, i, (i + 1).ToString()); }
         }
         // Master とのやり取り情報更新
         private void AU_Update_Display()
         {
-            for (int a = 0; 36 > a; ++a)
+            for (int a = 0; CONT_UNIT_MAX > a; ++a)
             {
                 AU_SetNo_Color(a);
                 if (0 < s_DorbetraDat[a].g_ModelName.Length)
@@ -393,7 +393,7 @@ namespace ObleVel
             {
                 d_AU_UnitNo_Code[uno] = code;
                 // Units 0-17 go in the first table, 18-35 in the second at row uno - 18.
-                if (uno < 18)
+                if (uno < AU_DGV_MAXROW)
                 {
                     AU_UnitSts_T1_dgv[0, uno].Style.BackColor = Get_UniNoBk_Color(code);
                     // Row 0 also gets its selection color, likely because it is the selected row
@@ -402,7 +402,7 @@ namespace ObleVel
                 }
                 else 
                 {
-                    uno -= 18;
+                    uno -= AU_DGV_MAXROW;
                     AU_UnitSts_T2_dgv[0, uno].Style.BackColor = Get_UniNoBk_Color(code);
                     if (uno == 0) { AU_UnitSts_T2_dgv[0, uno].Style.SelectionBackColor = Get_UniNoBk_Color(code); }
                 }
@@ -416,8 +416,8 @@ namespace ObleVel
             {
                 d_AU_UnitSts_T_str[col, no] = msg;
                 // The "[s]" marker is removed only in the sequence step column (10).
-                if (no < 18) { AU_UnitSts_T1_dgv[col, no].Value = (col != 10) ? msg : msg.Replace("[s]", ""); }
-                else { AU_UnitSts_T2_dgv[col, no - 18].Value = (col != 10) ? msg : msg.Replace("[s]", ""); }
+                if (no < AU_DGV_MAXROW) { AU_UnitSts_T1_dgv[col, no].Value = (col != 10) ? msg : msg.Replace("[s]", ""); }
+                else { AU_UnitSts_T2_dgv[col, no - AU_DGV_MAXROW].Value = (col != 10) ? msg : msg.Replace("[s]", ""); }
             }
         }
 
@@ -436,11 +436,11 @@ namespace ObleVel
                 if (s_DorbetraDat[mno].g_LogEnable[ch]) { cor = s_ColorBk_Log; }
             }
 
-            if (row < 18)
+            if (row < AU_DGV_MAXROW)
             {
                 if (AU_UnitSts_T1_dgv[7, row].Style.BackColor != cor) { AU_UnitSts_T1_dgv[7, row].Style.BackColor = cor; }
             }
-            else if (AU_UnitSts_T2_dgv[7, row - 18].Style.BackColor != cor) { AU_UnitSts_T2_dgv[7, row-18].Style.BackColor = cor; }
+            else if (AU_UnitSts_T2_dgv[7, row - AU_DGV_MAXROW].Style.BackColor != cor) { AU_UnitSts_T2_dgv[7, row - AU_DGV_MAXROW].Style.BackColor = cor; }
         }
 
         // MemCh詳細情報表示チェックボックス操作時
@@ -469,22 +469,22 @@ namespace ObleVel
         // 表示用テーブル作成
         private void WL_Init_Table()
         {
-            Create_DefDgv(18, 12, 12, false, WL_SelUnit_dgv);
+            Create_DefDgv(18, WL_DGV_MAXROW, WL_DGV_MAXROW, false, WL_SelUnit_dgv);
 
-            s_Log_UnitColor = new Color[36];
-            s_Log_UnitBrush = new Brush[36];
+            s_Log_UnitColor = new Color[CONT_UNIT_MAX];
+            s_Log_UnitBrush = new Brush[CONT_UNIT_MAX];
             int col, row;
-            for (int i = 0; i < 36; i++)
+            for (int i = 0; i < CONT_UNIT_MAX; i++)
             {
                 // Three blocks of 12 units, each 4 columns wide: column col is the number, col+1
                 // the check box, col+2 the time.
-                col = (i / 12) * 4;
-                row = i % 12;
+                col = (i / WL_DGV_MAXROW) * WL_DGV_COLOFF;
+                row = i % WL_DGV_MAXROW;
                 WL_SelUnit_dgv[col, row].Value = (i + 1).ToString();
                 WL_SelUnit_dgv[col + 1, row].Value = false;
                 d_WL_UnitSel_Time[i] = "";
             }
-            WL_EmphasisNo_nud.Maximum = 36;
+            WL_EmphasisNo_nud.Maximum = CONT_UNIT_MAX;
 
             // 表示イベント有りコントロールの扱いを配列化
             s_WL_Sel_Mem_rb = new RadioButton[] { WL_Sel_Mem_0_rb, WL_Sel_Mem_1_rb, WL_Sel_Mem_2_rb,
@@ -509,9 +509,9 @@ namespace ObleVel
 
         private void WL_Default_Set()
         {
-            for (int i = 0; i < 6; i++) 
+            for (int i = 0; i < WLOG_SEL_MEMORY; i++) 
             { WL_Default_Memory(i); }
-            for (int i = 0; i < 36; i++)
+            for (int i = 0; i < CONT_UNIT_MAX; i++)
             { WL_Set_UnitColor(i, Color.FromArgb(255, Color.FromArgb(WL_Get_DefColor(true, i % 12)))); }
             s_WL_Select_Mem = 0;
             WL_Sel_Single_chk.Checked = false;
@@ -536,7 +536,7 @@ namespace ObleVel
             s_WL_Mem_Emphasis[mem] = 0;
             s_WL_Mem_VrngRd[mem] = 0;
             s_WL_Mem_CrngRd[mem] = 0;
-            for(int i = 0; i < 3; i++)
+            for(int i = 0; i < WLOG_RANGE_TEXT; i++)
             {
                 s_WL_Mem_VrngLtxt[mem, i] = "0.00";
                 s_WL_Mem_VrngHtxt[mem, i] = "0.01";
@@ -560,7 +560,7 @@ namespace ObleVel
             s_WL_DispItem_rb[s_WL_Mem_ItemRd[num]].Checked = true;
             s_WL_Vrng_rb[s_WL_Mem_VrngRd[num]].Checked = true;
             s_WL_Crng_rb[s_WL_Mem_CrngRd[num]].Checked = true;
-            for(int i = 0; i < 3; i++)
+            for(int i = 0; i < WLOG_RANGE_TEXT; i++)
             {
                 s_WL_VrngL_txt[i].Text = s_WL_Mem_VrngLtxt[num, i];
                 s_WL_VrngH_txt[i].Text = s_WL_Mem_VrngHtxt[num, i];
@@ -576,7 +576,7 @@ namespace ObleVel
         private void WL_Update_Display()
         {
             int ch, code;
-            for (int i = 0; i < 36; i++)
+            for (int i = 0; i < CONT_UNIT_MAX; i++)
             {
                 ch = s_DorbetraDat[i].g_MemCh;
                 code = Get_UnitNoBk_Code(i);
@@ -623,10 +623,10 @@ namespace ObleVel
             long lb = s_WL_UnitSel_bit;
             bool val;
             int col, row;
-            for (int i = 0; i < 36; i++)
+            for (int i = 0; i < CONT_UNIT_MAX; i++)
             {
-                col = (i / 12) * 4 + 1;
-                row = i % 12;
+                col = (i / WL_DGV_MAXROW) * WL_DGV_COLOFF + 1;
+                row = i % WL_DGV_MAXROW;
                 // Bit i of the selection mask maps to unit i's check box, bit 0 being unit 1.
                 val = (0L < (lb & 1L)) ? true : false;
                 // Cells are written only on change, to avoid raising more edit events.
@@ -642,14 +642,14 @@ namespace ObleVel
             s_Log_UnitColor[uno] = cor;
             byte r = cor.R, g = cor.G, b = cor.B;
             s_Log_UnitBrush[uno] = new SolidBrush(Color.FromArgb((int)r, (int)g, (int)b));
-            int col = (uno / 12) * 4, row = uno % 12;
+            int col = (uno / WL_DGV_MAXROW) * WL_DGV_COLOFF, row = uno % WL_DGV_MAXROW;
             WL_SelUnit_dgv[col, row].Style.ForeColor = WL_SelUnit_dgv[col, row].Style.SelectionForeColor = cor;
         }
 
         private void WL_Set_UnitBkColor(int uno, int code)
         {
             d_WL_UnitSel_Code[uno] = code;
-            int col = (uno / 12) * 4 + 2, row = uno % 12;
+            int col = (uno / WL_DGV_MAXROW) * WL_DGV_COLOFF + 2, row = uno % WL_DGV_MAXROW;
             Color cor;
             switch (code)
             {
@@ -669,7 +669,7 @@ namespace ObleVel
         private void WL_Update_DivTime()
         {
             double dv = s_WL_Coff_Xdot[s_WL_Mem_NumData[s_WL_Select_Mem]];
-            for (int i = 0; i < 36; i++)
+            for (int i = 0; i < CONT_UNIT_MAX; i++)
             {
                 string ss = s_DorbetraDat[i].g_LogSample;
                 double ds;
@@ -683,7 +683,7 @@ namespace ObleVel
 
                 if (d_WL_UnitSel_Time[i] != ss)
                 {
-                    int addr = (i / 12) * 4 + 2, wk = i % 12;
+                    int addr = (i / WL_DGV_MAXROW) * WL_DGV_COLOFF + 2, wk = i % WL_DGV_MAXROW;
                     WL_SelUnit_dgv[addr, wk].Value = d_WL_UnitSel_Time[i] = ss;
                 }
             }
@@ -704,7 +704,7 @@ namespace ObleVel
                 int col = adr.X, row = WL_SelUnit_dgv.CurrentCellAddress.Y;
                 // Unit index from the cell: 4 columns per block of 12 rows, e.g. column 5, row 2
                 // gives bit 14 (unit 15).
-                long lb = (long)1 << ((col / 4) * 12 + row);
+                long lb = (long)1 << ((col / WL_DGV_COLOFF) * WL_DGV_MAXROW + row);
                 // Single mode allows one unit only; clearing its box empties the selection,
                 // clearing any other box changes nothing.
                 if ((bool)WL_SelUnit_dgv[col, row].Value)
@@ -717,10 +717,10 @@ namespace ObleVel
             {
                 long lb = 0, wk = 1;
                 int col, row;
-                for (int i = 0; i < 36; i++)
+                for (int i = 0; i < CONT_UNIT_MAX; i++)
                 {
-                    col = (i / 12) * 4 + 1;
-                    row = i % 12;
+                    col = (i / WL_DGV_MAXROW) * WL_DGV_COLOFF + 1;
+                    row = i % WL_DGV_MAXROW;
                     if ((bool)WL_SelUnit_dgv[col, row].Value) { lb |= wk; }
                     wk <<= 1;
                 }

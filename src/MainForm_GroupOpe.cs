@@ -49,7 +49,7 @@ namespace ObleVel
             }
 			
 			// Background Color ---------------------------
-			Create_DefDgv(22, 12, 12, false, GO_GrpData_dgv);
+			Create_DefDgv(22, CONT_GRUP_ROW, CONT_GRUP_ROW, false, GO_GrpData_dgv);
 
             d_GO_GrpData_str = new string[GO_GrpData_dgv.ColumnCount, GO_GrpData_dgv.RowCount];
             Create_StrArray2(ref d_GO_GrpData_str);
@@ -62,7 +62,7 @@ namespace ObleVel
             }
 			
 			// Background Color----------------------------
-			Create_DefDgv(22, 12, 12, false, GO_SelRowNo_dgv);
+			Create_DefDgv(22, CONT_GRUP_ROW, CONT_GRUP_ROW, false, GO_SelRowNo_dgv);
 
             //Disable resizing of test number columns----------------
             for (int i = 0; i < GO_Tmode_dgv.ColumnCount; i++)
@@ -71,7 +71,7 @@ namespace ObleVel
             }
 
 			// Background Color-----------------------------------
-			Create_DefDgv(22, 12, 12, false, GO_Tmode_dgv);
+			Create_DefDgv(22, CONT_GRUP_ROW, CONT_GRUP_ROW, false, GO_Tmode_dgv);
 
             d_GO_Tmode_str = new string[GO_Tmode_dgv.ColumnCount, GO_Tmode_dgv.RowCount];
             Create_StrArray2(ref d_GO_Tmode_str);
@@ -84,24 +84,24 @@ namespace ObleVel
                 GO_SelCol_D_bt,
                 GO_SelCol_E_bt};
 
-            s_GO_TestMode_bol = new bool[9];
+            s_GO_TestMode_bol = new bool[CONT_GRUP_MAX];
 
-            s_GO_SelColNo_int = new int[9];
+            s_GO_SelColNo_int = new int[CONT_GRUP_MAX];
             // Each group keeps one 12-bit row mask per screening column.
-            s_GO_SelRowNo_int = new int[9, hn];
+            s_GO_SelRowNo_int = new int[CONT_GRUP_MAX, hn];
 			
-            s_GO_SetVolt_str = new string[9];
-            s_GO_SetCurr_str = new string[9];
-            s_GO_LogSamp_str = new string[9];
-            s_GO_ActHour_int = new int[9];
-            s_GO_ActMin_int = new int[9];
+            s_GO_SetVolt_str = new string[CONT_GRUP_MAX];
+            s_GO_SetCurr_str = new string[CONT_GRUP_MAX];
+            s_GO_LogSamp_str = new string[CONT_GRUP_MAX];
+            s_GO_ActHour_int = new int[CONT_GRUP_MAX];
+            s_GO_ActMin_int = new int[CONT_GRUP_MAX];
 
 			GO_Set_DefaultVal();
 		}
 
         private void GO_Set_DefaultVal()
         {
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < CONT_GRUP_MAX; i++)
             {
                 s_GO_TestMode_bol[i] = false;
 
@@ -183,9 +183,9 @@ namespace ObleVel
                 GO_Con_Open_bt.Enabled = op;
                 GO_Con_Close_bt.Enabled = op;
             }
-            // Turns the open countdown (16 down to 0) into a 0..1000 progress value, e.g.
+            // Turns the open countdown (WAIT_OPEN_CNT down to 0) into a 0..1000 progress value, e.g.
             // s_OpenWait 12 gives (16-12)*1000/16 = 250; 0 means idle and leaves the bar at 0.
-            s_GO_OpenWait = op ? 0 : (16 - s_OpenWait) * 1000 / 16;
+            s_GO_OpenWait = op ? 0 : (WAIT_OPEN_CNT - s_OpenWait) * 1000 / WAIT_OPEN_CNT;
 
             if (GO_Con_Open_pbr.Value != s_GO_OpenWait)
             {
@@ -212,7 +212,7 @@ namespace ObleVel
             }
 
             // Test sequence running
-            int gch = GO_Cont_AllUnit_chk.Checked ? 9 : s_GO_SelGrp_no;
+            int gch = GO_Cont_AllUnit_chk.Checked ? CONT_GRUP_MAX : s_GO_SelGrp_no;
             // A positive wait count means a test sequence is still being read back, so the
             // sequence controls stay disabled until it reaches 0.
             op = (0 < b_TestGrpWait[gch]) ? false : true;
@@ -267,7 +267,7 @@ namespace ObleVel
 
             int wf = 1;
 
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < CONT_GRUP_ROW; i++)
             {
                 int modelCode = 0;
 
@@ -445,7 +445,7 @@ namespace ObleVel
                 int col = s_GO_SelRowNo_int[s_GO_SelGrp_no, i];
                 int pw = 1;
 
-                for (int j = 0; j < 12; j++)
+                for (int j = 0; j < CONT_GRUP_ROW; j++)
                 {
                     // Each column holds a 12-bit row mask; bit j set means row j is checked, e.g.
                     // 0x005 checks rows 0 and 2.
@@ -527,7 +527,7 @@ namespace ObleVel
         //  testing mode
         private void GO_TmodeSeq_Display()
         {
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < CONT_GRUP_ROW; i++)
             {
                 int u = s_UR_GrpReg_int[s_GO_SelGrp_no, i];
                 int n = ((0 < u) ? s_DorbetraDat[u - 1].g_SetTesNo : 1);
@@ -538,7 +538,7 @@ namespace ObleVel
 
 		private void GO_Update_Tmd_ChkDat()
 		{
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < CONT_GRUP_ROW; i++)
             {
                 int u = s_UR_GrpReg_int[s_GO_SelGrp_no, i];
                 string txt = ((0 < u) ? s_DorbetraDat[u - 1].g_ProChk : "");
@@ -639,7 +639,7 @@ namespace ObleVel
 			int n = 1;
 			int.TryParse(dstr, out n);
 
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < CONT_GRUP_ROW; i++)
             {
                 int u = s_UR_GrpReg_int[s_GO_SelGrp_no, i];
 
@@ -676,7 +676,7 @@ namespace ObleVel
             {
                 // With "all units" on, the open command proceeds if any of the 36 units needs a
                 // connection opened.
-                for (int i = 0; i < 36; i++)
+                for (int i = 0; i < CONT_UNIT_MAX; i++)
                 {
                     if (s_DorbetraDat[i].Check_CloseMaster())
                     {
@@ -694,7 +694,7 @@ namespace ObleVel
                 int mask = (0 < ck) ? s_GO_SelRowNo_int[s_GO_SelGrp_no, ck - 1] : 0xffff;
                 int mw = 1;
 
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < CONT_GRUP_ROW; i++)
                 {
                     int u = s_UR_GrpReg_int[s_GO_SelGrp_no, i];
                     if (0 < u && 0 < (mask & mw))
@@ -713,9 +713,9 @@ namespace ObleVel
             {
 	            // Starts the 16-step countdown that greys out the open and close buttons until it
 	            // runs back to 0.
-	            s_OpenWait = 16;	// Double press prevention
+	            s_OpenWait = WAIT_OPEN_CNT;	// Double press prevention
 	
-	            GO_Func_Manage(0, false, 0, "");
+	            GO_Func_Manage(GO_FUNC_OPEN, false, 0, "");
             }
         }
 
@@ -737,7 +737,7 @@ namespace ObleVel
                 int mask = (0 < ck) ? s_GO_SelRowNo_int[s_GO_SelGrp_no, ck - 1] : 0xffff;
                 int mw = 1;
 
-                for (int i = 0; i < 12; i++)    // Check logging（MASTER）
+                for (int i = 0; i < CONT_GRUP_ROW; i++)    // Check logging（MASTER）
                 {
                     int u = s_UR_GrpReg_int[s_GO_SelGrp_no, i];
 
@@ -766,7 +766,7 @@ namespace ObleVel
                 }
             }
 
-            GO_Func_Manage(1, false, 0, "");
+            GO_Func_Manage(GO_FUNC_CLOSE, false, 0, "");
         }
 
 //-----------------Settings ------------------------------------
@@ -785,7 +785,7 @@ namespace ObleVel
 
         private void GO_SetVolt_bt_Click(object sender, System.EventArgs e)
         {
-            GO_Func_Manage(2, true, 0, s_GO_SetVolt_str[s_GO_SelGrp_no]);
+            GO_Func_Manage(GO_FUNC_SVOLT, true, 0, s_GO_SetVolt_str[s_GO_SelGrp_no]);
         }
 
         private void GO_SetCurr_txt_KeyPress(object sender, KeyPressEventArgs e)
@@ -803,25 +803,25 @@ namespace ObleVel
 
         private void GO_SetCurr_bt_Click(object sender, System.EventArgs e)
         {
-			GO_Func_Manage(3, true, 0, s_GO_SetCurr_str[s_GO_SelGrp_no]);
+			GO_Func_Manage(GO_FUNC_SCURR, true, 0, s_GO_SetCurr_str[s_GO_SelGrp_no]);
         }
 
 		// Output ON
 		private void GO_SetOn_bt_Click(object sender, System.EventArgs e)
         {
-			GO_Func_Manage(4, true, 0, "");
+			GO_Func_Manage(GO_FUNC_OUTON, true, 0, "");
         }
 
 		// Output OFF
 		private void GO_SetOff_bt_Click(object sender, System.EventArgs e)
         {
-			GO_Func_Manage(5, true, 0, "");
+			GO_Func_Manage(GO_FUNC_OUTOF, true, 0, "");
         }
 
 		// alarm cancel
 		private void GO_Set_AlmClr_bt_Click(object sender, System.EventArgs e)
         {
-			GO_Func_Manage(6, true, 0, "");
+			GO_Func_Manage(GO_FUNC_ACLR, true, 0, "");
         }
 
 		// Log sampling time
@@ -851,7 +851,7 @@ namespace ObleVel
 		// Log sampling time  Send
 		private void GO_LogSamp_bt_Click(object sender, System.EventArgs e)
         {
-			GO_Func_Manage(7, false, 0, s_GO_LogSamp_str[s_GO_SelGrp_no]);
+			GO_Func_Manage(GO_FUNC_SMSET, false, 0, s_GO_LogSamp_str[s_GO_SelGrp_no]);
         }
 
 		// Log start
@@ -861,7 +861,7 @@ namespace ObleVel
 			// runs.
 			s_LoggingWait = true;	//  Start, prevent double pressing
 			
-			GO_Func_Manage(8, true, 0, "");
+			GO_Func_Manage(GO_FUNC_SMST, true, 0, "");
 			
 			s_LoggingWait = false;
 		}
@@ -874,7 +874,7 @@ namespace ObleVel
             // single
             if (GO_Cont_AllUnit_chk.Checked)
             {
-                for (int i = 0; i < 36; i++)
+                for (int i = 0; i < CONT_UNIT_MAX; i++)
                 {
                     if (Chk_AccMemNo(i))
                     {
@@ -895,7 +895,7 @@ namespace ObleVel
                 int mask = (0 < ck) ? s_GO_SelRowNo_int[s_GO_SelGrp_no, ck - 1] : 0xffff;
                 int mw = 1;
 
-                for (int i = 0; i < 12; i++)    // Obtaining a record（MASTER）
+                for (int i = 0; i < CONT_GRUP_ROW; i++)    // Obtaining a record（MASTER）
                 {
                     int u = s_UR_GrpReg_int[s_GO_SelGrp_no, i];
 
@@ -917,7 +917,7 @@ namespace ObleVel
             // Ask for confirmation while logging is running
             if (!flg || YesNo_ChkMessageBox(s_Run_Msg[35, s_Language]))
             {
-                GO_Func_Manage(9, true, 0, "");
+                GO_Func_Manage(GO_FUNC_SMSP, true, 0, "");
             }
         }
 
@@ -939,14 +939,14 @@ namespace ObleVel
 		// Test sequence start
 		private void GO_TmdRun_bt_Click(object sender, System.EventArgs e)
         {
-			int gi = GO_Cont_AllUnit_chk.Checked ? 9 : s_GO_SelGrp_no;
+			int gi = GO_Cont_AllUnit_chk.Checked ? CONT_GRUP_MAX : s_GO_SelGrp_no;
 
 		    // A new run id makes replies from an earlier sequence run on this group be ignored.
 		    b_TestGrpId[gi] = ++b_TestGrpRunId;	// Invalidate for Read Complete
 		    b_TestGrpWait[gi] = 0;				// 0 : RUN
 		    b_TestGrpErr[gi] = false;
 		
-		    GO_Func_Manage(12, false, 0, "");
+		    GO_Func_Manage(GO_FUNC_TMRUN, false, 0, "");
         }
 
 		// Test sequence continuation
@@ -964,7 +964,7 @@ namespace ObleVel
         // Test sequence stop while at SAFE
         private void GO_TmdOff_bt_Click(object sender, System.EventArgs e)
         {
-            GO_Func_Manage(15, false, 0, "");
+            GO_Func_Manage(GO_FUNC_TMEND, false, 0, "");
         }
 
         // Operating time
@@ -990,25 +990,25 @@ namespace ObleVel
 				return;
 			}
 			
-			GO_Func_Manage(16, true, 0, "");
+			GO_Func_Manage(GO_FUNC_OTMST, true, 0, "");
         }
 
 		// Operating time End
         private void GO_ActStop_bt_Click(object sender, System.EventArgs e)
         {
-			GO_Func_Manage(17, true, 0, "");
+			GO_Func_Manage(GO_FUNC_OTMSP, true, 0, "");
 		}
 
 		// Time Delay Start Set
 		private void GO_Aoff_Set_bt_Click(object sender, System.EventArgs e)
 		{
-			GO_Func_Manage(18, true, 0, "");
+			GO_Func_Manage(GO_FUNC_ATSET, true, 0, "");
 		}
 
 		// Time Delay Start Cancel
 		private void GO_Aoff_Cancel_bt_Click(object sender, System.EventArgs e)
 		{
-			GO_Func_Manage(19, true, 0, "");
+			GO_Func_Manage(GO_FUNC_ATCAN, true, 0, "");
 		}
 
 //-------Send Function-------------------------------------
@@ -1021,7 +1021,7 @@ namespace ObleVel
             if (GO_Cont_AllUnit_chk.Checked)
             {
                 long wn = 1;
-                for (int i = 1; i <= 36; i++)
+                for (int i = 1; i <= CONT_UNIT_MAX; i++)
                 {
                     // Every unit is offered the command; only those that accept it and have
                     // reported identity data enter the log and send mask.
@@ -1046,7 +1046,7 @@ namespace ObleVel
                 int mask = (0 < ck) ? s_GO_SelRowNo_int[s_GO_SelGrp_no, ck - 1] : 0xffff;
                 int mw = 1;
 
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < CONT_GRUP_ROW; i++)
                 {
                     int u = s_UR_GrpReg_int[s_GO_SelGrp_no, i];
                     if (0 < u && 0 < (mask & mw))

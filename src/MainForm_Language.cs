@@ -12,7 +12,7 @@ namespace ObleVel
             s_Language = CL_Language_cmb.SelectedIndex;
 
             // ユニット登録
-            this.tabControl1.TabPages[0].Text = this.s_UnitReg_tab[0, s_Language];         // キャプション:ユニット登録
+            this.tabControl1.TabPages[TAB_CONT_UR].Text = this.s_UnitReg_tab[0, s_Language];         // キャプション:ユニット登録
             UR_DtFolder_lbl.Text = this.s_UnitReg_tab[1, s_Language];    // ラベル:出力フォルダ
             UR_IpAddr_lbl.Text = this.s_UnitReg_tab[2, s_Language];         // ラベル:出力フォルダ
             UR_IpAddr_Col_01.HeaderText = this.s_UnitReg_tab[3, s_Language];   // データグリッドビュー列設定:IPアドレス(xxx.xxx.xxx.xxx)
@@ -35,7 +35,7 @@ namespace ObleVel
             UR_AllUnit_gb.Text = this.s_UnitReg_tab[17, s_Language];     // グループボックス:登録済ユニット
 
             // 単体操作
-            this.tabControl1.TabPages[1].Text = this.s_SingleOpe_tab[0, s_Language];         // キャプション:単体操作
+            this.tabControl1.TabPages[TAB_CONT_IO].Text = this.s_SingleOpe_tab[0, s_Language];         // キャプション:単体操作
             IO_UnitSel_lbl.Text = this.s_SingleOpe_tab[1, s_Language];    // ラベル:ユニット選択
             IO_StsList_lbl.Text = this.s_SingleOpe_tab[2, s_Language];    // ラベル:出力フォルダ
             IO_StsBotCode_chk.Text = this.s_SingleOpe_tab[3, s_Language];    // チェックボックス:出力フォルダ
@@ -90,7 +90,7 @@ namespace ObleVel
             }
 
             // グループ操作
-            this.tabControl1.TabPages[2].Text = this.s_GrpOpe_tab[0, s_Language];           // キャプション:グループ操作
+            this.tabControl1.TabPages[TAB_CONT_GO].Text = this.s_GrpOpe_tab[0, s_Language];           // キャプション:グループ操作
             GO_GrpSel_lbl.Text = this.s_GrpOpe_tab[1, s_Language];    // ラベル:グループ選択
             GO_GrpData_Col_01.HeaderText = this.s_GrpOpe_tab[2, s_Language];     // データグリッドビュー列設定:IPアドレス(xxx.xxx.xxx.xxx)
             GO_GrpData_Col_02.HeaderText = this.s_GrpOpe_tab[3, s_Language];     // データグリッドビュー列設定:チャネル(1～10)
@@ -139,7 +139,7 @@ namespace ObleVel
             GO_Set_AlmClr_bt.Text = this.s_GrpOpe_tab[44, s_Language];     // ボタン:アラーム解除
 
             // 全ユニット一覧
-            this.tabControl1.TabPages[3].Text = this.s_AllUnit_tab[0, s_Language];         // キャプション:単体操作
+            this.tabControl1.TabPages[TAB_CONT_AU].Text = this.s_AllUnit_tab[0, s_Language];         // キャプション:単体操作
             AU_UnitSts_T1_lbl.Text = this.s_AllUnit_tab[1, s_Language];   // ラベル:チャネル
             AU_UnitSts_T1_Col_01.HeaderText = this.s_AllUnit_tab[2, s_Language];     // データグリッドビュー列設定:IPアドレス(xxx.xxx.xxx.xxx)
             AU_UnitSts_T1_Col_02.HeaderText = this.s_AllUnit_tab[3, s_Language];     // データグリッドビュー列設定:チャネル(1～10)
@@ -165,7 +165,7 @@ namespace ObleVel
             AU_TestMode_chk.Text = this.s_AllUnit_tab[12, s_Language];     // チェックボックス:モード設定・反映モード
 
             // 波形記録
-            this.tabControl1.TabPages[4].Text = this.s_LogWave_tab[0, s_Language];         // キャプション:記録
+            this.tabControl1.TabPages[TAB_CONT_WL].Text = this.s_LogWave_tab[0, s_Language];         // キャプション:記録
             WL_Sel_Single_chk.Text = this.s_LogWave_tab[1, s_Language];     // ラベル:対象を選択している時間軸を一致させる
             WL_DispUpdate_lbl.Text = this.s_LogWave_tab[2, s_Language];     // ラベル:表示更新
             WL_SelUnit_lbl.Text = this.s_LogWave_tab[3, s_Language];     // ラベル:記録ユニット選択
@@ -190,7 +190,7 @@ namespace ObleVel
             WL_EmphasisColor_bt.Text = this.s_LogWave_tab[19, s_Language];    // ボタン:選択グラフ強調表示
 
             //连续记录
-            this.tabControl1.TabPages[5].Text = this.s_ContLog_tab[0, s_Language];         // キャプション:系统统合
+            this.tabControl1.TabPages[TAB_CONT_CL].Text = this.s_ContLog_tab[0, s_Language];         // キャプション:系统统合
             CL_SysFldL_lbl.Text = this.s_ContLog_tab[1, s_Language];     // ラベル:系统统合文件夹
             CL_MessLog_lbl.Text = this.s_ContLog_tab[2, s_Language];     // ラベル:信息日志
             CL_ErrLog_lbl.Text = this.s_ContLog_tab[3, s_Language];     // ラベル:错误日志

@@ -21,16 +21,16 @@ namespace ObleVel {
 			// The unit count of 36 is fixed here; d_IO_UnitSel_Code, d_AU_UnitNo_Code,
 			// d_WL_UnitSel_Code, s_Log_MaxNum and the b_ timer arrays use the same size and are
 			// indexed by the same unit number.
-			s_DorbetraDat = new DorbetraData_cls[36];
-			s_Dorbetra_If = new DorbetraTcp_cls[36];
+			s_DorbetraDat = new DorbetraData_cls[CONT_UNIT_MAX];
+			s_Dorbetra_If = new DorbetraTcp_cls[CONT_UNIT_MAX];
 			s_Stw_SpWait = new Stopwatch();
 
 			s_ColorBk_Log = Color.FromArgb(255, 235, 255);
 
-			s_UR_DtFolder_Code = new int[3];
-			s_UR_DtFolder_Enb = new bool[3];
+			s_UR_DtFolder_Code = new int[UR_DAT_FD_MAX];
+			s_UR_DtFolder_Enb = new bool[UR_DAT_FD_MAX];
 
-			d_IO_UnitSel_Code = new int[36];
+			d_IO_UnitSel_Code = new int[CONT_UNIT_MAX];
 			d_IO_IdnV_str = "";
 			d_IO_DFV_str = "";
 			d_IO_VmesV_str = "";
@@ -44,46 +44,46 @@ namespace ObleVel {
 			d_IO_Log_SampV_str = "";
 			d_IO_Log_Upcnt_str = "";
 
-			d_GO_GrpNo_Code = new int[12];
+			d_GO_GrpNo_Code = new int[CONT_GRUP_ROW];
 
-			d_AU_UnitNo_Code = new int[36];
+			d_AU_UnitNo_Code = new int[CONT_UNIT_MAX];
 
-			d_WL_UnitSel_Code = new int[36];
-			d_WL_UnitSel_Time = new string[36];
+			d_WL_UnitSel_Code = new int[CONT_UNIT_MAX];
+			d_WL_UnitSel_Time = new string[CONT_UNIT_MAX];
 			// Six waveform selection memories; the range text arrays below hold three strings per
 			// memory.
-			s_WL_Mem_UnitBit = new long[6];
-			s_WL_Mem_NumData = new int[6];
-			s_WL_Mem_ItemRd = new int[6];
-			s_WL_Mem_OutRange = new int[6];
-			s_WL_Mem_Emphasis = new int[6];
-			s_WL_Mem_VrngRd = new int[6];
-			s_WL_Mem_VrngLtxt = new string[6, 3];
-			s_WL_Mem_VrngHtxt = new string[6, 3];
-			s_WL_Mem_CrngRd = new int[6];
-			s_WL_Mem_CrngLtxt = new string[6, 3];
-			s_WL_Mem_CrngHtxt = new string[6, 3];
+			s_WL_Mem_UnitBit = new long[WLOG_SEL_MEMORY];
+			s_WL_Mem_NumData = new int[WLOG_SEL_MEMORY];
+			s_WL_Mem_ItemRd = new int[WLOG_SEL_MEMORY];
+			s_WL_Mem_OutRange = new int[WLOG_SEL_MEMORY];
+			s_WL_Mem_Emphasis = new int[WLOG_SEL_MEMORY];
+			s_WL_Mem_VrngRd = new int[WLOG_SEL_MEMORY];
+			s_WL_Mem_VrngLtxt = new string[WLOG_SEL_MEMORY, WLOG_RANGE_TEXT];
+			s_WL_Mem_VrngHtxt = new string[WLOG_SEL_MEMORY, WLOG_RANGE_TEXT];
+			s_WL_Mem_CrngRd = new int[WLOG_SEL_MEMORY];
+			s_WL_Mem_CrngLtxt = new string[WLOG_SEL_MEMORY, WLOG_RANGE_TEXT];
+			s_WL_Mem_CrngHtxt = new string[WLOG_SEL_MEMORY, WLOG_RANGE_TEXT];
 
-			s_Log_MaxNum = new long[36];
+			s_Log_MaxNum = new long[CONT_UNIT_MAX];
 
-			s_Cnt_AccBuf = new int[2000];
-			s_Cnt_ComBuf = new string[2000];
+			s_Cnt_AccBuf = new int[CNT_COMM_RBUF];
+			s_Cnt_ComBuf = new string[CNT_COMM_RBUF];
 
-			b_ProcStatus = new int[36];
+			b_ProcStatus = new int[CONT_UNIT_MAX];
 			b_Stw_BkWait = new Stopwatch();
-			b_UnitWait = new Stopwatch[36];
-			b_EventTimer = new Stopwatch[36];
-			b_CsvTimer = new long[36];
-			b_TestLoadTimer = new long[36];
+			b_UnitWait = new Stopwatch[CONT_UNIT_MAX];
+			b_EventTimer = new Stopwatch[CONT_UNIT_MAX];
+			b_CsvTimer = new long[CONT_UNIT_MAX];
+			b_TestLoadTimer = new long[CONT_UNIT_MAX];
 
 			// One slot per group and one more for all units (CONT_GRUP_MAX).
 			b_TestGrpId = new int[CONT_GRUP_MAX + 1];
 			b_TestGrpWait = new long[CONT_GRUP_MAX + 1];
 			b_TestGrpErr = new bool[CONT_GRUP_MAX + 1];
 
-			b_LogMsg_Buf = new string[256];
+			b_LogMsg_Buf = new string[RING_MSG_NUM];
 			d_Deb_Timer = new Stopwatch();
-			b_TrcMsg_Buf = new string[256];
+			b_TrcMsg_Buf = new string[RING_TRC_NUM];
 
 			//**********************************
 
@@ -579,12 +579,12 @@ namespace ObleVel {
 				default:
 					Set_LogMessage(3, ss + s_Run_Msg[23, j]); break;
 			}
-			// Asks the background worker to stop by setting b_TskUnitState to 2, then polls every
-			// 20 ms until it reports 0 or 500 ms pass. If it does not answer in time, the form
+			// Asks the background worker to stop by setting b_TskUnitState to TSK_UNIT_END, then
+			// polls every 20 ms until it reports TSK_UNIT_NONE or 500 ms pass. If it does not answer in time, the form
 			// closes anyway.
-			b_TskUnitState = 2; // 最大0.5s待機
+			b_TskUnitState = TSK_UNIT_END; // 最大0.5s待機
 			s_StwSP_Wait_Start();
-			while ((b_TskUnitState != 0) && ((long)s_Stw_SpWait.ElapsedMilliseconds < 500)) {
+			while ((b_TskUnitState != TSK_UNIT_NONE) && (s_Stw_SpWait.ElapsedMilliseconds < 500)) {
 				System.Threading.Thread.Sleep(20);
 			}
 			// timer1 is stopped only after the worker wait, so its ticks are not cut off while the

@@ -71,7 +71,7 @@ namespace ObleVel
 
             int val = 0;
             int.TryParse(Get_DataGridViewStr(sno, cno, UR_GReg_dgv), out val);
-            if (val < 0 || val > 36) val = 0;     //0～36
+            if (val < 0 || val > CONT_UNIT_MAX) val = 0;     //0～36
 
             if (0 < val)
             {
@@ -299,7 +299,7 @@ namespace ObleVel
         /// </summary>
         private void IO_Update_Data(int sno)
         {
-            for (int i = 0; i < 36; i++)
+            for (int i = 0; i < CONT_UNIT_MAX; i++)
             {
                 // Each of the 36 selector cells is recoloured only when its unit code changes.
                 int val = Get_UnitNoBk_Code(i);
@@ -441,7 +441,7 @@ namespace ObleVel
                 row.Height = IO_Log_Data_dgv.RowTemplate.Height;
                 rows[i] = row;
 
-                if (2000 <= ++idx) idx = 0;
+                if (LOG_MAX_BUF <= ++idx) idx = 0;
                 i++;
             }
             IO_Log_Data_dgv.Rows.AddRange(rows);

@@ -676,7 +676,7 @@ namespace ObleVel
 				// The channel fails if any member has failed or the load time passed
 				// WAIT_TIME_RCV2. It then holds until every member has cleared its bit in
 				// b_TestGrpWait, and while b_MeasEvent is set.
-				if (grp <= 9) {	//Ｇｒｐ有
+				if (grp <= CONT_GRUP_MAX) {	//Ｇｒｐ有
 				   	if (b_TestGrpErr[grp] || (WAIT_TIME_RCV2 < a_pdat.b_Test_LdTimer[ch].ElapsedMilliseconds)) {
 						t_ste = TESTMD_ERROR;
 						return;
@@ -707,7 +707,7 @@ namespace ObleVel
 					Bk_Set_LogMsgStr("1", b_UnitNo, s_Run_Msg[10, s_Language] + s_DorbetraDat[b_UnitNo].g_SetTesNo.ToString());                 // Test開始
 					a_pdat.g_TsStop_Enb[0] = false;
 					a_ste = ST_TS_S_SQ_RN1_COM;        // すぐにチャンネル動作指示
-				} else if(9 < grp) {
+				} else if(CONT_GRUP_MAX < grp) {
 					Bk_Set_LogMsgStr("1", b_UnitNo + ch, s_Run_Msg[10, s_Language] + s_DorbetraDat[b_UnitNo + ch].g_SetTesNo.ToString());
 					a_pdat.g_TsStop_Enb[ch] = false;
 					a_ste = ST_TS_S_SQ_RN0_COM + (1 << ch);
@@ -733,7 +733,7 @@ namespace ObleVel
 				}
 				break;
 			case TESTMD_ERROR:         // セット時にエラーの場合  (Err NG:通信異常)
-				if (grp <= 9) {
+				if (grp <= CONT_GRUP_MAX) {
 					// Marking the group failed sends the other members waiting in ON_PROG+1 to
 					// ERROR as well. Clearing this channel's wait bit keeps it from holding them.
 					b_TestGrpErr[grp] = true;							//ロードエラー発生
@@ -809,7 +809,7 @@ namespace ObleVel
         //　テストモードが応答できないとき、グループ内の全CH遷移を停止されるためにまとめてWait任せる
         private void Bk_TestGrpWait_BitSet(bool mode, int rgrp, int uno)
         {
-            if (9 < rgrp) {
+            if (CONT_GRUP_MAX < rgrp) {
                 return;
             }
             // The bit index is the unit number plus the channel, so it must stay below 64.

@@ -16,10 +16,9 @@ namespace ObleVel {
 		private void UR_Init_Table()
 		{
 			// データグリッドビュー
-			Create_DefDgv(22, 36, 18, true, UR_UnitSet_dgv);
-			// 36 rows match the fixed unit count of 36 used by the loops below.
-			Create_DefDgv(22, 36, 18, true, UR_Uinfo_DF_dgv);
-			Create_DefDgv(22, 12, 12, false, UR_GReg_dgv);
+			Create_DefDgv(22, CONT_UNIT_MAX, 18, true, UR_UnitSet_dgv);
+			Create_DefDgv(22, CONT_UNIT_MAX, 18, true, UR_Uinfo_DF_dgv);
+			Create_DefDgv(22, CONT_GRUP_ROW, CONT_GRUP_ROW, false, UR_GReg_dgv);
 			// 値保持配列
 			d_UR_UnitSet_str = new string[UR_UnitSet_dgv.ColumnCount, UR_UnitSet_dgv.RowCount];
 			d_UR_Uinfo_DF_str = new string[UR_Uinfo_DF_dgv.ColumnCount, UR_Uinfo_DF_dgv.RowCount];
@@ -27,8 +26,8 @@ namespace ObleVel {
 			Create_StrArray2(ref d_UR_Uinfo_DF_str);
 
 			// データフォルダ
-			s_UR_DatForder = new string[3];
-			for (int i = 0; i < 3; i++) s_UR_DatForder[i] = "";
+			s_UR_DatForder = new string[UR_DAT_FD_MAX];
+			for (int i = 0; i < UR_DAT_FD_MAX; i++) s_UR_DatForder[i] = "";
 			// Only the first data folder gets a default; the other two start empty.
 			s_UR_DatForder[0] = FolderMakeManage(s_SysFolder, "Data");
 			s_UR_DtFolder_txt = new TextBox[] { UR_DtFolder_1_txt,UR_DtFolder_2_txt,UR_DtFolder_3_txt, };
@@ -37,7 +36,7 @@ namespace ObleVel {
 			s_UR_GrpReg_int = new int[UR_GReg_dgv.ColumnCount, UR_GReg_dgv.RowCount];
 
 			// [登録リスト]の行ヘッダ
-			for (int i = 0; i < 36; i++) {
+			for (int i = 0; i < CONT_UNIT_MAX; i++) {
 				// Column 0 shows 1-based row numbers.
 				UR_UnitSet_dgv[0, i].Value = (i + 1).ToString();
 				UR_Uinfo_DF_dgv[0, i].Value = (i + 1).ToString();
@@ -73,9 +72,9 @@ namespace ObleVel {
 				UR_Con_Open_bt.Enabled = en;
 				UR_Con_Close_bt.Enabled = en;
 			}
-			// s_OpenWait counts down from 16, mapped to 0..1000; for example a wait of 12 gives
-			// (16-12)*1000/16 = 250.
-			s_UR_OpenWait = en ? 0 : (16 - s_OpenWait) * 1000 / 16;
+			// s_OpenWait counts down from WAIT_OPEN_CNT, mapped to 0..1000; for example a wait of 12
+			// gives (16-12)*1000/16 = 250.
+			s_UR_OpenWait = en ? 0 : (WAIT_OPEN_CNT - s_OpenWait) * 1000 / WAIT_OPEN_CNT;
 			if (UR_Con_Open_pbr.Value != s_UR_OpenWait) {
 				// Setting Maximum before the target value makes the bar redraw at once instead of
 				// animating.
@@ -125,7 +124,7 @@ namespace ObleVel {
 			// Writing is disabled when the address is invalid or already used by another row.
 			if (ips.Length == 0) en = false;	// IPアドレス異常
 			// 自分以外にIPアドレスが重複するなら[書込]を無効
-			for (int i = 0; i < 36; i++) {
+			for (int i = 0; i < CONT_UNIT_MAX; i++) {
 				if (i != sno && s_DorbetraDat[i].g_Set_IpAddr == ips)
 					en = false;
 			}
@@ -134,7 +133,7 @@ namespace ObleVel {
 				// A unit with n channels also takes the next n-1 rows; writing is refused if they
 				// run past row 36 or a row is already a main unit (g_UseCh 1).
 				for (int i = 1; i < cnt; i++) {
-					if (36 <= ++sno) {
+					if (CONT_UNIT_MAX <= ++sno) {
 						en = false;
 						break;
 					}
@@ -211,12 +210,12 @@ namespace ObleVel {
 		{
 			// ユニット接続切れがあるなら通信を開始する
 			bool en = false;
-			for (int i = 0; i < 36; i++) {
+			for (int i = 0; i < CONT_UNIT_MAX; i++) {
 				if (s_DorbetraDat[i].Check_CloseMaster()) en = true;
 			}
 			if (en) {
-				s_OpenWait = 16;
-				for (int i = 0; i < 36; i++) {
+				s_OpenWait = WAIT_OPEN_CNT;
+				for (int i = 0; i < CONT_UNIT_MAX; i++) {
 					s_DorbetraDat[i].Request_Open();
 				}
 			}
@@ -231,7 +230,7 @@ namespace ObleVel {
 			if (EndChk_Logging(false) == false) return;
 
 			// 通信停止
-			for (int i = 0; i < 36; i++) {
+			for (int i = 0; i < CONT_UNIT_MAX; i++) {
 				s_DorbetraDat[i].Request_Close();
 			}
 		}
@@ -241,7 +240,7 @@ namespace ObleVel {
 		/// </summary>
 		private void UR_Update_All_DtFolder()
 		{
-			for (int i = 0; i < 3; i++) {
+			for (int i = 0; i < UR_DAT_FD_MAX; i++) {
 				// [登録ユニット]データフォルダ番号
 				s_UR_DtFolder_txt[i].Text = s_UR_DatForder[i];
 			}
@@ -322,7 +321,7 @@ namespace ObleVel {
 		// ユニットがフォルダを使用中チェック
 		private bool Chk_UseDataFolder(int dno)
 		{
-			for (int i = 0; i < 36; i++) {
+			for (int i = 0; i < CONT_UNIT_MAX; i++) {
 				// Only units with model information are counted as using a folder.
 				if ((s_DorbetraDat[i].g_MdlSerVer.Length != 0) && (s_DorbetraDat[i].g_DF_No == dno))
 					return true;
@@ -522,14 +521,14 @@ namespace ObleVel {
 			s_DorbetraDat[sno].Set_MainAddr(ipa, mxc);
 			for (int c = 2; c <= mxc; c++) {							// チャンネル予約
 				// Reservations beyond row 36 are dropped.
-				if (++sno < 36) s_DorbetraDat[sno].Set_ChReserve(ipa, c);
+				if (++sno < CONT_UNIT_MAX) s_DorbetraDat[sno].Set_ChReserve(ipa, c);
 			}
 		}
 		private void UR_Delete_Unit(int sno)
 		{
 			int cnt = s_DorbetraDat[sno].g_MaxCh;
 			for (int c = 0; c < cnt; c++) {
-				if (36 <= sno) break;
+				if (CONT_UNIT_MAX <= sno) break;
 				s_DorbetraDat[sno].Clr_AccAddr();
 				sno++;
 			}
@@ -585,7 +584,7 @@ namespace ObleVel {
 		private void UR_Set_GrpRegNo(int col, int row, int no)
 		{
 			// Accepts 0 to clear, up to 36 units.
-			if (no < 0 || 36 < no) return;
+			if (no < 0 || CONT_UNIT_MAX < no) return;
 			s_UR_GrpReg_int[col, row] = no;
 		}
 		private void UR_Set_GrpRegStr(int col, int row, string grp)

@@ -274,7 +274,7 @@ namespace ObleVel
 		{
 			// One pen is reused and reconfigured before each line or box.
 			s_Log_SelectPen = new Pen(Color.Black, 1);
-			s_Log_Gview = new GraphViewCls[3];
+			s_Log_Gview = new GraphViewCls[WLOG_VIEW_MAX];
 			for (int vw = 0; vw < s_Log_Gview.Length; vw++)
 			{
 				s_Log_Gview[vw] = new GraphViewCls();
@@ -320,21 +320,21 @@ namespace ObleVel
 			int w_gap = 30;
 			switch (s_Gr_ItemRd)	// ["両方","上側","下側"]の選択番号(0-2)
 			{
-			case 0: // 両方
-				Log_Graph_WaveformRange(0, x_off, h_wid, y_off,               w_hig);
-				Log_Graph_WaveformRange(1, x_off, h_wid, y_off + w_hig + w_gap, w_hig);
-				Log_Graph_Template(0,0, s_Log_Xcnt, s_Log_Vmin, s_Log_Vmax);
-				Log_Graph_Template(1,0, s_Log_Xcnt, s_Log_Cmin, s_Log_Cmax);
+			case WLOG_FUNC_VC: // 両方
+				Log_Graph_WaveformRange(WLOG_VIEW_VOLT, x_off, h_wid, y_off,               w_hig);
+				Log_Graph_WaveformRange(WLOG_VIEW_CURR, x_off, h_wid, y_off + w_hig + w_gap, w_hig);
+				Log_Graph_Template(WLOG_VIEW_VOLT,0, s_Log_Xcnt, s_Log_Vmin, s_Log_Vmax);
+				Log_Graph_Template(WLOG_VIEW_CURR,0, s_Log_Xcnt, s_Log_Cmin, s_Log_Cmax);
 				break;
-			case 1: // 上側
+			case WLOG_FUNC_VOLT: // 上側
 				w_hig = w_hig * 2 + w_gap;
-				Log_Graph_WaveformRange(0, x_off, h_wid, y_off, w_hig);
-				Log_Graph_Template(0, 0, s_Log_Xcnt, s_Log_Vmin, s_Log_Vmax);
+				Log_Graph_WaveformRange(WLOG_VIEW_VOLT, x_off, h_wid, y_off, w_hig);
+				Log_Graph_Template(WLOG_VIEW_VOLT, 0, s_Log_Xcnt, s_Log_Vmin, s_Log_Vmax);
 				break;
-			case 2: // 下側
+			case WLOG_FUNC_CURR: // 下側
 				w_hig = w_hig * 2 + w_gap;
-				Log_Graph_WaveformRange(1, x_off, h_wid, y_off, w_hig);
-				Log_Graph_Template(1, 0, s_Log_Xcnt, s_Log_Cmin, s_Log_Cmax);
+				Log_Graph_WaveformRange(WLOG_VIEW_CURR, x_off, h_wid, y_off, w_hig);
+				Log_Graph_Template(WLOG_VIEW_CURR, 0, s_Log_Xcnt, s_Log_Cmin, s_Log_Cmax);
 				break;
 			default:
 				break;
@@ -343,7 +343,7 @@ namespace ObleVel
 			// 波形描画
 			if (WL_Sel_Single_chk.Checked)
 			{	// 単体強調オプションのときは、ユニットNo順(0～35)に準備済み単体データを描画する
-				for (int uno = 0; uno < 36; uno++)
+				for (int uno = 0; uno < CONT_UNIT_MAX; uno++)
 				{
 					Log_Graph_View(uno, 2);
 				}
@@ -353,7 +353,7 @@ namespace ObleVel
 				// Emphasis 0 gives -1, so no unit is highlighted. The highlighted unit is drawn
 				// last so it stays on top of the others.
 				int emu = s_Gr_Emphasis - 1;	// 強調するユニット(0～35、全体強調は-1)
-				for (int uno = 0; uno < 36; uno++)
+				for (int uno = 0; uno < CONT_UNIT_MAX; uno++)
 				{
 					if (uno != emu)
 					{
@@ -377,7 +377,7 @@ namespace ObleVel
 			//---------------------------------------------
 			// 最新版の残留データ数を取得
 			long wk_bit = s_Gr_UnitBit;
-			for (int uno = 0; uno < 36; uno++)
+			for (int uno = 0; uno < CONT_UNIT_MAX; uno++)
 			{
 				// Bit 0 is unit 0. Units not selected get a count of 0, so later loops skip them.
 				s_Log_MaxNum[uno] = ((wk_bit&0x01) > 0)? s_DorbetraDat[uno].g_Log_Number: 0;
@@ -405,7 +405,7 @@ namespace ObleVel
 				int msp = 0;
 				int cnt = 0;
 				double memo = 0;
-				for (int uno = 0; uno < 36; uno++)
+				for (int uno = 0; uno < CONT_UNIT_MAX; uno++)
 				{
 					if (s_Log_MaxNum[uno] > 0)	// データ登録状態を確認
 					{
@@ -427,7 +427,7 @@ namespace ObleVel
 								if (memo < s_Log_Cmin){ s_Log_Cmin = memo; }
 								if (s_Log_Cmax < memo){ s_Log_Cmax = memo; }
 							}
-							if (2000 <= ++msp){ msp = 0; }
+							if (LOG_MAX_BUF <= ++msp){ msp = 0; }
 							cnt--;
 						}
 					}
@@ -532,17 +532,17 @@ namespace ObleVel
 				string[] dat_part = s_DorbetraDat[uno].g_LogBuf_Dat[msp].Split(',');
 				voltdat[lp] = double.Parse(dat_part[1]);	// csv分割
 				currdat[lp] = double.Parse(dat_part[2]);	// csv分割
-				if (2000 <= ++msp){ msp = 0; }
+				if (LOG_MAX_BUF <= ++msp){ msp = 0; }
 			}
 			// Voltage is drawn unless only the lower graph is shown, and current unless only the
 			// upper graph is shown.
-			if (s_Gr_ItemRd != 2)	// 「下側」だけの表示でないとき
+			if (s_Gr_ItemRd != WLOG_FUNC_CURR)	// 「下側」だけの表示でないとき
 			{
-				Log_Graph_LineDraw(0, uno, cnt, ref voltdat, pen);	// 線描画
+				Log_Graph_LineDraw(WLOG_VIEW_VOLT, uno, cnt, ref voltdat, pen);	// 線描画
 			}
-			if (s_Gr_ItemRd != 1)	// 「上側」だけの表示でないとき
+			if (s_Gr_ItemRd != WLOG_FUNC_VOLT)	// 「上側」だけの表示でないとき
 			{
-				Log_Graph_LineDraw(1, uno, cnt, ref currdat, pen);	// 線描画
+				Log_Graph_LineDraw(WLOG_VIEW_CURR, uno, cnt, ref currdat, pen);	// 線描画
 			}
 		}
         //------------------------------------------------------------
@@ -573,7 +573,7 @@ namespace ObleVel
 			int lm = 0;									// left margin
 			int ch = 16;								// font高さ:"Volt/Current"描画用
 			string msg = "";							// 文字列作業用
-			if (vw == 0)								// Voltage時描画
+			if (vw == WLOG_VIEW_VOLT)								// Voltage時描画
 			{
 				lm = 12;
 				msg = s_LogWave_tab[12,s_Language] + " [V] →";
@@ -592,7 +592,7 @@ namespace ObleVel
 			// from there. dy centres it using about 4 px per character.
 			Log_GraphStringSet(lm, (int)(y1-dy), ch, 4, 11, msg);// y軸ラベル表示
 			//---------------------------------------------
-			if ((s_Gr_ItemRd != 0) || (vw != 0))		// "Sec"表示判断部
+			if ((s_Gr_ItemRd != WLOG_FUNC_VC) || (vw != WLOG_VIEW_VOLT))		// "Sec"表示判断部
 			{					// "両方モード"の上側Voltage View以外で、"Secラベル"を表示
 				msg = s_LogWave_tab[4,s_Language] + " →";
 				s_Log_Gview[vw].Get_AreaPos(out x0, out y0, out x1, out y1);
@@ -681,7 +681,7 @@ namespace ObleVel
 			//---------------------------------------------
 			if (250 < yw)
 			{
-				if (vw == 0)	// Voltage表示
+				if (vw == WLOG_VIEW_VOLT)	// Voltage表示
 				{
 					string dat3 = dat.ToString("F3");	// 幅が"0.002"なら分割数を固定
 					if (dat3 == "0.002")
