@@ -22,7 +22,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleRight,
                 BackColor = Color.Honeydew,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.Green,
                 SelectionBackColor = Color.Honeydew,
                 SelectionForeColor = Color.Green
@@ -37,7 +37,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleRight,
                 BackColor = Color.Honeydew,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.Green,
                 SelectionBackColor = Color.Honeydew,
                 SelectionForeColor = Color.Green
@@ -52,7 +52,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
                 BackColor = Color.White,
-                Font = new Font("Arial", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 0),
+                Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0),
                 ForeColor = Color.DarkGreen,
                 SelectionBackColor = Color.White,
                 SelectionForeColor = Color.DarkGreen
@@ -77,7 +77,7 @@ namespace ObleVel
             GO_GrpData_Col_07.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.Purple,
                 SelectionForeColor = Color.Purple
             };
@@ -114,7 +114,7 @@ namespace ObleVel
             GO_GrpData_Col_10.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
-                Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("MS UI Gothic", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumVioletRed,
                 SelectionForeColor = Color.MediumVioletRed
             };
@@ -128,7 +128,7 @@ namespace ObleVel
             GO_GrpData_Col_11.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumVioletRed,
                 SelectionForeColor = Color.MediumVioletRed
             };
@@ -142,7 +142,7 @@ namespace ObleVel
             GO_GrpData_Col_12.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter
-                , Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128)
+                , Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128)
                 , ForeColor = Color.MediumVioletRed
                 , SelectionForeColor = Color.MediumVioletRed
             };
@@ -179,7 +179,7 @@ namespace ObleVel
             AU_TestMode_chk.CheckedChanged += new EventHandler(AU_TestMode_chk_CheckedChanged);
 
             AU_UnitSts_DF2_lbl.AutoSize = true;
-            AU_UnitSts_DF2_lbl.Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128);
+            AU_UnitSts_DF2_lbl.Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128);
             AU_UnitSts_DF2_lbl.ForeColor = Color.DarkGreen;
             AU_UnitSts_DF2_lbl.Location = new Point(919, 40);
             AU_UnitSts_DF2_lbl.Name = "AU_UnitSts_DF2_lbl";
@@ -188,7 +188,7 @@ namespace ObleVel
             AU_UnitSts_DF2_lbl.Text = "(D.F. = Data Folder)";
 
             AU_UnitSts_T2_lbl.AutoSize = true;
-            AU_UnitSts_T2_lbl.Font = new Font("MS UI Gothic", (float)(11.25D), FontStyle.Regular, GraphicsUnit.Point, 128);
+            AU_UnitSts_T2_lbl.Font = new Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 128);
             AU_UnitSts_T2_lbl.ForeColor = Color.MediumBlue;
             AU_UnitSts_T2_lbl.Location = new Point(558, 38);
             AU_UnitSts_T2_lbl.Name = "AU_UnitSts_T2_lbl";
@@ -197,7 +197,7 @@ namespace ObleVel
             AU_UnitSts_T2_lbl.Text = "Unit status";
 
             AU_UnitSts_DF1_lbl.AutoSize = true;
-            AU_UnitSts_DF1_lbl.Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128);
+            AU_UnitSts_DF1_lbl.Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128);
             AU_UnitSts_DF1_lbl.ForeColor = Color.DarkGreen;
             AU_UnitSts_DF1_lbl.Location = new Point(369, 40);
             AU_UnitSts_DF1_lbl.Name = "AU_UnitSts_DF1_lbl";
@@ -206,7 +206,7 @@ namespace ObleVel
             AU_UnitSts_DF1_lbl.Text = "(D.F. = Data Folder)";
 
             AU_UnitSts_T1_lbl.AutoSize = true;
-            AU_UnitSts_T1_lbl.Font = new Font("MS UI Gothic", (float)(11.25D), FontStyle.Regular, GraphicsUnit.Point, 128);
+            AU_UnitSts_T1_lbl.Font = new Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 128);
             AU_UnitSts_T1_lbl.ForeColor = Color.MediumBlue;
             AU_UnitSts_T1_lbl.Location = new Point(8, 38);
             AU_UnitSts_T1_lbl.Name = "AU_UnitSts_T1_lbl";
@@ -224,7 +224,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
                 BackColor = SystemColors.Control,
-                Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumBlue,
                 SelectionBackColor = SystemColors.Highlight,
                 SelectionForeColor = SystemColors.HighlightText,
@@ -250,7 +250,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleLeft,
                 BackColor = Color.White,
-                Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = SystemColors.ControlText,
                 SelectionBackColor = Color.White,
                 SelectionForeColor = SystemColors.ControlText,
@@ -275,7 +275,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
                 BackColor = Color.White,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumBlue,
                 SelectionBackColor = Color.White,
                 SelectionForeColor = Color.MediumBlue
@@ -288,7 +288,7 @@ namespace ObleVel
 
             AU_UnitSts_T1_Col_01.DefaultCellStyle = new DataGridViewCellStyle
             {
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128)
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128)
             };
             AU_UnitSts_T1_Col_01.HeaderText = "Model";
             AU_UnitSts_T1_Col_01.Name = "AU_UnitSts_T1_Col_01";
@@ -300,7 +300,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
                 BackColor = Color.Honeydew,
-                Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("MS UI Gothic", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.Green,
                 SelectionBackColor = Color.Honeydew,
                 SelectionForeColor = Color.Green
@@ -315,7 +315,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleRight,
                 BackColor = Color.Honeydew,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.Green,
                 SelectionBackColor = Color.Honeydew,
                 SelectionForeColor = Color.Green
@@ -330,7 +330,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleRight,
                 BackColor = Color.Honeydew,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.Green,
                 SelectionBackColor = Color.Honeydew,
                 SelectionForeColor = Color.Green
@@ -345,7 +345,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
                 BackColor = Color.White,
-                Font = new Font("Arial", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 0),
+                Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0),
                 ForeColor = Color.DarkGreen,
                 SelectionBackColor = Color.White,
                 SelectionForeColor = Color.DarkGreen
@@ -394,7 +394,7 @@ namespace ObleVel
             AU_UnitSts_T1_Col_09.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
-                Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumVioletRed,
                 SelectionForeColor = Color.MediumVioletRed
             };
@@ -408,7 +408,7 @@ namespace ObleVel
             AU_UnitSts_T1_Col_10.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumVioletRed,
                 SelectionForeColor = Color.MediumVioletRed
             };
@@ -422,7 +422,7 @@ namespace ObleVel
             AU_UnitSts_T1_Col_11.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
-                Font = new Font("ＭＳ ゴシック", (float)(9F), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumVioletRed,
                 SelectionForeColor = Color.MediumVioletRed
             };
@@ -443,7 +443,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
                 BackColor = SystemColors.Control,
-                Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumBlue,
                 SelectionBackColor = SystemColors.Highlight,
                 SelectionForeColor = SystemColors.HighlightText,
@@ -469,7 +469,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleLeft,
                 BackColor = Color.White,
-                Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = SystemColors.ControlText,
                 SelectionBackColor = Color.White,
                 SelectionForeColor = SystemColors.ControlText,
@@ -494,7 +494,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
                 BackColor = Color.White,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumBlue,
                 SelectionBackColor = Color.White,
                 SelectionForeColor = Color.MediumBlue
@@ -507,7 +507,7 @@ namespace ObleVel
 
             AU_UnitSts_T2_Col_01.DefaultCellStyle = new DataGridViewCellStyle
             {
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128)
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128)
             };
             AU_UnitSts_T2_Col_01.HeaderText = "Model";
             AU_UnitSts_T2_Col_01.Name = "AU_UnitSts_T2_Col_01";
@@ -519,7 +519,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
                 BackColor = Color.Honeydew,
-                Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("MS UI Gothic", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.Green,
                 SelectionBackColor = Color.Honeydew,
                 SelectionForeColor = Color.Green
@@ -534,7 +534,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleRight,
                 BackColor = Color.Honeydew,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.Green,
                 SelectionBackColor = Color.Honeydew,
                 SelectionForeColor = Color.Green
@@ -549,7 +549,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleRight,
                 BackColor = Color.Honeydew,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Bold, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 128),
                 ForeColor = Color.Green,
                 SelectionBackColor = Color.Honeydew,
                 SelectionForeColor = Color.Green
@@ -564,7 +564,7 @@ namespace ObleVel
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
                 BackColor = Color.White,
-                Font = new Font("Arial", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 0),
+                Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0),
                 ForeColor = Color.DarkGreen,
                 SelectionBackColor = Color.White,
                 SelectionForeColor = Color.DarkGreen
@@ -613,7 +613,7 @@ namespace ObleVel
             AU_UnitSts_T2_Col_09.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
-                Font = new Font("MS UI Gothic", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("MS UI Gothic", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumVioletRed,
                 SelectionForeColor = Color.MediumVioletRed
             };
@@ -627,7 +627,7 @@ namespace ObleVel
             AU_UnitSts_T2_Col_10.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
-                Font = new Font("ＭＳ ゴシック", (float)(9.75D), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumVioletRed,
                 SelectionForeColor = Color.MediumVioletRed
             };
@@ -641,7 +641,7 @@ namespace ObleVel
             AU_UnitSts_T2_Col_11.DefaultCellStyle = new DataGridViewCellStyle
             {
                 Alignment = DataGridViewContentAlignment.MiddleCenter,
-                Font = new Font("ＭＳ ゴシック", (float)(9F), FontStyle.Regular, GraphicsUnit.Point, 128),
+                Font = new Font("ＭＳ ゴシック", 9F, FontStyle.Regular, GraphicsUnit.Point, 128),
                 ForeColor = Color.MediumVioletRed,
                 SelectionForeColor = Color.MediumVioletRed
             };

@@ -36,33 +36,33 @@ namespace ObleVel
 			// 
 			this.IO_Cpnl_Tmd_MsgM_lbl.AutoSize = true;
 			this.IO_Cpnl_Tmd_MsgM_lbl.ForeColor = System.Drawing.Color.Green;
-			this.IO_Cpnl_Tmd_MsgM_lbl.Location = new System.Drawing.Point(31, 0x7a);
+			this.IO_Cpnl_Tmd_MsgM_lbl.Location = new System.Drawing.Point(31, 122);
 			this.IO_Cpnl_Tmd_MsgM_lbl.Name = "IO_Cpnl_Tmd_MsgM_lbl";
-			this.IO_Cpnl_Tmd_MsgM_lbl.Size = new System.Drawing.Size(0x2c, 13);
+			this.IO_Cpnl_Tmd_MsgM_lbl.Size = new System.Drawing.Size(44, 13);
 			this.IO_Cpnl_Tmd_MsgM_lbl.TabIndex = 8;
 			this.IO_Cpnl_Tmd_MsgM_lbl.Text = "Status";
 
 			// 
 			// IO_Cpnl_Tmd_Mode_lbl
 			// 
-			this.IO_Cpnl_Tmd_Mode_lbl.BackColor = System.Drawing.Color.FromArgb(0xff, 0xff, 0xd7);
+			this.IO_Cpnl_Tmd_Mode_lbl.BackColor = System.Drawing.Color.FromArgb(255, 255, 215);
 			this.IO_Cpnl_Tmd_Mode_lbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.IO_Cpnl_Tmd_Mode_lbl.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_Cpnl_Tmd_Mode_lbl.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_Cpnl_Tmd_Mode_lbl.ForeColor = System.Drawing.Color.Purple;
-			this.IO_Cpnl_Tmd_Mode_lbl.Location = new System.Drawing.Point(0x59, 0x77);
+			this.IO_Cpnl_Tmd_Mode_lbl.Location = new System.Drawing.Point(89, 119);
 			this.IO_Cpnl_Tmd_Mode_lbl.Name = "IO_Cpnl_Tmd_Mode_lbl";
-			this.IO_Cpnl_Tmd_Mode_lbl.Size = new System.Drawing.Size(0x55, 0x12);
+			this.IO_Cpnl_Tmd_Mode_lbl.Size = new System.Drawing.Size(85, 18);
 			this.IO_Cpnl_Tmd_Mode_lbl.TabIndex = 9;
 			this.IO_Cpnl_Tmd_Mode_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
 			// 
 			// IO_Cpnl_TmdChkV_lbl
 			// 
-			this.IO_Cpnl_TmdChkV_lbl.BackColor = System.Drawing.Color.FromArgb(0xff, 0xff, 0xd7);
+			this.IO_Cpnl_TmdChkV_lbl.BackColor = System.Drawing.Color.FromArgb(255, 255, 215);
 			this.IO_Cpnl_TmdChkV_lbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.IO_Cpnl_TmdChkV_lbl.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_Cpnl_TmdChkV_lbl.ForeColor = System.Drawing.Color.Brown;
-			this.IO_Cpnl_TmdChkV_lbl.Location = new System.Drawing.Point(6, 0x35);
+			this.IO_Cpnl_TmdChkV_lbl.Location = new System.Drawing.Point(6, 53);
 			this.IO_Cpnl_TmdChkV_lbl.Name = "IO_Cpnl_TmdChkV_lbl";
 			this.IO_Cpnl_TmdChkV_lbl.Size = new System.Drawing.Size(22, 20);
 			this.IO_Cpnl_TmdChkV_lbl.TabIndex = 3;
@@ -73,9 +73,9 @@ namespace ObleVel
 			// 
 			this.IO_Cpnl_TmdCsv_bt.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_Cpnl_TmdCsv_bt.ForeColor = System.Drawing.Color.DarkGreen;
-			this.IO_Cpnl_TmdCsv_bt.Location = new System.Drawing.Point(0x5e, 0x0f);
+			this.IO_Cpnl_TmdCsv_bt.Location = new System.Drawing.Point(94, 15);
 			this.IO_Cpnl_TmdCsv_bt.Name = "IO_Cpnl_TmdCsv_bt";
-			this.IO_Cpnl_TmdCsv_bt.Size = new System.Drawing.Size(80, 0x20);
+			this.IO_Cpnl_TmdCsv_bt.Size = new System.Drawing.Size(80, 32);
 			this.IO_Cpnl_TmdCsv_bt.TabIndex = 2;
 			this.IO_Cpnl_TmdCsv_bt.Text = "csv Upload";
 			this.IO_Cpnl_TmdCsv_bt.UseVisualStyleBackColor = true;
@@ -86,9 +86,9 @@ namespace ObleVel
 			// 
 			this.IO_Cpnl_TmChk_bt.Font = new System.Drawing.Font("Arial", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_Cpnl_TmChk_bt.ForeColor = System.Drawing.Color.Brown;
-			this.IO_Cpnl_TmChk_bt.Location = new System.Drawing.Point(30, 0x33);
+			this.IO_Cpnl_TmChk_bt.Location = new System.Drawing.Point(30, 51);
 			this.IO_Cpnl_TmChk_bt.Name = "IO_Cpnl_TmChk_bt";
-			this.IO_Cpnl_TmChk_bt.Size = new System.Drawing.Size(0x41, 0x20);
+			this.IO_Cpnl_TmChk_bt.Size = new System.Drawing.Size(65, 32);
 			this.IO_Cpnl_TmChk_bt.TabIndex = 4;
 			this.IO_Cpnl_TmChk_bt.Text = "Check";
 			this.IO_Cpnl_TmChk_bt.UseVisualStyleBackColor = true;
@@ -98,7 +98,7 @@ namespace ObleVel
 			// IO_Cpnl_TmdNo_nud
 			// 
 			this.IO_Cpnl_TmdNo_nud.ImeMode = System.Windows.Forms.ImeMode.Off;
-			this.IO_Cpnl_TmdNo_nud.Location = new System.Drawing.Point(0x2c, 0x12);
+			this.IO_Cpnl_TmdNo_nud.Location = new System.Drawing.Point(44, 18);
 			this.IO_Cpnl_TmdNo_nud.Maximum = new decimal(new int[] {
             10,
 			0,
@@ -125,11 +125,11 @@ namespace ObleVel
 			// label1
 			// 
 			this.label1.AutoSize = true;
-			this.label1.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.label1.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
             this.label1.ForeColor = System.Drawing.Color.Green;
-			this.label1.Location = new System.Drawing.Point(0x0f, 0x17);
+			this.label1.Location = new System.Drawing.Point(15, 23);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(0x18, 13);
+			this.label1.Size = new System.Drawing.Size(24, 13);
 			this.label1.TabIndex = 0;
 			this.label1.Text = "No";
 
@@ -138,9 +138,9 @@ namespace ObleVel
 			// 
 			this.IO_Cpnl_TmdRun_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_Cpnl_TmdRun_bt.ForeColor = System.Drawing.Color.Green;
-			this.IO_Cpnl_TmdRun_bt.Location = new System.Drawing.Point(30, 0x53);
+			this.IO_Cpnl_TmdRun_bt.Location = new System.Drawing.Point(30, 83);
 			this.IO_Cpnl_TmdRun_bt.Name = "IO_Cpnl_TmdRun_bt";
-			this.IO_Cpnl_TmdRun_bt.Size = new System.Drawing.Size(0x41, 0x20);
+			this.IO_Cpnl_TmdRun_bt.Size = new System.Drawing.Size(65, 32);
 			this.IO_Cpnl_TmdRun_bt.TabIndex = 6;
 			this.IO_Cpnl_TmdRun_bt.Text = "RUN";
 			this.IO_Cpnl_TmdRun_bt.UseVisualStyleBackColor = true;
@@ -151,9 +151,9 @@ namespace ObleVel
 			// 
 			this.IO_Cpnl_TmdStop_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_Cpnl_TmdStop_bt.ForeColor = System.Drawing.Color.Green;
-			this.IO_Cpnl_TmdStop_bt.Location = new System.Drawing.Point(0x68, 0x53);
+			this.IO_Cpnl_TmdStop_bt.Location = new System.Drawing.Point(104, 83);
 			this.IO_Cpnl_TmdStop_bt.Name = "IO_Cpnl_TmdStop_bt";
-			this.IO_Cpnl_TmdStop_bt.Size = new System.Drawing.Size(70, 0x20);
+			this.IO_Cpnl_TmdStop_bt.Size = new System.Drawing.Size(70, 32);
 			this.IO_Cpnl_TmdStop_bt.TabIndex = 7;
 			this.IO_Cpnl_TmdStop_bt.Text = "STOP";
 			this.IO_Cpnl_TmdStop_bt.UseVisualStyleBackColor = true;
@@ -162,13 +162,13 @@ namespace ObleVel
 			// 
 			// IO_Cpnl_IdnV_lbl
 			// 
-			this.IO_Cpnl_IdnV_lbl.BackColor = System.Drawing.Color.FromArgb(0xe1, 0xff, 0xff);
+			this.IO_Cpnl_IdnV_lbl.BackColor = System.Drawing.Color.FromArgb(225, 255, 255);
 			this.IO_Cpnl_IdnV_lbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.IO_Cpnl_IdnV_lbl.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_Cpnl_IdnV_lbl.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_Cpnl_IdnV_lbl.ForeColor = System.Drawing.SystemColors.ControlText;
-			this.IO_Cpnl_IdnV_lbl.Location = new System.Drawing.Point(0xa2, 0x11);
+			this.IO_Cpnl_IdnV_lbl.Location = new System.Drawing.Point(162, 17);
 			this.IO_Cpnl_IdnV_lbl.Name = "IO_Cpnl_IdnV_lbl";
-			this.IO_Cpnl_IdnV_lbl.Size = new System.Drawing.Size(0x152, 20);
+			this.IO_Cpnl_IdnV_lbl.Size = new System.Drawing.Size(338, 20);
 			this.IO_Cpnl_IdnV_lbl.TabIndex = 1;
 			this.IO_Cpnl_IdnV_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
@@ -180,9 +180,9 @@ namespace ObleVel
 			this.IO_Cpnl_Log_gb.Controls.Add(this.IO_Cpnl_LogStop_bt);
 			this.IO_Cpnl_Log_gb.Controls.Add(this.IO_Cpnl_LogSamp_lbl);
 			this.IO_Cpnl_Log_gb.ForeColor = System.Drawing.Color.Purple;
-			this.IO_Cpnl_Log_gb.Location = new System.Drawing.Point(0x100, 0x2e);
+			this.IO_Cpnl_Log_gb.Location = new System.Drawing.Point(256, 46);
 			this.IO_Cpnl_Log_gb.Name = "IO_Cpnl_Log_gb";
-			this.IO_Cpnl_Log_gb.Size = new System.Drawing.Size(0xa9, 80);
+			this.IO_Cpnl_Log_gb.Size = new System.Drawing.Size(169, 80);
 			this.IO_Cpnl_Log_gb.TabIndex = 5;
 			this.IO_Cpnl_Log_gb.TabStop = false;
 			this.IO_Cpnl_Log_gb.Text = "Logging Control";
@@ -192,9 +192,9 @@ namespace ObleVel
 			// 
 			this.IO_Cpnl_LogStart_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_Cpnl_LogStart_bt.ForeColor = System.Drawing.Color.Purple;
-			this.IO_Cpnl_LogStart_bt.Location = new System.Drawing.Point(0x10, 0x2d);
+			this.IO_Cpnl_LogStart_bt.Location = new System.Drawing.Point(16, 45);
 			this.IO_Cpnl_LogStart_bt.Name = "IO_Cpnl_LogStart_bt";
-			this.IO_Cpnl_LogStart_bt.Size = new System.Drawing.Size(0x41, 0x20);
+			this.IO_Cpnl_LogStart_bt.Size = new System.Drawing.Size(65, 32);
 			this.IO_Cpnl_LogStart_bt.TabIndex = 2;
 			this.IO_Cpnl_LogStart_bt.Text = "START";
 			this.IO_Cpnl_LogStart_bt.UseVisualStyleBackColor = true;
@@ -203,12 +203,12 @@ namespace ObleVel
 			// 
 			// IO_Cpnl_LogSamp_txt
 			// 
-			this.IO_Cpnl_LogSamp_txt.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_Cpnl_LogSamp_txt.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_Cpnl_LogSamp_txt.ImeMode = System.Windows.Forms.ImeMode.Off;
-			this.IO_Cpnl_LogSamp_txt.Location = new System.Drawing.Point(0x67, 0x12);
+			this.IO_Cpnl_LogSamp_txt.Location = new System.Drawing.Point(103, 18);
 			this.IO_Cpnl_LogSamp_txt.MaxLength = 6;
 			this.IO_Cpnl_LogSamp_txt.Name = "IO_Cpnl_LogSamp_txt";
-			this.IO_Cpnl_LogSamp_txt.Size = new System.Drawing.Size(0x36, 20);
+			this.IO_Cpnl_LogSamp_txt.Size = new System.Drawing.Size(54, 20);
 			this.IO_Cpnl_LogSamp_txt.TabIndex = 1;
 			this.IO_Cpnl_LogSamp_txt.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
 			this.IO_Cpnl_LogSamp_txt.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.IO_Cpnl_LogSamp_txt_KeyPress);
@@ -219,9 +219,9 @@ namespace ObleVel
 			// 
 			this.IO_Cpnl_LogStop_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_Cpnl_LogStop_bt.ForeColor = System.Drawing.Color.Purple;
-			this.IO_Cpnl_LogStop_bt.Location = new System.Drawing.Point(0x5b, 0x2d);
+			this.IO_Cpnl_LogStop_bt.Location = new System.Drawing.Point(91, 45);
 			this.IO_Cpnl_LogStop_bt.Name = "IO_Cpnl_LogStop_bt";
-			this.IO_Cpnl_LogStop_bt.Size = new System.Drawing.Size(0x41, 0x20);
+			this.IO_Cpnl_LogStop_bt.Size = new System.Drawing.Size(65, 32);
 			this.IO_Cpnl_LogStop_bt.TabIndex = 3;
 			this.IO_Cpnl_LogStop_bt.Text = "STOP";
 			this.IO_Cpnl_LogStop_bt.UseVisualStyleBackColor = true;
@@ -231,11 +231,11 @@ namespace ObleVel
 			// IO_Cpnl_LogSamp_lbl
 			// 
 			this.IO_Cpnl_LogSamp_lbl.AutoSize = true;
-			this.IO_Cpnl_LogSamp_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_Cpnl_LogSamp_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_Cpnl_LogSamp_lbl.ForeColor = System.Drawing.Color.Purple;
 			this.IO_Cpnl_LogSamp_lbl.Location = new System.Drawing.Point(10, 24);
 			this.IO_Cpnl_LogSamp_lbl.Name = "IO_Cpnl_LogSamp_lbl";
-			this.IO_Cpnl_LogSamp_lbl.Size = new System.Drawing.Size(0x4a, 13);
+			this.IO_Cpnl_LogSamp_lbl.Size = new System.Drawing.Size(74, 13);
 			this.IO_Cpnl_LogSamp_lbl.TabIndex = 0;
 			this.IO_Cpnl_LogSamp_lbl.Text = "Sampling [s]";
 
@@ -243,9 +243,9 @@ namespace ObleVel
 			// IO_Cpnl_IdnL_lbl
 			// 
 			this.IO_Cpnl_IdnL_lbl.AutoSize = true;
-			this.IO_Cpnl_IdnL_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_Cpnl_IdnL_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_Cpnl_IdnL_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-			this.IO_Cpnl_IdnL_lbl.Location = new System.Drawing.Point(10, 0x12);
+			this.IO_Cpnl_IdnL_lbl.Location = new System.Drawing.Point(10, 18);
 			this.IO_Cpnl_IdnL_lbl.Name = "IO_Cpnl_IdnL_lbl";
 			this.IO_Cpnl_IdnL_lbl.Size = new System.Drawing.Size(140, 13);
 			this.IO_Cpnl_IdnL_lbl.TabIndex = 0;
@@ -254,11 +254,11 @@ namespace ObleVel
 			// 
 			// IO_Log_TotalL_lbl
 			// 
-			this.IO_Log_TotalL_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_Log_TotalL_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_Log_TotalL_lbl.ForeColor = System.Drawing.Color.Purple;
-			this.IO_Log_TotalL_lbl.Location = new System.Drawing.Point(0x318, 30);
+			this.IO_Log_TotalL_lbl.Location = new System.Drawing.Point(792, 30);
 			this.IO_Log_TotalL_lbl.Name = "IO_Log_TotalL_lbl";
-			this.IO_Log_TotalL_lbl.Size = new System.Drawing.Size(40, 0x12);
+			this.IO_Log_TotalL_lbl.Size = new System.Drawing.Size(40, 18);
 			this.IO_Log_TotalL_lbl.TabIndex = 15;
 			this.IO_Log_TotalL_lbl.Text = "Total";
 			this.IO_Log_TotalL_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -268,9 +268,9 @@ namespace ObleVel
 			// 
 			this.IO_StsBirCode_gb.Controls.Add(this.IO_StsBitCode_dgv);
 			this.IO_StsBirCode_gb.ForeColor = System.Drawing.Color.MediumBlue;
-			this.IO_StsBirCode_gb.Location = new System.Drawing.Point(0x28d, 0xc4);
+			this.IO_StsBirCode_gb.Location = new System.Drawing.Point(653, 196);
 			this.IO_StsBirCode_gb.Name = "IO_StsBirCode_gb";
-			this.IO_StsBirCode_gb.Size = new System.Drawing.Size(0x17f, 0x58);
+			this.IO_StsBirCode_gb.Size = new System.Drawing.Size(383, 88);
 			this.IO_StsBirCode_gb.TabIndex = 20;
 			this.IO_StsBirCode_gb.TabStop = false;
 			this.IO_StsBirCode_gb.Text = "Status bit code ";
@@ -311,12 +311,12 @@ namespace ObleVel
 			this.IO_StsBitCode_dgv.DefaultCellStyle = dataGridViewCellStyle5;
 			this.IO_StsBitCode_dgv.Enabled = false;
 			this.IO_StsBitCode_dgv.EnableHeadersVisualStyles = false;
-			this.IO_StsBitCode_dgv.Location = new System.Drawing.Point(0x08, 0x12);
+			this.IO_StsBitCode_dgv.Location = new System.Drawing.Point(8, 18);
 			this.IO_StsBitCode_dgv.MultiSelect = false;
 			this.IO_StsBitCode_dgv.Name = "IO_StsBitCode_dgv";
 			this.IO_StsBitCode_dgv.RowHeadersVisible = false;
 			this.IO_StsBitCode_dgv.RowTemplate.Height = 18;
-			this.IO_StsBitCode_dgv.Size = new System.Drawing.Size(0x1d4, 0x36);
+			this.IO_StsBitCode_dgv.Size = new System.Drawing.Size(468, 54);
 			this.IO_StsBitCode_dgv.TabIndex = 0;
 
 			// 
@@ -380,9 +380,9 @@ namespace ObleVel
 			// 
 			this.IO_Log_LastData_chk.AutoSize = true;
 			this.IO_Log_LastData_chk.ForeColor = System.Drawing.Color.Purple;
-			this.IO_Log_LastData_chk.Location = new System.Drawing.Point(0x2ee, 0x09);
+			this.IO_Log_LastData_chk.Location = new System.Drawing.Point(750, 9);
 			this.IO_Log_LastData_chk.Name = "IO_Log_LastData_chk";
-			this.IO_Log_LastData_chk.Size = new System.Drawing.Size(0x4d, 0x11);
+			this.IO_Log_LastData_chk.Size = new System.Drawing.Size(77, 17);
 			this.IO_Log_LastData_chk.TabIndex = 12;
 			this.IO_Log_LastData_chk.Text = "Last data";
 			this.IO_Log_LastData_chk.UseVisualStyleBackColor = true;
@@ -395,9 +395,9 @@ namespace ObleVel
 			this.IO_Conect_gb.Controls.Add(this.IO_Con_Open_bt);
 			this.IO_Conect_gb.Controls.Add(this.IO_Con_Close_bt);
 			this.IO_Conect_gb.ForeColor = System.Drawing.Color.MediumBlue;
-			this.IO_Conect_gb.Location = new System.Drawing.Point(0x12, 0x68);
+			this.IO_Conect_gb.Location = new System.Drawing.Point(18, 104);
 			this.IO_Conect_gb.Name = "IO_Conect_gb";
-			this.IO_Conect_gb.Size = new System.Drawing.Size(0x9c, 0x3b);
+			this.IO_Conect_gb.Size = new System.Drawing.Size(156, 59);
 			this.IO_Conect_gb.TabIndex = 5;
 			this.IO_Conect_gb.TabStop = false;
 			this.IO_Conect_gb.Text = "Conect";
@@ -405,10 +405,10 @@ namespace ObleVel
 			// 
 			// IO_Con_Open_pbr
 			// 
-			this.IO_Con_Open_pbr.Location = new System.Drawing.Point(15, 0x30);
-			this.IO_Con_Open_pbr.Maximum = 0x3e9;
+			this.IO_Con_Open_pbr.Location = new System.Drawing.Point(15, 48);
+			this.IO_Con_Open_pbr.Maximum = 1001;
 			this.IO_Con_Open_pbr.Name = "IO_Con_Open_pbr";
-			this.IO_Con_Open_pbr.Size = new System.Drawing.Size(0x84, 6);
+			this.IO_Con_Open_pbr.Size = new System.Drawing.Size(132, 6);
 			this.IO_Con_Open_pbr.TabIndex = 2;
 
 			// 
@@ -416,9 +416,9 @@ namespace ObleVel
 			// 
 			this.IO_Con_Open_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_Con_Open_bt.ForeColor = System.Drawing.Color.Green;
-			this.IO_Con_Open_bt.Location = new System.Drawing.Point(13, 0x11);
+			this.IO_Con_Open_bt.Location = new System.Drawing.Point(13, 17);
 			this.IO_Con_Open_bt.Name = "IO_Con_Open_bt";
-			this.IO_Con_Open_bt.Size = new System.Drawing.Size(0x41, 0x20);
+			this.IO_Con_Open_bt.Size = new System.Drawing.Size(65, 32);
 			this.IO_Con_Open_bt.TabIndex = 0;
 			this.IO_Con_Open_bt.Text = "OPEN";
 			this.IO_Con_Open_bt.UseVisualStyleBackColor = true;
@@ -430,9 +430,9 @@ namespace ObleVel
 			this.IO_Con_Close_bt.Enabled = false;
 			this.IO_Con_Close_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_Con_Close_bt.ForeColor = System.Drawing.Color.Red;
-			this.IO_Con_Close_bt.Location = new System.Drawing.Point(0x54, 0x12);
+			this.IO_Con_Close_bt.Location = new System.Drawing.Point(84, 18);
 			this.IO_Con_Close_bt.Name = "IO_Con_Close_bt";
-			this.IO_Con_Close_bt.Size = new System.Drawing.Size(0x41, 0x20);
+			this.IO_Con_Close_bt.Size = new System.Drawing.Size(65, 32);
 			this.IO_Con_Close_bt.TabIndex = 1;
 			this.IO_Con_Close_bt.Text = "CLOSE";
 			this.IO_Con_Close_bt.UseVisualStyleBackColor = true;
@@ -445,9 +445,9 @@ namespace ObleVel
 			this.IO_ImesV_lbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.IO_ImesV_lbl.Font = new System.Drawing.Font("Arial", 14.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_ImesV_lbl.ForeColor = System.Drawing.Color.FromArgb(0, 112, 0);
-			this.IO_ImesV_lbl.Location = new System.Drawing.Point(0x12d, 0x7e);
+			this.IO_ImesV_lbl.Location = new System.Drawing.Point(301, 126);
 			this.IO_ImesV_lbl.Name = "IO_ImesV_lbl";
-			this.IO_ImesV_lbl.Size = new System.Drawing.Size(0x5e, 0x1d);
+			this.IO_ImesV_lbl.Size = new System.Drawing.Size(94, 29);
 			this.IO_ImesV_lbl.TabIndex = 9;
 			this.IO_ImesV_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
@@ -458,9 +458,9 @@ namespace ObleVel
 			this.IO_VmesV_lbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 			this.IO_VmesV_lbl.Font = new System.Drawing.Font("Arial", 14.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.IO_VmesV_lbl.ForeColor = System.Drawing.Color.FromArgb(0, 112, 0);
-			this.IO_VmesV_lbl.Location = new System.Drawing.Point(0xc1, 0x7e);
+			this.IO_VmesV_lbl.Location = new System.Drawing.Point(193, 126);
 			this.IO_VmesV_lbl.Name = "IO_VmesV_lbl";
-			this.IO_VmesV_lbl.Size = new System.Drawing.Size(0x5e, 0x1d);
+			this.IO_VmesV_lbl.Size = new System.Drawing.Size(94, 29);
 			this.IO_VmesV_lbl.TabIndex = 7;
 			this.IO_VmesV_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
@@ -468,11 +468,11 @@ namespace ObleVel
 			// 
 			// IO_ImesL_lbl
 			// 
-			this.IO_ImesL_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_ImesL_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_ImesL_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-			this.IO_ImesL_lbl.Location = new System.Drawing.Point(0x12d, 0x6b);
+			this.IO_ImesL_lbl.Location = new System.Drawing.Point(301, 107);
 			this.IO_ImesL_lbl.Name = "IO_ImesL_lbl";
-			this.IO_ImesL_lbl.Size = new System.Drawing.Size(0x5e, 0x10);
+			this.IO_ImesL_lbl.Size = new System.Drawing.Size(94, 16);
 			this.IO_ImesL_lbl.TabIndex = 8;
 			this.IO_ImesL_lbl.Text = "I meas [A]";
 			this.IO_ImesL_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -481,11 +481,11 @@ namespace ObleVel
 			// 
 			// IO_VmesL_lbl
 			// 
-			this.IO_VmesL_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_VmesL_lbl.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_VmesL_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-			this.IO_VmesL_lbl.Location = new System.Drawing.Point(0xc1, 0x6b);
+			this.IO_VmesL_lbl.Location = new System.Drawing.Point(193, 107);
 			this.IO_VmesL_lbl.Name = "IO_VmesL_lbl";
-			this.IO_VmesL_lbl.Size = new System.Drawing.Size(0x5e, 0x10);
+			this.IO_VmesL_lbl.Size = new System.Drawing.Size(94, 16);
 			this.IO_VmesL_lbl.TabIndex = 6;
 			this.IO_VmesL_lbl.Text = "V meas [V]";
 			this.IO_VmesL_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -522,14 +522,14 @@ namespace ObleVel
 			dataGridViewCellStyle6.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
 			dataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
 			this.IO_UnitSel_dgv.DefaultCellStyle = dataGridViewCellStyle6;
-			this.IO_UnitSel_dgv.Location = new System.Drawing.Point(0x1f, 30);
+			this.IO_UnitSel_dgv.Location = new System.Drawing.Point(31, 30);
 			this.IO_UnitSel_dgv.MultiSelect = false;
 			this.IO_UnitSel_dgv.Name = "IO_UnitSel_dgv";
 			this.IO_UnitSel_dgv.ReadOnly = true;
 			this.IO_UnitSel_dgv.RowHeadersVisible = false;
 			this.IO_UnitSel_dgv.RowTemplate.Height = 18;
 			this.IO_UnitSel_dgv.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.IO_UnitSel_dgv.Size = new System.Drawing.Size(0x16c, 0x41);
+			this.IO_UnitSel_dgv.Size = new System.Drawing.Size(364, 65);
 			this.IO_UnitSel_dgv.TabIndex = 1;
 			this.IO_UnitSel_dgv.Click += new System.EventHandler(this.IO_UnitSel_dgv_Click);
 			this.IO_UnitSel_dgv.KeyUp += new System.Windows.Forms.KeyEventHandler(this.IO_UnitSel_dgv_KeyUp);
@@ -635,11 +635,11 @@ namespace ObleVel
 			// IO_StsList_lbl
 			// 
 			this.IO_StsList_lbl.AutoSize = true;
-			this.IO_StsList_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_StsList_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_StsList_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-			this.IO_StsList_lbl.Location = new System.Drawing.Point(0x199, 10);
+			this.IO_StsList_lbl.Location = new System.Drawing.Point(409, 10);
 			this.IO_StsList_lbl.Name = "IO_StsList_lbl";
-			this.IO_StsList_lbl.Size = new System.Drawing.Size(0x83, 0x0f);
+			this.IO_StsList_lbl.Size = new System.Drawing.Size(131, 15);
 			this.IO_StsList_lbl.TabIndex = 2;
 			this.IO_StsList_lbl.Text = "Status list (Hex bit)";
 
@@ -661,7 +661,7 @@ namespace ObleVel
 			dataGridViewCellStyle7.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
 			dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
 			this.IO_StsList_dgv.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle7;
-			this.IO_StsList_dgv.ColumnHeadersHeight = 0x12;
+			this.IO_StsList_dgv.ColumnHeadersHeight = 18;
 			this.IO_StsList_dgv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			this.IO_StsList_dgv.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.IO_StsList_Col_00,
@@ -677,14 +677,14 @@ namespace ObleVel
 			this.IO_StsList_dgv.DefaultCellStyle = dataGridViewCellStyle10;
 			this.IO_StsList_dgv.Enabled = false;
 			this.IO_StsList_dgv.EnableHeadersVisualStyles = false;
-			this.IO_StsList_dgv.Location = new System.Drawing.Point(0x199, 30);
+			this.IO_StsList_dgv.Location = new System.Drawing.Point(409, 30);
 			this.IO_StsList_dgv.MultiSelect = false;
 			this.IO_StsList_dgv.Name = "IO_StsList_dgv";
 			this.IO_StsList_dgv.ReadOnly = true;
 			this.IO_StsList_dgv.RowHeadersVisible = false;
-			this.IO_StsList_dgv.RowTemplate.Height = 0x12;
+			this.IO_StsList_dgv.RowTemplate.Height = 18;
 			this.IO_StsList_dgv.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.IO_StsList_dgv.Size = new System.Drawing.Size(0xea, 0x7f);
+			this.IO_StsList_dgv.Size = new System.Drawing.Size(234, 127);
 			this.IO_StsList_dgv.TabIndex = 3;
 
 			// 
@@ -711,7 +711,7 @@ namespace ObleVel
 			this.IO_StsList_Col_01.Name = "IO_StsList_Col_01";
 			this.IO_StsList_Col_01.ReadOnly = true;
 			this.IO_StsList_Col_01.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-			this.IO_StsList_Col_01.Width = 0xb9;
+			this.IO_StsList_Col_01.Width = 185;
 
 			// 
 			// IO_Log_SampL_lbl
@@ -719,7 +719,7 @@ namespace ObleVel
 			this.IO_Log_SampL_lbl.ForeColor = System.Drawing.Color.Purple;
 			this.IO_Log_SampL_lbl.Location = new System.Drawing.Point(942, 30);
 			this.IO_Log_SampL_lbl.Name = "IO_Log_SampL_lbl";
-			this.IO_Log_SampL_lbl.Size = new System.Drawing.Size(0x59, 0x12);
+			this.IO_Log_SampL_lbl.Size = new System.Drawing.Size(89, 18);
 			this.IO_Log_SampL_lbl.TabIndex = 17;
 			this.IO_Log_SampL_lbl.Text = "Sampling [s]";
 			this.IO_Log_SampL_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -728,24 +728,24 @@ namespace ObleVel
 			// 
 			// IO_Log_SampV_lbl
 			// 
-			this.IO_Log_SampV_lbl.BackColor = System.Drawing.Color.FromArgb(0xff, 0xff, 0xd7);
+			this.IO_Log_SampV_lbl.BackColor = System.Drawing.Color.FromArgb(255, 255, 215);
 			this.IO_Log_SampV_lbl.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-			this.IO_Log_SampV_lbl.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_Log_SampV_lbl.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_Log_SampV_lbl.ForeColor = System.Drawing.Color.Purple;
-			this.IO_Log_SampV_lbl.Location = new System.Drawing.Point(0x409, 30);
+			this.IO_Log_SampV_lbl.Location = new System.Drawing.Point(1033, 30);
 			this.IO_Log_SampV_lbl.Name = "IO_Log_SampV_lbl";
-			this.IO_Log_SampV_lbl.Size = new System.Drawing.Size(0x33, 0x12);
+			this.IO_Log_SampV_lbl.Size = new System.Drawing.Size(51, 18);
 			this.IO_Log_SampV_lbl.TabIndex = 18;
 			this.IO_Log_SampV_lbl.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
 			// 
 			// IO_Log_Data_lbl
 			// 
-			this.IO_Log_Data_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_Log_Data_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_Log_Data_lbl.ForeColor = System.Drawing.Color.Purple;
-			this.IO_Log_Data_lbl.Location = new System.Drawing.Point(0x295, 30);
+			this.IO_Log_Data_lbl.Location = new System.Drawing.Point(661, 30);
 			this.IO_Log_Data_lbl.Name = "IO_Log_Data_lbl";
-			this.IO_Log_Data_lbl.Size = new System.Drawing.Size(0x54, 0x12);
+			this.IO_Log_Data_lbl.Size = new System.Drawing.Size(84, 18);
 			this.IO_Log_Data_lbl.TabIndex = 13;
 			this.IO_Log_Data_lbl.Text = "Loging data";
 
@@ -786,15 +786,15 @@ namespace ObleVel
 			this.IO_Log_Data_dgv.DefaultCellStyle = dataGridViewCellStyle14;
 			this.IO_Log_Data_dgv.EnableHeadersVisualStyles = false;
 			this.IO_Log_Data_dgv.ImeMode = System.Windows.Forms.ImeMode.Off;
-			this.IO_Log_Data_dgv.Location = new System.Drawing.Point(0x298, 0x34);
+			this.IO_Log_Data_dgv.Location = new System.Drawing.Point(664, 52);
 			this.IO_Log_Data_dgv.MultiSelect = false;
 			this.IO_Log_Data_dgv.Name = "IO_Log_Data_dgv";
 			this.IO_Log_Data_dgv.ReadOnly = true;
 			this.IO_Log_Data_dgv.RowHeadersVisible = false;
-			this.IO_Log_Data_dgv.RowTemplate.Height = 0x12;
+			this.IO_Log_Data_dgv.RowTemplate.Height = 18;
 			this.IO_Log_Data_dgv.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.IO_Log_Data_dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-			this.IO_Log_Data_dgv.Size = new System.Drawing.Size(0x1b1, 0x136);
+			this.IO_Log_Data_dgv.Size = new System.Drawing.Size(433, 310);
 			this.IO_Log_Data_dgv.TabIndex = 19;
 
 			// 
@@ -864,17 +864,17 @@ namespace ObleVel
 			this.IO_Log_Data_Col_04.Name = "IO_Log_Data_Col_04";
 			this.IO_Log_Data_Col_04.ReadOnly = true;
 			this.IO_Log_Data_Col_04.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-			this.IO_Log_Data_Col_04.Width = 0x5f;
+			this.IO_Log_Data_Col_04.Width = 95;
 
 			// 
 			// IO_UnitSel_lbl
 			// 
 			this.IO_UnitSel_lbl.AutoSize = true;
-			this.IO_UnitSel_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.IO_UnitSel_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.IO_UnitSel_lbl.ForeColor = System.Drawing.Color.MediumBlue;
-			this.IO_UnitSel_lbl.Location = new System.Drawing.Point(0x1f, 10);
+			this.IO_UnitSel_lbl.Location = new System.Drawing.Point(31, 10);
 			this.IO_UnitSel_lbl.Name = "IO_UnitSel_lbl";
-			this.IO_UnitSel_lbl.Size = new System.Drawing.Size(0x4d, 0x0f);
+			this.IO_UnitSel_lbl.Size = new System.Drawing.Size(77, 15);
 			this.IO_UnitSel_lbl.TabIndex = 0;
 			this.IO_UnitSel_lbl.Text = "Unit select";
 
@@ -887,7 +887,7 @@ namespace ObleVel
 			// 
 			// tabPage3
 			// 
-			this.tabPage3.BackColor = System.Drawing.Color.FromArgb(0xff, 0xff, 0xfd);
+			this.tabPage3.BackColor = System.Drawing.Color.FromArgb(255, 255, 253);
 			this.tabPage3.Controls.Add(this.GO_TestMode_chk);
 			this.tabPage3.Controls.Add(this.GO_Cont_AllUnit_chk);
 			this.tabPage3.Controls.Add(this.GO_SelUnit_pnl);
@@ -910,10 +910,10 @@ namespace ObleVel
 			this.tabPage3.Controls.Add(this.GO_GrpSel_dgv);
 			this.tabPage3.Controls.Add(this.GO_GrpSel_lbl);
 			this.tabPage3.Controls.Add(this.GO_GrpData_dgv);
-			this.tabPage3.Location = new System.Drawing.Point(4, 0x16);
+			this.tabPage3.Location = new System.Drawing.Point(4, 22);
 			this.tabPage3.Name = "tabPage3";
 			this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-			this.tabPage3.Size = new System.Drawing.Size(0x458, 0x242);
+			this.tabPage3.Size = new System.Drawing.Size(1112, 578);
 			this.tabPage3.TabIndex = 2;
 			this.tabPage3.Text = "Group  Operations";
 
@@ -922,9 +922,9 @@ namespace ObleVel
 			// 
 			this.GO_TestMode_chk.AutoSize = true;
 			this.GO_TestMode_chk.ForeColor = System.Drawing.Color.MediumVioletRed;
-			this.GO_TestMode_chk.Location = new System.Drawing.Point(0x1f5, 0x24);
+			this.GO_TestMode_chk.Location = new System.Drawing.Point(501, 36);
 			this.GO_TestMode_chk.Name = "GO_TestMode_chk";
-			this.GO_TestMode_chk.Size = new System.Drawing.Size(0x56, 0x11);
+			this.GO_TestMode_chk.Size = new System.Drawing.Size(86, 17);
 			this.GO_TestMode_chk.TabIndex = 3;
 			this.GO_TestMode_chk.Text = "Test Mode";
 			this.GO_TestMode_chk.UseVisualStyleBackColor = true;
@@ -934,11 +934,11 @@ namespace ObleVel
 			// GO_Cont_AllUnit_chk
 			// 
 			this.GO_Cont_AllUnit_chk.AutoSize = true;
-			this.GO_Cont_AllUnit_chk.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.GO_Cont_AllUnit_chk.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.GO_Cont_AllUnit_chk.ForeColor = System.Drawing.Color.Maroon;
-			this.GO_Cont_AllUnit_chk.Location = new System.Drawing.Point(0x1f5, 10);
+			this.GO_Cont_AllUnit_chk.Location = new System.Drawing.Point(501, 10);
 			this.GO_Cont_AllUnit_chk.Name = "GO_Cont_AllUnit_chk";
-			this.GO_Cont_AllUnit_chk.Size = new System.Drawing.Size(0x83, 0x13);
+			this.GO_Cont_AllUnit_chk.Size = new System.Drawing.Size(131, 19);
 			this.GO_Cont_AllUnit_chk.TabIndex = 4;
 			this.GO_Cont_AllUnit_chk.Text = "Operate all units";
 			this.GO_Cont_AllUnit_chk.UseVisualStyleBackColor = true;
@@ -954,32 +954,32 @@ namespace ObleVel
 			this.GO_SelUnit_pnl.Controls.Add(this.GO_SelCol_B_bt);
 			this.GO_SelUnit_pnl.Controls.Add(this.GO_SelCol_D_bt);
 			this.GO_SelUnit_pnl.Controls.Add(this.GO_SelCol_C_bt);
-			this.GO_SelUnit_pnl.Location = new System.Drawing.Point(0x27b, 6);
+			this.GO_SelUnit_pnl.Location = new System.Drawing.Point(635, 6);
 			this.GO_SelUnit_pnl.Name = "GO_SelUnit_pnl";
-			this.GO_SelUnit_pnl.Size = new System.Drawing.Size(0x86, 50);
+			this.GO_SelUnit_pnl.Size = new System.Drawing.Size(134, 50);
 			this.GO_SelUnit_pnl.TabIndex = 5;
 
 			// 
 			// GO_SelUnit_lbl
 			// 
 			this.GO_SelUnit_lbl.AutoSize = true;
-			this.GO_SelUnit_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.GO_SelUnit_lbl.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 128);
 			this.GO_SelUnit_lbl.ForeColor = System.Drawing.Color.MediumBlue;
 			this.GO_SelUnit_lbl.Location = new System.Drawing.Point(3, 4);
 			this.GO_SelUnit_lbl.Name = "GO_SelUnit_lbl";
-			this.GO_SelUnit_lbl.Size = new System.Drawing.Size(40, 0x0f);
+			this.GO_SelUnit_lbl.Size = new System.Drawing.Size(40, 15);
 			this.GO_SelUnit_lbl.TabIndex = 0;
 			this.GO_SelUnit_lbl.Text = "Selct";
 
 			// 
 			// GO_SelCol_E_bt
 			// 
-			this.GO_SelCol_E_bt.BackColor = System.Drawing.Color.FromArgb(0xff, 0xc0, 160);
-			this.GO_SelCol_E_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.GO_SelCol_E_bt.BackColor = System.Drawing.Color.FromArgb(255, 192, 160);
+			this.GO_SelCol_E_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
 			this.GO_SelCol_E_bt.ForeColor = System.Drawing.Color.MediumBlue;
-			this.GO_SelCol_E_bt.Location = new System.Drawing.Point(0x6b, 0x17);
+			this.GO_SelCol_E_bt.Location = new System.Drawing.Point(107, 23);
 			this.GO_SelCol_E_bt.Name = "GO_SelCol_E_bt";
-			this.GO_SelCol_E_bt.Size = new System.Drawing.Size(22, 0x17);
+			this.GO_SelCol_E_bt.Size = new System.Drawing.Size(22, 23);
 			this.GO_SelCol_E_bt.TabIndex = 6;
 			this.GO_SelCol_E_bt.Text = "E";
 			this.GO_SelCol_E_bt.UseVisualStyleBackColor = false;
@@ -988,12 +988,12 @@ namespace ObleVel
 			// 
 			// GO_SelCol_A_bt
 			// 
-			this.GO_SelCol_A_bt.BackColor = System.Drawing.Color.FromArgb(0xff, 0xc0, 160);
-			this.GO_SelCol_A_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.GO_SelCol_A_bt.BackColor = System.Drawing.Color.FromArgb(255, 192, 160);
+			this.GO_SelCol_A_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
 			this.GO_SelCol_A_bt.ForeColor = System.Drawing.Color.MediumBlue;
-			this.GO_SelCol_A_bt.Location = new System.Drawing.Point(3, 0x17);
+			this.GO_SelCol_A_bt.Location = new System.Drawing.Point(3, 23);
 			this.GO_SelCol_A_bt.Name = "GO_SelCol_A_bt";
-			this.GO_SelCol_A_bt.Size = new System.Drawing.Size(22, 0x17);
+			this.GO_SelCol_A_bt.Size = new System.Drawing.Size(22, 23);
 			this.GO_SelCol_A_bt.TabIndex = 2;
 			this.GO_SelCol_A_bt.Text = "A";
 			this.GO_SelCol_A_bt.UseVisualStyleBackColor = false;
@@ -1003,11 +1003,11 @@ namespace ObleVel
 			// 
 			// GO_SelCol_All_bt
 			// 
-			this.GO_SelCol_All_bt.BackColor = System.Drawing.Color.FromArgb(0xff, 0xe0, 0xc0);
+			this.GO_SelCol_All_bt.BackColor = System.Drawing.Color.FromArgb(255, 224, 192);
 			this.GO_SelCol_All_bt.ForeColor = System.Drawing.Color.MediumBlue;
-			this.GO_SelCol_All_bt.Location = new System.Drawing.Point(0x37, 1);
+			this.GO_SelCol_All_bt.Location = new System.Drawing.Point(55, 1);
 			this.GO_SelCol_All_bt.Name = "GO_SelCol_All_bt";
-			this.GO_SelCol_All_bt.Size = new System.Drawing.Size(0x4c, 0x17);
+			this.GO_SelCol_All_bt.Size = new System.Drawing.Size(76, 23);
 			this.GO_SelCol_All_bt.TabIndex = 1;
 			this.GO_SelCol_All_bt.Text = "ALL";
 			this.GO_SelCol_All_bt.UseVisualStyleBackColor = false;
@@ -1016,12 +1016,12 @@ namespace ObleVel
 			// 
 			// GO_SelCol_B_bt
 			// 
-			this.GO_SelCol_B_bt.BackColor = System.Drawing.Color.FromArgb(0xff, 0xc0, 160);
-			this.GO_SelCol_B_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.GO_SelCol_B_bt.BackColor = System.Drawing.Color.FromArgb(255, 192, 160);
+			this.GO_SelCol_B_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
 			this.GO_SelCol_B_bt.ForeColor = System.Drawing.Color.MediumBlue;
-			this.GO_SelCol_B_bt.Location = new System.Drawing.Point(0x1d, 0x17);
+			this.GO_SelCol_B_bt.Location = new System.Drawing.Point(29, 23);
 			this.GO_SelCol_B_bt.Name = "GO_SelCol_B_bt";
-			this.GO_SelCol_B_bt.Size = new System.Drawing.Size(22, 0x17);
+			this.GO_SelCol_B_bt.Size = new System.Drawing.Size(22, 23);
 			this.GO_SelCol_B_bt.TabIndex = 3;
 			this.GO_SelCol_B_bt.Text = "B";
 			this.GO_SelCol_B_bt.UseVisualStyleBackColor = false;
@@ -1030,12 +1030,12 @@ namespace ObleVel
 			// 
 			// GO_SelCol_D_bt
 			// 
-			this.GO_SelCol_D_bt.BackColor = System.Drawing.Color.FromArgb(0xff, 0xc0, 160);
-			this.GO_SelCol_D_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.GO_SelCol_D_bt.BackColor = System.Drawing.Color.FromArgb(255, 192, 160);
+			this.GO_SelCol_D_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
 			this.GO_SelCol_D_bt.ForeColor = System.Drawing.Color.MediumBlue;
-			this.GO_SelCol_D_bt.Location = new System.Drawing.Point(81, 0x17);
+			this.GO_SelCol_D_bt.Location = new System.Drawing.Point(81, 23);
 			this.GO_SelCol_D_bt.Name = "GO_SelCol_D_bt";
-			this.GO_SelCol_D_bt.Size = new System.Drawing.Size(22, 0x17);
+			this.GO_SelCol_D_bt.Size = new System.Drawing.Size(22, 23);
 			this.GO_SelCol_D_bt.TabIndex = 5;
 			this.GO_SelCol_D_bt.Text = "D";
 			this.GO_SelCol_D_bt.UseVisualStyleBackColor = false;
@@ -1044,12 +1044,12 @@ namespace ObleVel
 			// 
 			// GO_SelCol_C_bt
 			// 
-			this.GO_SelCol_C_bt.BackColor = System.Drawing.Color.FromArgb(0xff, 0xc0, 160);
-			this.GO_SelCol_C_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0x80);
+			this.GO_SelCol_C_bt.BackColor = System.Drawing.Color.FromArgb(255, 192, 160);
+			this.GO_SelCol_C_bt.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
 			this.GO_SelCol_C_bt.ForeColor = System.Drawing.Color.MediumBlue;
-			this.GO_SelCol_C_bt.Location = new System.Drawing.Point(0x37, 0x17);
+			this.GO_SelCol_C_bt.Location = new System.Drawing.Point(55, 23);
 			this.GO_SelCol_C_bt.Name = "GO_SelCol_C_bt";
-			this.GO_SelCol_C_bt.Size = new System.Drawing.Size(22, 0x17);
+			this.GO_SelCol_C_bt.Size = new System.Drawing.Size(22, 23);
 			this.GO_SelCol_C_bt.TabIndex = 4;
 			this.GO_SelCol_C_bt.Text = "C";
 			this.GO_SelCol_C_bt.UseVisualStyleBackColor = false;
@@ -1061,9 +1061,9 @@ namespace ObleVel
 			this.GO_Aoff_gb.Controls.Add(this.GO_Aoff_Set_bt);
 			this.GO_Aoff_gb.Controls.Add(this.GO_Aoff_Cancel_bt);
 			this.GO_Aoff_gb.ForeColor = System.Drawing.Color.SaddleBrown;
-			this.GO_Aoff_gb.Location = new System.Drawing.Point(0x375, 0x14);
+			this.GO_Aoff_gb.Location = new System.Drawing.Point(885, 20);
 			this.GO_Aoff_gb.Name = "GO_Aoff_gb";
-			this.GO_Aoff_gb.Size = new System.Drawing.Size(0xd7, 0x37);
+			this.GO_Aoff_gb.Size = new System.Drawing.Size(215, 55);
 			this.GO_Aoff_gb.TabIndex = 20;
 			this.GO_Aoff_gb.TabStop = false;
 			this.GO_Aoff_gb.Text = "Auto Logging off";
@@ -1073,9 +1073,9 @@ namespace ObleVel
 			// 
 			this.GO_Aoff_Set_bt.Font = new System.Drawing.Font("Arial Narrow", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.GO_Aoff_Set_bt.ForeColor = System.Drawing.Color.SaddleBrown;
-			this.GO_Aoff_Set_bt.Location = new System.Drawing.Point(0x2f, 0x13);
+			this.GO_Aoff_Set_bt.Location = new System.Drawing.Point(47, 19);
 			this.GO_Aoff_Set_bt.Name = "GO_Aoff_Set_bt";
-			this.GO_Aoff_Set_bt.Size = new System.Drawing.Size(70, 0x20);
+			this.GO_Aoff_Set_bt.Size = new System.Drawing.Size(70, 32);
 			this.GO_Aoff_Set_bt.TabIndex = 0;
 			this.GO_Aoff_Set_bt.Text = "SET";
 			this.GO_Aoff_Set_bt.UseVisualStyleBackColor = true;

@@ -62,7 +62,7 @@ namespace ObleVel {
 			// 
 			// pictureBox1
 			// 
-			this.pictureBox1.Image = ((System.Drawing.Image)(ObleVel.Properties.Resources.bmp2));
+			this.pictureBox1.Image = ObleVel.Properties.Resources.bmp2;
 			this.pictureBox1.Location = new System.Drawing.Point(10, 7);
 			this.pictureBox1.Name = "pictureBox1";
 			this.pictureBox1.Size = new System.Drawing.Size(110, 54);
