@@ -951,7 +951,7 @@ namespace ObleVel
 
             if (od.ShowDialog() == DialogResult.OK)
             {
-                return od.FileName.ToString();
+                return od.FileName;
             }
             return "";
         }

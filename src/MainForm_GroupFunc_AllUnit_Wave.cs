@@ -280,7 +280,7 @@ namespace ObleVel
         // ----- コマンド送信 -----
         private void GO_Scom_Str_cmb_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int lk = (int)e.KeyChar;
+            int lk = e.KeyChar;
 
             // Enter (13) sends the combo box text; lowercase a-z (97-122) is turned into uppercase
             // by subtracting 32.
@@ -640,8 +640,7 @@ namespace ObleVel
         private void WL_Set_UnitColor(int uno, Color cor)
         {
             s_Log_UnitColor[uno] = cor;
-            byte r = cor.R, g = cor.G, b = cor.B;
-            s_Log_UnitBrush[uno] = new SolidBrush(Color.FromArgb((int)r, (int)g, (int)b));
+            s_Log_UnitBrush[uno] = new SolidBrush(Color.FromArgb(cor.R, cor.G, cor.B));
             int col = (uno / WL_DGV_MAXROW) * WL_DGV_COLOFF, row = uno % WL_DGV_MAXROW;
             WL_SelUnit_dgv[col, row].Style.ForeColor = WL_SelUnit_dgv[col, row].Style.SelectionForeColor = cor;
         }
@@ -700,11 +699,10 @@ namespace ObleVel
         {
             if (WL_Sel_Single_chk.Checked)
             {
-                Point adr = WL_SelUnit_dgv.CurrentCellAddress;
-                int col = adr.X, row = WL_SelUnit_dgv.CurrentCellAddress.Y;
+                int col = WL_SelUnit_dgv.CurrentCellAddress.X, row = WL_SelUnit_dgv.CurrentCellAddress.Y;
                 // Unit index from the cell: 4 columns per block of 12 rows, e.g. column 5, row 2
                 // gives bit 14 (unit 15).
-                long lb = (long)1 << ((col / WL_DGV_COLOFF) * WL_DGV_MAXROW + row);
+                long lb = 1L << ((col / WL_DGV_COLOFF) * WL_DGV_MAXROW + row);
                 // Single mode allows one unit only; clearing its box empties the selection,
                 // clearing any other box changes nothing.
                 if ((bool)WL_SelUnit_dgv[col, row].Value)
@@ -784,9 +782,9 @@ namespace ObleVel
                 int row = al.RowIndex;
                 switch (al.ColumnIndex)
                 {
-                    case 1: lb |= (long)1 << row; break;
-                    case 5: lb |= (long)1 << (row + 12); break;
-                    case 9: lb |= (long)1 << (row + 24); break;
+                    case 1: lb |= 1L << row; break;
+                    case 5: lb |= 1L << (row + 12); break;
+                    case 9: lb |= 1L << (row + 24); break;
                 }
             }
             s_WL_UnitSel_bit = lb;

@@ -87,7 +87,7 @@ namespace ObleVel {
 
 			//**********************************
 
-			string[,] s_Run_Msg1 = new string[41, 2] { // 新命令
+			s_Run_Msg = new string[41, 2] { // 新命令
 				{ SOFTWARE_NAME , SOFTWARE_NAME }, //0
 				{ "\r\n\r\n    Is it OK?", "\r\n\r\n\u3000\u3000宜しいですか？" }, //1
 				{ "Open the folder." , "フォルダを開きます。" } , //2
@@ -172,10 +172,9 @@ namespace ObleVel {
             // Japanese, chosen by s_Language. Rows are looked up by fixed index elsewhere, such as
             // 18 to 23 in MainForm_FormClosing, so rows may only be appended before the trailing
             // empty row, never inserted or reordered.
-            s_Run_Msg = s_Run_Msg1;
 
 			// ユニット登録
-			string[,] s_UnitReg_tab1 = new string[19, 2] { // 新命令
+			s_UnitReg_tab = new string[19, 2] { // 新命令
 				{ "Unit  Registration" , "ユニット 登録" } ,
 				{ "Data folder"        , "データフォルダ" } ,
 				{ "Unit Settings"      , "ユニット設定" } ,
@@ -198,10 +197,9 @@ namespace ObleVel {
 				{"ASC" , "昇順" } , 
 				{"All units" , "全ユニット" } , 
 				{ "" ,        "" } }; // 18
-			s_UnitReg_tab = s_UnitReg_tab1;
 
 			// 単一操作 タブ
-			string[,] s_SingleOpe_tab1 = new string[40, 2] { // 新命令
+			s_SingleOpe_tab = new string[40, 2] { // 新命令
 				{ "Single  Operation" , "単一 操作" } ,
 				{ "Unit select"       , "ユニット選択" } ,
 				{ "Status list (Hex bit)" , "ステータスリスト (Hex bit)" } , 
@@ -250,10 +248,9 @@ namespace ObleVel {
 				{ "Status bit code"     , "ステータス Bit コード" } , // 37 
 				{ "Alarm clear"         , "アラーム解除" } , 
 				{ ""     ,        "" } }; //39
-			s_SingleOpe_tab = s_SingleOpe_tab1;
 
 			// グループ操作 操作選択
-			string[,] s_GrpOpe_tab1 = new string[46, 2] { // 新命令
+			s_GrpOpe_tab = new string[46, 2] { // 新命令
 				{ "Group  Operations" , "グループ 操作" } , 
 
 				{ "Group" , "グループ" } ,
@@ -311,10 +308,9 @@ namespace ObleVel {
 				{ "ALL"                 , "全て" } , 
 				{ "Alarm clear"         , "アラーム解除" } , 
 				{ "" ,  "" } }; // 45
-			s_GrpOpe_tab = s_GrpOpe_tab1;
 
 			// 全ユニット状態
-			string[,] s_AllUnit_tab1 = new string[14, 2] { // 新命令
+			s_AllUnit_tab = new string[14, 2] { // 新命令
 				{ "Units Monitoring" , "ユニット 監視" } , 
 				{ "Unit status" , "ユニット ステータス" } , 
 				{ "Model" , "型 名" } , 
@@ -332,10 +328,9 @@ namespace ObleVel {
 				{"D.F. (Data Folder)" , "D.F. (データフォルダ)" } ,
 				{ "Test mode display",  "テストモード 表示" } , 
 				{ "" ,   "" } }; // 13
-			s_AllUnit_tab = s_AllUnit_tab1;
 
 			// ログ 波形
-			string[,] s_LogWave_tab1 = new string[21, 2] { // 新命令
+			s_LogWave_tab = new string[21, 2] { // 新命令
 				{ "Log Waveform" , "ログ 波形" } , 
 				{ "Single selection"  , "単一 選択" } ,
 
@@ -364,10 +359,9 @@ namespace ObleVel {
 				{ "Emphasis number setting", "強調 No 設定" } ,
 				{ "Color settings"  , "色 設定" } , 
 				{ "" ,     "" } }; // 20
-			s_LogWave_tab = s_LogWave_tab1;
 
 			// 制御ログ
-			string[,] s_ContLog_tab1 = new string[11, 2] { // 新命令
+			s_ContLog_tab = new string[11, 2] { // 新命令
 				{ "Control log" , "制御 ログ" } ,
 				{ "Sysytem Folder" , "システムフォルダ" } ,
 
@@ -383,10 +377,9 @@ namespace ObleVel {
 				{ "Information" , "情 報" } ,
 				{ "Waveform"    , "波 形" } ,
 				{ ""      ,       "" } }; // 10
-			s_ContLog_tab = s_ContLog_tab1;
 
 			// 状態ｽﾃｰﾀｽ 動作中
-			string[,] s_DorbetraSts_Operation1 = new string[17, 2] { // 新命令
+			s_DorbetraSts_Operation = new string[17, 2] { // 新命令
 								{ "CAL  (Calibration mode)" , "CAL  (校正モード)" } ,
 								{ "LOCK (Lock state)" , "LOCK (ロック状態)" } ,
 								{ "  ---" , "  ---" } ,
@@ -410,10 +403,9 @@ namespace ObleVel {
 							};
 			// The 16 rows before the title row follow the operation status bits in order, with
 			// "---" filling unused bits, so a row's position is its bit number.
-			s_DorbetraSts_Operation = s_DorbetraSts_Operation1;
 
 			// 状態ｽﾃｰﾀｽ 異常警告
-			string[,] s_DorbetraSts_Question1 = new string[17, 2] { // 新命令
+			s_DorbetraSts_Question = new string[17, 2] { // 新命令
 				{ "OVP  (Over-Voltage)" , "OVP  (過電圧保護)"} ,
 				{ "OCP  (Over-Current)" , "OCP  (過電流保護)"} ,
 				{ "  ---"     , "  ---" } ,
@@ -436,7 +428,6 @@ namespace ObleVel {
 				{ "  Question status" , "  Question ステータス" } // 16
 			};
 			// Same bit-ordered layout as the operation status table; row 16 is the title.
-			s_DorbetraSts_Question = s_DorbetraSts_Question1;
 
 			// InitializeComponent must run before SetupInit, because SetupInit reads and writes
 			// controls such as CL_Language_cmb and Warning_cmb.

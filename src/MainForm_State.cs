@@ -803,8 +803,7 @@ namespace ObleVel
 		//ES-2000　専用関数＝ファイル有無確認
         private string Bk_Qry_MemStat(int no)
         {
-            string com = ":MEM:STAT? \"" + no.ToString("##") + "\"";
-            return com;
+            return ":MEM:STAT? \"" + no.ToString("##") + "\"";
         }
         //　テストモードが応答できないとき、グループ内の全CH遷移を停止されるためにまとめてWait任せる
         private void Bk_TestGrpWait_BitSet(bool mode, int rgrp, int uno)

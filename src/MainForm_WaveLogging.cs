@@ -52,7 +52,7 @@ namespace ObleVel
 			// range. Setting Value raises ValueChanged when the value differs, which also stores 0
 			// unless updates are suppressed.
 			WL_OutRange_nud.Value = 0;
-            WL_OutRange_nud.Maximum = (decimal)s_WL_Set_OutRng[WL_NumData_lst.SelectedIndex];
+            WL_OutRange_nud.Maximum = s_WL_Set_OutRng[WL_NumData_lst.SelectedIndex];
 			// The list and spinner are kept in step even during a load; only storing and redrawing
 			// are suppressed.
 			if (s_WL_NoUpdate){ return; }
@@ -550,12 +550,8 @@ namespace ObleVel
         //------------------------------------------------------------
 		private void Log_Graph_WaveformRange(int vw, int xp, int xw, int yp, int yw)
 		{
-			int boxptx = xp;
-			int boxpty = yp;
-			int wt = xw - 1;
-			int ht = yw;
 			// Position is given as bottom-left then top-right, because GDI y grows downward.
-			s_Log_Gview[vw].Init_XyPos(boxptx, boxpty+ht, boxptx+wt, boxpty);
+			s_Log_Gview[vw].Init_XyPos(xp, yp+yw, xp+xw-1, yp);
 		}
         //------------------------------------------------------------
 		// 波形以外を描画
@@ -564,7 +560,7 @@ namespace ObleVel
 		private void Log_Graph_Template(int vw, double stm, double etm, double ys, double ye)
 		{
 			double memo = etm - stm;
-			s_Log_Gview[vw].Init_XyData((double)0, ys, memo, ye);
+			s_Log_Gview[vw].Init_XyData(0, ys, memo, ye);
 			//------------------------------------------------
 			// 1)軸ラベルの描画
 			double x0, y0, x1, y1;						// Plot範囲
@@ -640,7 +636,7 @@ namespace ObleVel
 			s_Log_Gview[vw].Get_XyData(out xs, out ys_, out xe, out ye_);	// データ範囲
 			double dx = x1 - x0;
 			int coff_sel = s_Gr_NumData;
-			int xst = (int)(stm+0.0);		// 直線データ描画の目盛線計算のため、小数部切捨て
+			int xst = (int)stm;		// 直線データ描画の目盛線計算のため、小数部切捨て
 			int xed = (int)etm;				// 直線データ描画の目盛線計算のため、小数部切捨て
 			int d_sec = s_WL_Coff_Xdot[coff_sel];
 			m_div = s_WL_Coff_Xdiv[coff_sel];
@@ -823,10 +819,9 @@ namespace ObleVel
 			int lp = 1;
 			double x1ptr = 0;
 			double x1, x2, y1, y2;
-			int max = cnt;
 			s_Log_Gview[vw].Get_XyDot(x1ptr, dat[0], out x1, out y1);
 			x1ptr++;
-			while (lp < max)
+			while (lp < cnt)
 			{
 				s_Log_Gview[vw].Get_XyLine(x1ptr, dat[lp], out x1, out y1, out x2, out y2);
 				// Each sample is drawn as a horizontal run at its own level, then a vertical step
@@ -893,7 +888,7 @@ namespace ObleVel
 		{
 			// The ones digit is the pen width and the tens digit the dash style. For example, 11
 			// is a 1 px dash and 1 is a 1 px solid line.
-			s_Log_SelectPen.Width = (float)(line%10);
+			s_Log_SelectPen.Width = line%10;
 			s_Log_SelectPen.Brush = GraphColor(cor);
 			switch (line/10)
 			{
@@ -921,8 +916,8 @@ namespace ObleVel
         //------------------------------------------------------------
 		private void Log_GraphStringSet(int xp, int yp, int cor, int angle, int size, string msg)
 		{
-			float lx = (float)xp;
-			float ly = (float)yp;
+			float lx = xp;
+			float ly = yp;
 			double rotate;
 			Font f1 = new Font("MS UI Gothic", size);
 			StringFormat f2;
