@@ -194,16 +194,16 @@ namespace ObleVel
                     }
                 } else {
                     string work = Encoding.ASCII.GetString(vBuffer);
-                    int minfo = work.IndexOf('#');
-                    if (0 <= minfo) {
+                    int blkpos = work.IndexOf('#');
+                    if (0 <= blkpos) {
                         s_LogState = LOG_STS_HEAD;
                         // Only the text before '#' goes to the line splitter; the block part is
                         // handed to LogDataManage afterwards.
-                        cnt = minfo;
+                        cnt = blkpos;
                     }
                     msp = TextData_Manage(msp, cnt, ref work);
-                    if (0 <= minfo) {
-                        msp = minfo;
+                    if (0 <= blkpos) {
+                        msp = blkpos;
                         cnt = vBuffer.Length;
                         // Parse the block that starts at '#' in this same read; the loop ends when
                         // the block completes or the data runs out, and whatever follows the block

@@ -401,7 +401,7 @@ namespace ObleVel
 
         // 計測値捕捉のCSVファイルを保存する
 
-        private bool Bk_Save_CsvFile(int uno, ref DorbetraData_cls a_pdat, long num, int pos, int max)
+        private bool Bk_Save_CsvFile(int cno, ref DorbetraData_cls a_pdat, long num, int pos, int max)
         {
             int fid = (int)(num / 1000);
             // Adding 1000000 and dropping the first digit pads the index to six digits: index 7
@@ -427,7 +427,7 @@ namespace ObleVel
             {
                 if (fs != null)
                     fs.Close();
-                Bk_Set_LogMsgStr("7", uno, fnm.Substring(1) + " : " + ex.Message);
+                Bk_Set_LogMsgStr("7", cno, fnm.Substring(1) + " : " + ex.Message);
                 ret = false;
             }
             // Runs whether or not the write succeeded.
@@ -459,7 +459,7 @@ namespace ObleVel
                     return true;           // ログのリセットコード
                 }
                 // ログ時間取得
-                bool fdat = ((org[0] & 1) == 1) ? true : false;
+                bool micro = ((org[0] & 1) == 1) ? true : false;
                 // The period in milliseconds is shown with one decimal, so 5000 becomes "5.0".
                 // Bk_Save_CsvFile writes it into the CSV header.
                 s_DorbetraDat[cno].g_LogSample = Int2millStr(BitConverter.ToInt32(org, 10), 1);
@@ -467,22 +467,22 @@ namespace ObleVel
                 // Each record is 12 bytes: state word, voltage, current.
                 for (int p = 18; p < org.Length; p += 12)
                 {
-                    string ch;
+                    string sts;
                     // The state word fills the State(Hex) column, so 31 becomes "0x0000001F".
-                    ch = "0x" + BitConverter.ToInt32(org, p).ToString("X8");	// チャネルNo
-                    if (fdat)
+                    sts = "0x" + BitConverter.ToInt32(org, p).ToString("X8");	// 状態
+                    if (micro)
                     {
                         string v, i;
                         v = Int2MicroStr(BitConverter.ToInt32(org, (p + 4)), 6);			// 電圧計測値
                         i = Int2MicroStr(BitConverter.ToInt32(org, (p + 8)), 6);			// 電流計測値
-                        s_DorbetraDat[cno].Log_SetCsvForm(v, i, ch);
+                        s_DorbetraDat[cno].Log_SetCsvForm(v, i, sts);
                     }
                     else
                     {
                         string v, i;
                         v = Int2millStr(BitConverter.ToInt32(org, p + 4), 3);			// 電圧計測値
                         i = Int2millStr(BitConverter.ToInt32(org, p + 8), 3);			// 電流計測値
-                        s_DorbetraDat[cno].Log_SetCsvForm(v, i, ch);
+                        s_DorbetraDat[cno].Log_SetCsvForm(v, i, sts);
                     }
                     lno++;
                 }
@@ -597,9 +597,9 @@ namespace ObleVel
 
         // DataGridView デフォルト設定
 
-        private void Create_DefDgv(int ryw, int rmax, int vrow, bool sbar, DataGridView dgv)
+        private void Create_DefDgv(int rhig, int rmax, int vrow, bool sbar, DataGridView dgv)
         {
-            dgv.RowTemplate.Height = ryw;
+            dgv.RowTemplate.Height = rhig;
             dgv.Rows.Clear();
             for (int i = 0; i < rmax; i++)
                 dgv.Rows.Add();

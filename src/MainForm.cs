@@ -812,8 +812,8 @@ namespace ObleVel
 		// ロギング完了表示枠
 		private string	d_IO_Log_Upcnt_str;
 
-		// PSW送受信登録数
-		private int d_IO_StsList_lng;
+		// ステータスリスト表示中のステータスビット
+		private int d_IO_StsList_bit;
 
 		// 制御PSW系 選択番号
 		private int		 s_IO_SelUnit_no;

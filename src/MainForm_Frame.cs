@@ -330,27 +330,27 @@ namespace ObleVel
             IO_Scom_History_lst.SelectedIndex = IO_Scom_History_lst.Items.Count - 1;
 
             // Operation -------
-            int sno = 0;
-            s_GO_SelColNo_int[sno] = 1;
+            int grp = 0;
+            s_GO_SelColNo_int[grp] = 1;
             GO_SelRowNo_dgv.CurrentCell = GO_SelRowNo_dgv[2, 4];
-            s_GO_SelRowNo_int[sno, 0] = 27;
-            s_GO_SelRowNo_int[sno, 1] = 4;
-            s_GO_SelRowNo_int[sno, 2] = 19;
-            s_GO_SelRowNo_int[sno, 3] = 36;
-            s_GO_SetVolt_str[sno] = "5.0";
-            s_GO_SetCurr_str[sno] = "1.0";
-            s_GO_LogSamp_str[sno] = "1.0";
-            s_GO_ActMin_int[sno] = 1;
+            s_GO_SelRowNo_int[grp, 0] = 27;
+            s_GO_SelRowNo_int[grp, 1] = 4;
+            s_GO_SelRowNo_int[grp, 2] = 19;
+            s_GO_SelRowNo_int[grp, 3] = 36;
+            s_GO_SetVolt_str[grp] = "5.0";
+            s_GO_SetCurr_str[grp] = "1.0";
+            s_GO_LogSamp_str[grp] = "1.0";
+            s_GO_ActMin_int[grp] = 1;
 
-            sno = 6;
-            s_GO_SelColNo_int[sno] = 4;
-            s_GO_SelRowNo_int[sno, 0] = 27;
-            s_GO_SelRowNo_int[sno, 1] = 2;
-            s_GO_SelRowNo_int[sno, 2] = 4;
-            s_GO_SelRowNo_int[sno, 3] = 8;
-            s_GO_SetVolt_str[sno] = "5.0";
-            s_GO_SetCurr_str[sno] = "1.0";
-            s_GO_LogSamp_str[sno] = "1.0";
+            grp = 6;
+            s_GO_SelColNo_int[grp] = 4;
+            s_GO_SelRowNo_int[grp, 0] = 27;
+            s_GO_SelRowNo_int[grp, 1] = 2;
+            s_GO_SelRowNo_int[grp, 2] = 4;
+            s_GO_SelRowNo_int[grp, 3] = 8;
+            s_GO_SetVolt_str[grp] = "5.0";
+            s_GO_SetCurr_str[grp] = "1.0";
+            s_GO_LogSamp_str[grp] = "1.0";
             // Grp.Chごとの周期
             s_DorbetraDat[2].g_SetSample = "0.1";             // Logging.Cycle (CH2)
             // Unit dataは以下が揃っていないと表示されない

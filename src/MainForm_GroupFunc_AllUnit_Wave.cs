@@ -135,8 +135,8 @@ namespace ObleVel
         private void GO_Func_GrpSend(int func, long gbit, string msg)
         {
             string ss = "";
-            int no;
-            int od = 0;
+            int mxc;
+            int uno = 0;
             long lb;
 
             // 送信情報展開
@@ -155,30 +155,30 @@ namespace ObleVel
             while (0 < gbit)
             {
                 // Each unit takes as many low bits of gbit as it has channels (g_MaxCh 2 or 3,
-                // otherwise 1), so od and the shift advance together and unit indexes follow
+                // otherwise 1), so uno and the shift advance together and unit indexes follow
                 // channel slots.
-                no = s_DorbetraDat[od].g_MaxCh;
+                mxc = s_DorbetraDat[uno].g_MaxCh;
                 // Units with an empty g_MdlSerVer are skipped for sending, but their bits are
                 // still shifted out below so later units stay aligned.
-                if (0 < s_DorbetraDat[od].g_MdlSerVer.Length)
+                if (0 < s_DorbetraDat[uno].g_MdlSerVer.Length)
                 {
                     // Mask over this unit's channel bits: 1 channel uses bit 0, 2 channels use 3
                     // (bits 0-1), 3 channels use 7 (bits 0-2).
                     lb = 1;
-                    switch (no)
+                    switch (mxc)
                     {
                         case 2: lb = 3; break;
                         case 3: lb = 7; break;
                     }
                     // Example: a 3-channel unit whose slice of gbit is 5 gets ":OUTP ON,(@1,3)"
                     // through GO_Group_Send.
-                    GO_Group_Send(od, ss, (int)(gbit & lb));
+                    GO_Group_Send(uno, ss, (int)(gbit & lb));
                 }
-                switch (no)
+                switch (mxc)
                 {
-                    case 2: gbit >>= 2; od += 2; break;
-                    case 3: gbit >>= 3; od += 3; break;
-                    default: gbit >>= 1; ++od; break;
+                    case 2: gbit >>= 2; uno += 2; break;
+                    case 3: gbit >>= 3; uno += 3; break;
+                    default: gbit >>= 1; ++uno; break;
                 }
             }
         }
@@ -682,8 +682,8 @@ namespace ObleVel
 
                 if (d_WL_UnitSel_Time[i] != ss)
                 {
-                    int addr = (i / WL_DGV_MAXROW) * WL_DGV_COLOFF + 2, wk = i % WL_DGV_MAXROW;
-                    WL_SelUnit_dgv[addr, wk].Value = d_WL_UnitSel_Time[i] = ss;
+                    int col = (i / WL_DGV_MAXROW) * WL_DGV_COLOFF + 2, row = i % WL_DGV_MAXROW;
+                    WL_SelUnit_dgv[col, row].Value = d_WL_UnitSel_Time[i] = ss;
                 }
             }
         }
@@ -777,10 +777,10 @@ namespace ObleVel
 
             // Selected cells are added to the current memory's units; only check box columns 1, 5
             // and 9 count, and nothing is cleared.
-            foreach (DataGridViewCell al in WL_SelUnit_dgv.SelectedCells)
+            foreach (DataGridViewCell cell in WL_SelUnit_dgv.SelectedCells)
             {
-                int row = al.RowIndex;
-                switch (al.ColumnIndex)
+                int row = cell.RowIndex;
+                switch (cell.ColumnIndex)
                 {
                     case 1: lb |= 1L << row; break;
                     case 5: lb |= 1L << (row + 12); break;

@@ -123,10 +123,10 @@ namespace ObleVel
         }
 
 //-----------Page Control-------------------------------------------
-        private void GO_Fast_UnitView(int sno)
+        private void GO_Fast_UnitView(int grp)
         {
-            GO_GrpSel_dgv.CurrentCell = GO_GrpSel_dgv[sno, 0];
-            GO_Setup_Display(sno);
+            GO_GrpSel_dgv.CurrentCell = GO_GrpSel_dgv[grp, 0];
+            GO_Setup_Display(grp);
         }
 
         private void GO_Setup_Display(int grp)
@@ -442,14 +442,14 @@ namespace ObleVel
 
             for (int i = 0; i < s_GO_SelRowNo_int.GetLength(1); i++)
             {
-                int col = s_GO_SelRowNo_int[s_GO_SelGrp_no, i];
+                int rmask = s_GO_SelRowNo_int[s_GO_SelGrp_no, i];
                 int pw = 1;
 
                 for (int j = 0; j < CONT_GRUP_ROW; j++)
                 {
                     // Each column holds a 12-bit row mask; bit j set means row j is checked, e.g.
                     // 0x005 checks rows 0 and 2.
-                    GO_SelRowNo_dgv[i, j].Value = ((0 < (col & pw)) ? true : false);
+                    GO_SelRowNo_dgv[i, j].Value = ((0 < (rmask & pw)) ? true : false);
                     pw <<= 1;
                 }
             }
@@ -595,8 +595,8 @@ namespace ObleVel
 
 		private void GO_Tmode_dgv_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
 		{
-			int scol = SelectDataGridViewRow(GO_Tmode_dgv);
-			int u = s_UR_GrpReg_int[s_GO_SelGrp_no, scol];
+			int srow = SelectDataGridViewRow(GO_Tmode_dgv);
+			int u = s_UR_GrpReg_int[s_GO_SelGrp_no, srow];
 
 			if (0 < u)
 			{

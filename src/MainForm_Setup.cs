@@ -574,7 +574,7 @@ namespace ObleVel {
 			// polls every 20 ms until it reports TSK_UNIT_NONE or 500 ms pass. If it does not answer in time, the form
 			// closes anyway.
 			b_TskUnitState = TSK_UNIT_END; // 最大0.5s待機
-			s_StwSP_Wait_Start();
+			Stw_SpWait_Start();
 			while ((b_TskUnitState != TSK_UNIT_NONE) && (s_Stw_SpWait.ElapsedMilliseconds < 500)) {
 				System.Threading.Thread.Sleep(20);
 			}

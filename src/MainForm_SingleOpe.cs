@@ -66,22 +66,22 @@ namespace ObleVel
         private void UR_GReg_dgv_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
 
-            int sno = SelectDataGridViewCol(UR_GReg_dgv);
-            int cno = SelectDataGridViewRow(UR_GReg_dgv);
+            int col = SelectDataGridViewCol(UR_GReg_dgv);
+            int row = SelectDataGridViewRow(UR_GReg_dgv);
 
             int val = 0;
-            int.TryParse(Get_DataGridViewStr(sno, cno, UR_GReg_dgv), out val);
+            int.TryParse(Get_DataGridViewStr(col, row, UR_GReg_dgv), out val);
             if (val < 0 || val > CONT_UNIT_MAX) val = 0;     //0～36
 
             if (0 < val)
             {
-                // sno is the column and cno the row. s_UR_GrpReg_int is indexed column first.
+                // s_UR_GrpReg_int is indexed column first.
                 for (int i = 0; i < UR_GReg_dgv.RowCount; i++)
                 {
-                    if (i != cno && val == s_UR_GrpReg_int[sno, i]) val = 0;
+                    if (i != row && val == s_UR_GrpReg_int[col, i]) val = 0;
                 }
             }
-            UR_Set_GrpRegNo(sno, cno, val);
+            UR_Set_GrpRegNo(col, row, val);
             UR_Update_All_GReg();
         }
 
@@ -165,7 +165,7 @@ namespace ObleVel
         private void IO_Enable_Button(int sno)
         {
             int ch, kno;
-            bool enable_val, enable_sense_limit;
+            bool enable_val, seq_mode;
 
             ch = s_DorbetraDat[sno].g_MemCh;
             // kno is sno minus its memory channel, the entry that holds the per-channel arrays.
@@ -194,7 +194,7 @@ namespace ObleVel
                 IO_Cpnl_SetCurr_bt.Enabled = enable_all;
             }
 
-            enable_sense_limit = Get_SeqMode(sno);          //mode=SEQの有無
+            seq_mode = Get_SeqMode(sno);          //mode=SEQの有無
             bool isrun = false;
             if (enable_val)
             {
@@ -206,7 +206,7 @@ namespace ObleVel
                         0 < s_DorbetraDat[kno].g_TsRun_Cnt[i]) isrun = true;
                 }
             }
-            enable_all = (!isrun && !enable_sense_limit) ? true : false;
+            enable_all = (!isrun && !seq_mode) ? true : false;
             if (IO_Cpnl_Set_gb.Enabled != enable_all)
             {
                 IO_Cpnl_Set_gb.Enabled = enable_all;
@@ -215,7 +215,7 @@ namespace ObleVel
             {
                 IO_Cpnl_TmdNo_nud.Enabled = enable_all;
             }
-            enable_all = (enable_val && !enable_sense_limit) ? true : false;
+            enable_all = (enable_val && !seq_mode) ? true : false;
             if (IO_Cpnl_TmChk_bt.Enabled != enable_all)
             {
                 IO_Cpnl_TmChk_bt.Enabled = enable_all;
@@ -239,7 +239,7 @@ namespace ObleVel
             // The conditional operator binds looser than ||, so this reads ((seq mode and state
             // not WAIT) || isrun) ? false : enable_val. Run is enabled only when connected, no
             // test is running, and either no sequence mode or the state is WAIT.
-            enable_all = (enable_sense_limit ? (sts != "WAIT") : false) || isrun ? false : enable_val;
+            enable_all = (seq_mode ? (sts != "WAIT") : false) || isrun ? false : enable_val;
             if (IO_Cpnl_TmdRun_bt.Enabled != enable_all)
             {
                 IO_Cpnl_TmdRun_bt.Enabled = enable_all;
@@ -251,7 +251,7 @@ namespace ObleVel
             }
             // The log group needs either the log function or no connection, and neither sequence
             // mode nor a running test.
-            enable_all = (s_DorbetraDat[kno].g_LogFunc || !enable_val) ? (!enable_sense_limit && !isrun) : false;
+            enable_all = (s_DorbetraDat[kno].g_LogFunc || !enable_val) ? (!seq_mode && !isrun) : false;
             if (IO_Cpnl_Log_gb.Enabled != enable_all)
             {
                 IO_Cpnl_Log_gb.Enabled = enable_all;
@@ -267,7 +267,7 @@ namespace ObleVel
                 IO_Cpnl_LogSamp_txt.Enabled = enable_all;
             }
             // The off timer needs a nonzero hour plus minute, no sequence mode, and a connection.
-            enable_all = (IO_Cpnl_ActHour_nud.Value + IO_Cpnl_ActMin_nud.Value == 0) || enable_sense_limit ? false : enable_val;
+            enable_all = (IO_Cpnl_ActHour_nud.Value + IO_Cpnl_ActMin_nud.Value == 0) || seq_mode ? false : enable_val;
             if (IO_Cpnl_ActStart_bt.Enabled != enable_all)
             {
                 IO_Cpnl_ActStart_bt.Enabled = enable_all;
@@ -360,13 +360,13 @@ namespace ObleVel
             {
                 IO_Log_Upcnt_lbl.Text = d_IO_Log_Upcnt_str = s_DorbetraDat[sno].g_LogUpdt;
             }
-            if (d_IO_StsList_lng != s_DorbetraDat[sno].g_StatusBit)
+            if (d_IO_StsList_bit != s_DorbetraDat[sno].g_StatusBit)
             {
-                d_IO_StsList_lng = s_DorbetraDat[sno].g_StatusBit;
+                d_IO_StsList_bit = s_DorbetraDat[sno].g_StatusBit;
 
                 // The mask clears bit 4 and the sign bit, so val is never negative and "0 < val"
                 // can end both loops. Example: 0x00010003 lists rows 0, 1 and 16.
-                int val = d_IO_StsList_lng & 0x7FFFFFEF;                  //bit4消去
+                int val = d_IO_StsList_bit & 0x7FFFFFEF;                  //bit4消去
                 IO_StsList_dgv.Rows.Clear();
                 // When the status type contains OFF, an extra row is listed first.
                 if (0 <= s_DorbetraDat[sno].g_StatusTyp.IndexOf("OFF"))
@@ -506,7 +506,7 @@ namespace ObleVel
         /// </summary>
         private void IO_Clear_StatusBit()
         {
-            d_IO_StsList_lng = 0;
+            d_IO_StsList_bit = 0;
             IO_StsList_dgv.Rows.Clear();
         }
 

@@ -326,9 +326,9 @@ namespace ObleVel
 				a_ste = ST_TS_R_SEND_CSV;
 				break;
 			case ST_TS_R_SEND_CSV:// CSV MEM01 CHECK
-				long st = b_UnitWait[b_UnitNo].ElapsedMilliseconds;				//見栄え
-				if (b_CsvTimer[b_UnitNo] < st) {
-					s_DorbetraDat[b_UnitNo+ch].Set_View_LoadTimer(st);
+				long etm = b_UnitWait[b_UnitNo].ElapsedMilliseconds;				//見栄え
+				if (b_CsvTimer[b_UnitNo] < etm) {
+					s_DorbetraDat[b_UnitNo+ch].Set_View_LoadTimer(etm);
 					b_CsvTimer[b_UnitNo] += 200;
 				}
 				if (!Bk_ChkCsv_QueryStr(ref a_ste, ref a_if))	return;		// 受信ＯＫ待ち
@@ -754,9 +754,9 @@ namespace ObleVel
 			//ファイル送信済みかを判断
 			//-------------------------------
 			case TESTMD_SEND_TST: // 送信済みの場合
-				string str1 = a_pdat.b_Test_RcvBuf[ch];
+				string rcv = a_pdat.b_Test_RcvBuf[ch];
 				// Replies "1" or "3" skip the address-less send and go straight to the CSV body.
-				if ((str1 == "1") || (str1 == "3")) {	//ファイル送信済み
+				if ((rcv == "1") || (rcv == "3")) {	//ファイル送信済み
 					a_ste = ST_TS_S_SEND_CSV;	//CSV本体送信へ
 					t_ste = TESTMD_SEND_END;
 				} else {
@@ -856,13 +856,13 @@ namespace ObleVel
 			// The table is indexed by the channel bit mask, for example 5 gives "(@1,3)". Queries
 			// take a space before the list and settings take a comma. Masks of 0, 1 or above 7
 			// give "".
-			string[] com1 = { "", "", "(@2)", "(@1,2)", "(@3)", "(@1,3)", "(@2,3)", "(@1:3)" };
+			string[] chlist = { "", "", "(@2)", "(@1,2)", "(@3)", "(@1,3)", "(@2,3)", "(@1:3)" };
 			if (bit == 1) {
 				return "";		//CH1のみはCH省略
-			} else if (bit < 2 || com1.Length <= bit) {
+			} else if (bit < 2 || chlist.Length <= bit) {
 				return "";
 			} else {
-				return (qry ? " " : ",") + com1[bit];
+				return (qry ? " " : ",") + chlist[bit];
 			}
 		}
 		/// <summary>   

@@ -97,7 +97,7 @@ namespace ObleVel
         // ********************************************
         //   タイマー / バックグラウンド初期値
         // ********************************************
-        private void s_StwSP_Wait_Start()
+        private void Stw_SpWait_Start()
         {
             s_Stw_SpWait.Reset();
             s_Stw_SpWait.Start();

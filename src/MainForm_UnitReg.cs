@@ -448,12 +448,12 @@ namespace ObleVel {
 			UR_UEdit_IpAddr_txt.Text = buf;
 
 			// ユニット設定
-			int gid = SelectDataGridViewRow(UR_UnitSet_dgv);
-			if (gid < 0) gid = 0;	// no row selected: row 0, as in UR_EnableBt
+			int sno = SelectDataGridViewRow(UR_UnitSet_dgv);
+			if (sno < 0) sno = 0;	// no row selected: row 0, as in UR_EnableBt
 			// A reserved row is always written as a single channel.
-			int mxc = (s_DorbetraDat[gid].g_Set_MaxCh == "^") ?
+			int mxc = (s_DorbetraDat[sno].g_Set_MaxCh == "^") ?
 				1 : UR_Get_MaxCh();
-			UR_SetIpAddr(gid, buf, mxc);
+			UR_SetIpAddr(sno, buf, mxc);
 			// [登録リスト]の文字列更新
 			UR_Update_UnitSet();
 			// [ボタン表示]の更新
@@ -466,9 +466,9 @@ namespace ObleVel {
 		private void UR_UEdit_Delete_bt_Click(object sender, EventArgs e)
 		{
 			// ユニット削除
-			int gid = SelectDataGridViewRow(UR_UnitSet_dgv);
-			if (gid < 0) gid = 0;	// no row selected: row 0, as in UR_EnableBt
-			UR_Delete_Unit(gid);
+			int sno = SelectDataGridViewRow(UR_UnitSet_dgv);
+			if (sno < 0) sno = 0;	// no row selected: row 0, as in UR_EnableBt
+			UR_Delete_Unit(sno);
 			// [登録リスト]の文字列更新
 			UR_Update_UnitSet();
 			// [ボタン表示]の更新
@@ -589,10 +589,10 @@ namespace ObleVel {
 		}
 		private void UR_Set_GrpRegStr(int col, int row, string grp)
 		{
-			int gid = 0;
+			int uno = 0;
 			// Blank text means 0 (clear); non-numeric text is ignored.
-			if (grp.Length != 0) if (int.TryParse(grp, out gid) == false) return;
-			UR_Set_GrpRegNo(col, row, gid);
+			if (grp.Length != 0) if (int.TryParse(grp, out uno) == false) return;
+			UR_Set_GrpRegNo(col, row, uno);
 		}
 
 		/// <summary>

@@ -20,14 +20,14 @@ namespace ObleVel
 			// r+12, in column 9 unit r+24. For example, row 3 in column 9 clears bit 27. Cells in
 			// any other column are ignored.
 			long sel = s_WL_Mem_UnitBit[s_WL_Select_Mem];		// 現在のテーブル番号は？
-            foreach (DataGridViewCell p in WL_SelUnit_dgv.SelectedCells)
+            foreach (DataGridViewCell cell in WL_SelUnit_dgv.SelectedCells)
             {
-                int uno = p.RowIndex;
-                switch (p.ColumnIndex)
+                int row = cell.RowIndex;
+                switch (cell.ColumnIndex)
                 {
-				case 1: sel &= ~(1L << uno); break;
-				case 5: sel &= ~(1L << (uno+12)); break;
-				case 9: sel &= ~(1L << (uno+24)); break;
+				case 1: sel &= ~(1L << row); break;
+				case 5: sel &= ~(1L << (row+12)); break;
+				case 9: sel &= ~(1L << (row+24)); break;
                 }
             }
 			s_WL_UnitSel_bit = sel;						// 選択状態を登録
@@ -493,11 +493,11 @@ namespace ObleVel
 			// The window starts Xoff samples before the newest one and reads Xcnt samples. For
 			// example, 5000 logged, Xoff 500 and Xcnt 200 read entries 4500..4699.
 			long memnum = s_Log_MaxNum[uno] - s_Log_Xoff;	// 先頭データ番号(オフセット無しはs_Log_Xcnt)
-			int anatyp = s_DorbetraDat[uno].g_MemCh;
-			// uno-anatyp indexes the unit whose enable flags cover this channel, and anatyp
+			int ch = s_DorbetraDat[uno].g_MemCh;
+			// uno-ch indexes the unit whose enable flags cover this channel, and ch
 			// selects the flag.
-			bool log_emu = s_DorbetraDat[uno-anatyp].g_LogEnable[anatyp];
-			if (log_emu)
+			bool log_on = s_DorbetraDat[uno-ch].g_LogEnable[ch];
+			if (log_on)
 			{
 				memnum = memnum - s_DorbetraDat[uno].g_Log_CorrPos;	// CDataの表示用補正を元に戻す
 			}
@@ -567,7 +567,7 @@ namespace ObleVel
 			double xs, ys_, xe, ye_;					// x軸(x1,x2)/Y軸(y1,y2)のデータ範囲
 			double dy, yrng;							// 描画位置等
 			int lm = 0;									// left margin
-			int ch = 16;								// font高さ:"Volt/Current"描画用
+			int cor = 16;								// 文字色:"Volt/Current"描画用
 			string msg = "";							// 文字列作業用
 			if (vw == WLOG_VIEW_VOLT)								// Voltage時描画
 			{
@@ -586,7 +586,7 @@ namespace ObleVel
 			Log_GraphPaint(lm, y0, 14, y1-dy, 0, 7);		// Y軸ラベル作成
 			// Angle 4 rotates the label 270°, so (lm, y1-dy) is its lower end and the text climbs
 			// from there. dy centres it using about 4 px per character.
-			Log_GraphStringSet(lm, (int)(y1-dy), ch, 4, 11, msg);// y軸ラベル表示
+			Log_GraphStringSet(lm, (int)(y1-dy), cor, 4, 11, msg);// y軸ラベル表示
 			//---------------------------------------------
 			if ((s_Gr_ItemRd != WLOG_FUNC_VC) || (vw != WLOG_VIEW_VOLT))		// "Sec"表示判断部
 			{					// "両方モード"の上側Voltage View以外で、"Secラベル"を表示
@@ -628,7 +628,7 @@ namespace ObleVel
 				msg = (xe < 0) ? " " : (ye_-step*yrng).ToString("F3");
 				// A label without a decimal point is shifted 8 px.
 				lm = (msg.IndexOf('.') < 0) ? 8: 0;		// 小数点なしは位置をずらす
-				Log_GraphStringSet((int)(x0-msg.Length*8)-lm, (int)(y0+dy-6), ch, 0, 10, msg);// y軸目盛表示
+				Log_GraphStringSet((int)(x0-msg.Length*8)-lm, (int)(y0+dy-6), cor, 0, 10, msg);// y軸目盛表示
 			}
 			//---------------------------------------------
 			// 縦目盛線表示部
@@ -919,62 +919,62 @@ namespace ObleVel
 			float lx = xp;
 			float ly = yp;
 			double rotate;
-			Font f1 = new Font("MS UI Gothic", size);
-			StringFormat f2;
+			Font font = new Font("MS UI Gothic", size);
+			StringFormat fmt;
 			Bitmap w_img;
 			Graphics gp;
 			int w_wt, w_ht;
-			Bitmap f3;
-			Graphics g1;
+			Bitmap txt_bmp;
+			Graphics txt_gp;
 			float wtop_x, wtop_y, wtop_xd, wtop_yd;
-			PointF[] f4;
+			PointF[] dst_pts;
 			switch (angle)
 			{
 			case 1:
-				f2 = new StringFormat();
-				f2.FormatFlags = StringFormatFlags.DirectionVertical;
-				s_Log_GraphBVcont.DrawString(msg, f1, GraphColor(cor), lx, ly, f2);
-				f1.Dispose();
-				f1 = null;
+				fmt = new StringFormat();
+				fmt.FormatFlags = StringFormatFlags.DirectionVertical;
+				s_Log_GraphBVcont.DrawString(msg, font, GraphColor(cor), lx, ly, fmt);
+				font.Dispose();
+				font = null;
 				return;
 			case 2: rotate =  90.0; break;
 			case 3: rotate = 180.0; break;
 			case 4: rotate = 270.0; break;
 			default:
-				s_Log_GraphBVcont.DrawString(msg, f1, GraphColor(cor), xp, yp);
-				f1.Dispose();
-				f1 = null;
+				s_Log_GraphBVcont.DrawString(msg, font, GraphColor(cor), xp, yp);
+				font.Dispose();
+				font = null;
 				return;
 			}
 			//---------------------------------------------
 			// 回転時処理部
 			w_img = new Bitmap(1,1);
 			gp = Graphics.FromImage(w_img);
-			w_wt = (int)(gp.MeasureString(msg, f1).Width);
-			w_ht = (int)f1.GetHeight(gp);
-			f3 = new Bitmap(w_wt,w_ht);
-			g1 = Graphics.FromImage(f3);
-			g1.DrawString(msg, f1, GraphColor(cor), 0, 0);
+			w_wt = (int)(gp.MeasureString(msg, font).Width);
+			w_ht = (int)font.GetHeight(gp);
+			txt_bmp = new Bitmap(w_wt,w_ht);
+			txt_gp = Graphics.FromImage(txt_bmp);
+			txt_gp.DrawString(msg, font, GraphColor(cor), 0, 0);
 			// The angle is converted to radians. The three points are the upper-left, upper-right
 			// and lower-left of the rotated image. At 270°, the upper-right lands at (lx,
 			// ly-width), so text reads upward from the anchor.
 			rotate /= 57.29577951308232;		// ラジアンに変換
-			wtop_x = lx + f3.Width  * (float)Math.Cos(rotate);
-			wtop_y = ly + f3.Width  * (float)Math.Sin(rotate);
-			wtop_xd = lx - f3.Height * (float)Math.Sin(rotate);
-			wtop_yd = ly + f3.Height * (float)Math.Cos(rotate);
-			f4 = new PointF[3] { new PointF(lx, ly), new PointF(wtop_x, wtop_y), new PointF(wtop_xd, wtop_yd) };
-			s_Log_GraphBVcont.DrawImage(f3, f4);
-			f1.Dispose();
+			wtop_x = lx + txt_bmp.Width  * (float)Math.Cos(rotate);
+			wtop_y = ly + txt_bmp.Width  * (float)Math.Sin(rotate);
+			wtop_xd = lx - txt_bmp.Height * (float)Math.Sin(rotate);
+			wtop_yd = ly + txt_bmp.Height * (float)Math.Cos(rotate);
+			dst_pts = new PointF[3] { new PointF(lx, ly), new PointF(wtop_x, wtop_y), new PointF(wtop_xd, wtop_yd) };
+			s_Log_GraphBVcont.DrawImage(txt_bmp, dst_pts);
+			font.Dispose();
 			gp.Dispose();
 			w_img.Dispose();
-			f3.Dispose();
-			g1.Dispose();
-			f1 = null;
+			txt_bmp.Dispose();
+			txt_gp.Dispose();
+			font = null;
 			gp = null;
 			w_img = null;
-			f3 = null;
-			g1 = null;
+			txt_bmp = null;
+			txt_gp = null;
 		}
 	}
 }
