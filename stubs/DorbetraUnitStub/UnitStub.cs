@@ -367,16 +367,16 @@ namespace DorbetraUnitStub
                 chs.Add(1);
             }
             // :STAT:OPER:INST:ISUMn:COND / :STAT:QUES:INST:ISUMn:COND address channel n
-            int ip = head.IndexOf(":INST:ISUM");
-            if (0 < ip && head.EndsWith(":COND")) {
+            int isum = head.IndexOf(":INST:ISUM");
+            if (0 < isum && head.EndsWith(":COND")) {
                 int n;
-                if (!int.TryParse(head.Substring(ip + 10, head.Length - ip - 15), out n) || n < 1 || Channels < n) {
+                if (!int.TryParse(head.Substring(isum + 10, head.Length - isum - 15), out n) || n < 1 || Channels < n) {
                     Error(q, ans, "-224,\"Illegal parameter value\"");
                     return;
                 }
                 chs.Clear();
                 chs.Add(n);
-                head = head.Substring(0, ip) + ":COND";
+                head = head.Substring(0, isum) + ":COND";
             }
             List<string> prm = new List<string>();
             foreach (string s in SplitOutside(args, ',')) {

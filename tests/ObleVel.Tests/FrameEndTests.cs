@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ObleVel.Tests
 {
-	// J2-J3: end of the program and the warning box.
+	// End of the program and the warning box.
 	public class FrameEndTests
 	{
 		// A query to the unit over a connection of its own, as any SCPI client would ask it.
@@ -31,7 +31,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J2_End_asks_while_logging_stops_the_unit_and_saves_settings_and_logs()
+		public void End_asks_while_logging_stops_the_unit_and_saves_settings_and_logs()
 		{
 			var u = App.Stub(1);
 			try {
@@ -39,7 +39,7 @@ namespace ObleVel.Tests
 					app.Connect(u);
 					app.Set("UR_UEdit_IpAddr_txt", "10.2.3.4");
 					app.Click("UR_SaveSet_bt");
-					// J10 logging on the selected unit (No 1)
+					// Logging on the selected unit (No 1)
 					app.Tab(1);
 					app.Click("IO_Cpnl_LogStart_bt");
 					Assert.True(MsgLog(app, "Logging  Start"));
@@ -72,7 +72,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J3_Unit_alarm_goes_into_the_warning_box_and_its_button_clears_it()
+		public void Unit_alarm_goes_into_the_warning_box_and_its_button_clears_it()
 		{
 			var u = App.Stub(1);
 			try {

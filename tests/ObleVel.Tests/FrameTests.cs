@@ -6,11 +6,11 @@ using Xunit;
 
 namespace ObleVel.Tests
 {
-	// J1: start.
+	// Start of the program.
 	public class FrameTests
 	{
 		[Fact]
-		public void J1_Start_shows_the_frame_loads_the_logs_and_starts_the_worker_and_timer()
+		public void Start_shows_the_frame_loads_the_logs_and_starts_the_worker_and_timer()
 		{
 			foreach (string f in App.Files) File.Delete(Path.Combine(App.Dir, f));
 			File.WriteAllLines(Path.Combine(App.Dir, "LogMsg.txt"), new[] { "earlier message" });

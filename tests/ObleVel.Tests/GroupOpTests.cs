@@ -9,7 +9,7 @@ using Xunit;
 
 namespace ObleVel.Tests
 {
-	// J15-J21: group operation (tabPage3) and all-unit status (tabPage4).
+	// Group operation (tabPage3) and all-unit status (tabPage4).
 	public class GroupOpTests
 	{
 		// Group grid columns: 0 No, 1 model, 2 status, 3 V, 4 I, 7 sampling, 8 log count, 9 off timer,
@@ -75,9 +75,9 @@ namespace ObleVel.Tests
 			});
 		}
 
-		// J15: choosing a group and its units, connect and disconnect.
+		// Choosing a group and its units, connect and disconnect.
 		[Fact]
-		public void J15_Group_choice_screening_connect_and_disconnect()
+		public void Group_choice_screening_connect_and_disconnect()
 		{
 			UnitStub a = App.Stub(1), b = App.Stub(2);
 			using (var app = new App()) {
@@ -113,9 +113,9 @@ namespace ObleVel.Tests
 			a.Stop(); b.Stop();
 		}
 
-		// J16: voltage, current, output ON/OFF and alarm clear for the group.
+		// Voltage, current, output ON/OFF and alarm clear for the group.
 		[Fact]
-		public void J16_Group_set_values_output_and_alarm_clear()
+		public void Group_set_values_output_and_alarm_clear()
 		{
 			UnitStub a = App.Stub(1), b = App.Stub(2);
 			using (var app = new App()) {
@@ -138,9 +138,9 @@ namespace ObleVel.Tests
 			a.Stop(); b.Stop();
 		}
 
-		// J17: group logging.
+		// Group logging.
 		[Fact]
-		public void J17_Group_logging_sampling_start_stop()
+		public void Group_logging_sampling_start_stop()
 		{
 			UnitStub a = App.Stub(1), b = App.Stub(2);
 			using (var app = new App()) {
@@ -162,9 +162,9 @@ namespace ObleVel.Tests
 			a.Stop(); b.Stop();
 		}
 
-		// J18: group test programs and the test-mode view.
+		// Group test programs and the test-mode view.
 		[Fact]
-		public void J18_Group_test_program_send_check_run_continue_stop_off()
+		public void Group_test_program_send_check_run_continue_stop_off()
 		{
 			UnitStub a = App.Stub(1), b = App.Stub(2);
 			string csv = Path.Combine(Path.GetTempPath(), "grp_prog_" + a.Serial + ".csv");
@@ -203,9 +203,9 @@ namespace ObleVel.Tests
 			File.Delete(csv);
 		}
 
-		// J19: delayed off timer and auto-off for the group.
+		// Delayed off timer and auto-off for the group.
 		[Fact]
-		public void J19_Group_off_timer_and_auto_off()
+		public void Group_off_timer_and_auto_off()
 		{
 			UnitStub a = App.Stub(1);
 			using (var app = new App()) {
@@ -232,9 +232,9 @@ namespace ObleVel.Tests
 			a.Stop();
 		}
 
-		// J20: text commands to the group.
+		// Text commands to the group.
 		[Fact]
-		public void J20_Group_text_commands_history_cls_and_error_query()
+		public void Group_text_commands_history_cls_and_error_query()
 		{
 			UnitStub b = App.Stub(2);
 			using (var app = new App()) {
@@ -255,9 +255,9 @@ namespace ObleVel.Tests
 			b.Stop();
 		}
 
-		// J21: status of all units.
+		// Status of all units.
 		[Fact]
-		public void J21_All_unit_status_grids()
+		public void All_unit_status_grids()
 		{
 			UnitStub a = App.Stub(1), b = App.Stub(2);
 			using (var app = new App()) {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace ObleVel.Tests
 {
-	// J8-J14: the single operation tab (tabPage2, IO_), and the rules its unit data rests on.
+	// The single operation tab (tabPage2, IO_), and the rules its unit data rests on.
 	public class SingleOpTests
 	{
 		// Connects the stand-in from the unit registration tab and shows it on the single operation tab.
@@ -42,7 +42,7 @@ namespace ObleVel.Tests
 		private static void TestNo(App app, int no) { app.Do(() => app.C<NumericUpDown>("IO_Cpnl_TmdNo_nud").Value = no); }
 
 		[Fact]
-		public void J8_Select_a_unit_connect_it_see_its_live_values_and_disconnect()
+		public void Select_a_unit_connect_it_see_its_live_values_and_disconnect()
 		{
 			UnitStub u = App.Stub(1);
 			try {
@@ -73,7 +73,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J9_Set_values_within_the_rating_output_on_off_read_back_and_clear_an_alarm()
+		public void Set_values_within_the_rating_output_on_off_read_back_and_clear_an_alarm()
 		{
 			UnitStub u = App.Stub(1);
 			try {
@@ -113,7 +113,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J10_Logging_fills_the_grid_and_totals_and_writes_the_csv_file_into_the_data_folder()
+		public void Logging_fills_the_grid_and_totals_and_writes_the_csv_file_into_the_data_folder()
 		{
 			UnitStub u = App.Stub(1);
 			string folder = Path.Combine(App.Dir, "Data", u.Serial + "_CH1");
@@ -147,11 +147,11 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J11_Upload_check_and_run_a_test_program_with_pause_continue_cancel_and_stop()
+		public void Upload_check_and_run_a_test_program_with_pause_continue_cancel_and_stop()
 		{
 			UnitStub u = App.Stub(1);
 			// Step 1 waits (time 0) at 2 V, step 2 runs 4 V for 30 s.
-			string csv = Path.Combine(App.Dir, "J11_prog.csv");
+			string csv = Path.Combine(App.Dir, "single_prog.csv");
 			File.WriteAllText(csv, "Volt,Curr,Time\n2,1,0\n4,1,30\n");
 			try {
 				using (var app = Open(u)) {
@@ -179,7 +179,7 @@ namespace ObleVel.Tests
 					// Stop ends the program and leaves test mode.
 					app.Click("IO_Cpnl_TmdStop_bt");
 					Assert.True(app.Wait(() => Text(app, "IO_Cpnl_Tmd_Mode_lbl") == "STOP" && !Rows(app, "IO_StsList_dgv", 0).Contains("14"), 3000));
-					Assert.True(app.Get(() => (0 < app.Lines("CL_MassLog_lst", "Test mode : Run finished"))));
+					Assert.True(0 < app.Lines("CL_MassLog_lst", "Test mode : Run finished"));
 				}
 			} finally {
 				u.Stop();
@@ -188,7 +188,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J12_Off_timer_turns_the_output_off_and_stops_logging_when_auto_off_is_ticked()
+		public void Off_timer_turns_the_output_off_and_stops_logging_when_auto_off_is_ticked()
 		{
 			UnitStub u = App.Stub(1);
 			try {
@@ -210,7 +210,7 @@ namespace ObleVel.Tests
 
 					Assert.True(app.Wait(() => (0 < app.Lines("CL_MassLog_lst", "It is an operation by off timer.")), 2000));
 					Assert.True(app.Wait(() => Rows(app, "IO_StsList_dgv", 1).Any(s => s.Contains("Output OFF")) && app.C<Button>("IO_Cpnl_LogStart_bt").Enabled, 3000));
-					Assert.True(app.Get(() => (0 < app.Lines("CL_MassLog_lst", "Logging  Stop."))));
+					Assert.True(0 < app.Lines("CL_MassLog_lst", "Logging  Stop."));
 					Assert.Equal("", Text(app, "IO_Cpnl_OdeV_lbl"));
 				}
 			} finally {
@@ -219,7 +219,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J13_Text_commands_go_out_upper_cased_and_the_history_shows_the_replies()
+		public void Text_commands_go_out_upper_cased_and_the_history_shows_the_replies()
 		{
 			UnitStub u = App.Stub(1);
 			try {
@@ -244,13 +244,13 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J14_Browser_opens_the_address_of_a_unit_that_answers_ping_only()
+		public void Browser_opens_the_address_of_a_unit_that_answers_ping_only()
 		{
 			UnitStub u = App.Stub(1);
 			const string silent = "0.0.0.0";		// an address the ping refuses, on any network
 			// No browser here. Mono's shell-execute first looks the URL up as a program on PATH, so a
 			// script at <dir>/http://<address> stands in for the browser and notes what was opened.
-			string bin = Path.Combine(Path.GetTempPath(), "J14_" + Guid.NewGuid().ToString("N"));
+			string bin = Path.Combine(Path.GetTempPath(), "browser_" + Guid.NewGuid().ToString("N"));
 			string seen = Path.Combine(bin, "seen.txt");
 			foreach (string a in new[] { u.Address, silent }) {
 				string f = Path.Combine(bin, "http:", a);

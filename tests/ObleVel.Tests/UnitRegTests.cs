@@ -7,13 +7,13 @@ using Xunit;
 
 namespace ObleVel.Tests
 {
-	// J4-J7: the unit registration tab, and its address check and files.
+	// The unit registration tab, and its address check and files.
 	public class UnitRegTests
 	{
 		private const string Reg = "UR_UnitSet_dgv", Info = "UR_Uinfo_DF_dgv", Grp = "UR_GReg_dgv";
 
 		// Types the keys one by one into the address box (each passes its KeyPress first), then leaves it.
-		private static string Type(App app, string keys)
+		private static string TypeKeys(App app, string keys)
 		{
 			return app.Get(() => {
 				var t = app.C<TextBox>("UR_UEdit_IpAddr_txt");
@@ -47,7 +47,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J4_Register_units_write_step_read_back_and_delete()
+		public void Register_units_write_step_read_back_and_delete()
 		{
 			using (var app = new App()) {
 				app.Tab(0);
@@ -55,7 +55,7 @@ namespace ObleVel.Tests
 				app.Select(Reg, 1, 0);
 				app.Check("UR_UEdit_MaxCh_3_rb");
 				// Digits and at most three dots get through.
-				Assert.Equal("10.1.2.34", Type(app, "10.1.2.3.4x"));
+				Assert.Equal("10.1.2.34", TypeKeys(app, "10.1.2.3.4x"));
 				app.Click("UR_UEdit_Write_bt");
 				Assert.Equal(new[] { "10.1.2.34", "", "" }, Column(app, Reg, 1, 3));
 				Assert.Equal(new[] { "3", "^", "^" }, Column(app, Reg, 2, 3));
@@ -93,7 +93,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J5_Groups_take_unit_numbers_fill_up_sort_and_erase()
+		public void Groups_take_unit_numbers_fill_up_sort_and_erase()
 		{
 			using (var app = new App()) {
 				app.Tab(0);
@@ -118,9 +118,9 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J6_Data_folders_typed_dropped_checked_and_given_to_units_then_saved()
+		public void Data_folders_typed_dropped_checked_and_given_to_units_then_saved()
 		{
-			string d2 = Path.Combine(App.Dir, "J6_D2"), d3 = Path.Combine(App.Dir, "J6_D3"), none = Path.Combine(App.Dir, "J6_none");
+			string d2 = Path.Combine(App.Dir, "DF_D2"), d3 = Path.Combine(App.Dir, "DF_D3"), none = Path.Combine(App.Dir, "DF_none");
 			Directory.CreateDirectory(d2);
 			Directory.CreateDirectory(d3);
 			using (var app = new App()) {
@@ -174,7 +174,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J7_Connect_and_disconnect_all_units_with_progress_and_identity()
+		public void Connect_and_disconnect_all_units_with_progress_and_identity()
 		{
 			UnitStub u1 = App.Stub(1), u3 = App.Stub(3), dead = App.Stub(1);
 			dead.Stop();		// nothing listens there any more

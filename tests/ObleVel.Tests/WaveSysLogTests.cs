@@ -13,7 +13,7 @@ using Xunit;
 
 namespace ObleVel.Tests
 {
-	// J22-J26: waveform tab, system log tab; the reply parser and the log block decoding.
+	// Waveform tab, system log tab; the reply parser and the log block decoding.
 	public class WaveSysLogTests
 	{
 		// Whether the graph bitmap holds the colour above (upper) or below its middle.
@@ -30,7 +30,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J22_Graph_draws_the_ticked_logged_unit_in_its_colour_per_display_item()
+		public void Graph_draws_the_ticked_logged_unit_in_its_colour_per_display_item()
 		{
 			var u = App.Stub(1);
 			using (var app = new App()) try {
@@ -64,7 +64,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J23_Message_and_error_logs_show_entries_and_clear()
+		public void Message_and_error_logs_show_entries_and_clear()
 		{
 			foreach (string f in App.Files) File.Delete(Path.Combine(App.Dir, f));
 			File.WriteAllLines(Path.Combine(App.Dir, "LogMsg.txt"), new[] { "old message" });
@@ -105,7 +105,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J24_Language_switches_every_tab_and_is_kept_for_the_next_start()
+		public void Language_switches_every_tab_and_is_kept_for_the_next_start()
 		{
 			using (var app = new App()) {
 				Assert.Equal("Unit  Registration", LangTexts(app)[0]);
@@ -121,7 +121,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J25_Initial_settings_reset_single_group_and_waveform()
+		public void Initial_settings_reset_single_group_and_waveform()
 		{
 			using (var app = new App()) {
 				app.Tab(1);
@@ -163,7 +163,7 @@ namespace ObleVel.Tests
 		}
 
 		[Fact]
-		public void J26_Debug_panel_traces_saves_clears_and_starts_manual_debug()
+		public void Debug_panel_traces_saves_clears_and_starts_manual_debug()
 		{
 			var u = App.Stub(1);
 			using (var app = new App()) {
