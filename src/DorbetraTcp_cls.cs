@@ -227,10 +227,10 @@ namespace ObleVel
             return true;
         }
 
-        // Text data receive串FIFO accumulation
+        // Text data receive: reply line FIFO accumulation
         private int TextData_Manage(int msp, int cnt, ref string work)
         {
-            //　Data reception(串生成)
+            //　Data reception (reply lines)
             while (msp < cnt) {
                 // Only up to cnt: what follows (a block's header and payload) is not text.
                 int lfn = work.IndexOf('\n', msp, cnt - msp);

@@ -189,19 +189,19 @@ namespace ObleVel
             WL_Emphasis_gb.Text = this.s_LogWave_tab[18, s_Language];     // グループボックス:選択グラフ強調
             WL_EmphasisColor_bt.Text = this.s_LogWave_tab[19, s_Language];    // ボタン:選択グラフ強調表示
 
-            //连续记录
-            this.tabControl1.TabPages[TAB_CONT_CL].Text = this.s_ContLog_tab[0, s_Language];         // キャプション:系统统合
-            CL_SysFldL_lbl.Text = this.s_ContLog_tab[1, s_Language];     // ラベル:系统统合文件夹
-            CL_MessLog_lbl.Text = this.s_ContLog_tab[2, s_Language];     // ラベル:信息日志
-            CL_ErrLog_lbl.Text = this.s_ContLog_tab[3, s_Language];     // ラベル:错误日志
-            CL_MassLog_bt.Text = this.s_ContLog_tab[4, s_Language];     // ボタン：选择文件
-            CL_ErrLog_bt.Text = this.s_ContLog_tab[4, s_Language];     // ボタン：选择文件
-            Warning_bt.Text = this.s_ContLog_tab[4, s_Language];     // ボタン：选择文件
-            CL_Init_Set_lbl.Text = this.s_ContLog_tab[5, s_Language];     // ラベル:初始值设置
-            CL_Init_Single_bt.Text = this.s_ContLog_tab[6, s_Language];     // ボタン:单体操作
-            CL_Init_Group_bt.Text = this.s_ContLog_tab[7, s_Language];     // ボタン:组操作
-            Warning_lbl.Text = this.s_ContLog_tab[8, s_Language];     // ラベル:警告区
-            CL_Init_Waveform_bt.Text = this.s_ContLog_tab[9, s_Language];     // ボタン:波形记录
+            //システムログ
+            this.tabControl1.TabPages[TAB_CONT_CL].Text = this.s_ContLog_tab[0, s_Language];         // キャプション:システムログ
+            CL_SysFldL_lbl.Text = this.s_ContLog_tab[1, s_Language];     // ラベル:システムフォルダ
+            CL_MessLog_lbl.Text = this.s_ContLog_tab[2, s_Language];     // ラベル:メッセージログ
+            CL_ErrLog_lbl.Text = this.s_ContLog_tab[3, s_Language];     // ラベル:エラーログ
+            CL_MassLog_bt.Text = this.s_ContLog_tab[4, s_Language];     // ボタン:クリア
+            CL_ErrLog_bt.Text = this.s_ContLog_tab[4, s_Language];     // ボタン:クリア
+            Warning_bt.Text = this.s_ContLog_tab[4, s_Language];     // ボタン:クリア
+            CL_Init_Set_lbl.Text = this.s_ContLog_tab[5, s_Language];     // ラベル:初期設定
+            CL_Init_Single_bt.Text = this.s_ContLog_tab[6, s_Language];     // ボタン:単体操作
+            CL_Init_Group_bt.Text = this.s_ContLog_tab[7, s_Language];     // ボタン:グループ操作
+            Warning_lbl.Text = this.s_ContLog_tab[8, s_Language];     // ラベル:警告
+            CL_Init_Waveform_bt.Text = this.s_ContLog_tab[9, s_Language];     // ボタン:波形記録
 
             //タブコントロールのTabPageを表示しなおして強制的にタブが再表示されるようにする
             //一度大きさを変えてから戻すと再実行される
