@@ -105,10 +105,8 @@ namespace ObleVel {
 			UR_AllUnit_gb.Enabled = !en;
 
 			// 選択行
-			int sno = SelectDataGridViewRow(UR_UnitSet_dgv);
+			int sno = UR_Get_SelRow();
 			int cnt = UR_Get_MaxCh();
-			// With no row selected, row 0 is used.
-			if (sno < 0) sno = 0;
 
 			// [チャンネル数]
 			UR_UEdit_MaxCh_pnl.Enabled = (s_DorbetraDat[sno].g_Set_MaxCh == "^") ? false : true;
@@ -354,9 +352,7 @@ namespace ObleVel {
 		private void UR_Chk_AutoRead()
 		{
 			if (UR_UEdit_Aread_chk.Checked) {
-				// With no row selected, row 0 is used, as in UR_EnableBt.
-				int no = SelectDataGridViewRow(UR_UnitSet_dgv);
-				if (no < 0) no = 0;
+				int no = UR_Get_SelRow();
 				string buf = s_DorbetraDat[no].g_Set_IpAddr;
 				if (0 < buf.Length) UR_UEdit_IpAddr_txt.Text = buf;
 				if (s_DorbetraDat[no].g_UseCh == 1) {
@@ -448,8 +444,7 @@ namespace ObleVel {
 			UR_UEdit_IpAddr_txt.Text = buf;
 
 			// ユニット設定
-			int sno = SelectDataGridViewRow(UR_UnitSet_dgv);
-			if (sno < 0) sno = 0;	// no row selected: row 0, as in UR_EnableBt
+			int sno = UR_Get_SelRow();
 			// A reserved row is always written as a single channel.
 			int mxc = (s_DorbetraDat[sno].g_Set_MaxCh == "^") ?
 				1 : UR_Get_MaxCh();
@@ -466,8 +461,7 @@ namespace ObleVel {
 		private void UR_UEdit_Delete_bt_Click(object sender, EventArgs e)
 		{
 			// ユニット削除
-			int sno = SelectDataGridViewRow(UR_UnitSet_dgv);
-			if (sno < 0) sno = 0;	// no row selected: row 0, as in UR_EnableBt
+			int sno = UR_Get_SelRow();
 			UR_Delete_Unit(sno);
 			// [登録リスト]の文字列更新
 			UR_Update_UnitSet();
@@ -475,6 +469,12 @@ namespace ObleVel {
 			UR_EnableBt();
 		}
 
+		// [登録リスト]の選択行 (選択なしは行0)
+		private int UR_Get_SelRow()
+		{
+			int sno = SelectDataGridViewRow(UR_UnitSet_dgv);
+			return (sno < 0) ? 0 : sno;
+		}
 		/// <summary>
 		/// [チャンネル数][IPアドレス] 設定値を取得
 		/// </summary>
